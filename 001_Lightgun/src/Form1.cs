@@ -1,0 +1,311 @@
+using ArduinoUploader.Hardware;
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO.Ports;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using TurboJpeg;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Lightgun
+{
+    public partial class Form1 : Form
+    {
+        #region Methods
+        /// <summary>
+        /// Processes an image using the FilterImage3 Algorithm
+        /// </summary>
+        /// <param name="bitmapData">A unmanaged BitmapData object to process.</param>
+        /// <param name="greyBMdata">Resultant output BitmapData. Half-size greyscale image.</param>
+        /// <param name="ScanArea">Scan area</param>
+        private unsafe void FilterImage3(ref BitmapData bitmapData, ref BitmapData greyBMdata, ref bool[,] ScanArea)
+        {
+            // The output mask is half-size: each output pixel (i, j) covers the 2x2 source block
+            // at rows 2i, 2i+1 and columns 2j, 2j+1.
+            int w = bitmapData.Width / 2;
+            int h = bitmapData.Height / 2;
+            // The leading "0" lets an empty box parse as zero instead of throwing; Convert.ToInt16
+            // still throws on non-numeric text or values past 32767.
+            int Red = Convert.ToInt16("0" + txtColorPrimaryR.Text);
+            int Green = Convert.ToInt16("0" + txtColorPrimaryG.Text);
+            int Blue = Convert.ToInt16("0" + txtColorPrimaryB.Text);
+
+            // When the secondary border is enabled its colour fully replaces the primary one; only
+            // one target colour is matched per call.
+            if (chkEnableSecondaryBorder.Checked)
+            {
+                Red = Convert.ToInt16("0" + txtColorSecondaryR.Text);
+                Green = Convert.ToInt16("0" + txtColorSecondaryG.Text);
+                Blue = Convert.ToInt16("0" + txtColorSecondaryB.Text);
+            }
+            short FilterR = Convert.ToInt16("0" + txtFilterRadius.Text);
+            // Squared radius lets the colour test compare squared RGB distance without a square
+            // root, e.g. radius 40 gives 1600.
+            int FilterR2 = FilterR * FilterR;
+            // These thresholds have no "0" prefix, so an empty box throws here rather than
+            // defaulting to zero.
+            int RedMax = Convert.ToInt16(txtRedTo.Text);
+            int GreenMax = Convert.ToInt16(txtGreenTo.Text);
+            int BlueMax = Convert.ToInt16(txtBlueTo.Text);
+            // The scan grid is always 5x5 cells, each zWidth by zHeight source pixels; e.g. a
+            // 640x480 frame gives 128x96 cells.
+            ScanArea = new bool[5, 5];
+            int zWidth = (bitmapData.Width / 5);
+            int zHeight = (bitmapData.Height / 5);
+            int half_zWidth = zWidth / 2;
+            int half_zHeight = zHeight / 2;
+            DateTime In = DateTime.Now;
+            DateTime Out;
+
+            // Three bytes per pixel, stored B, G, R, so the byte at index + 2 is red and index
+            // itself is blue.
+            int width_bytes_offset = 3;// Based on Image type
+
+            //Get pointer of locked bits/raw pixels
+            byte* ptrFirstPixel = (byte*)bitmapData.Scan0;
+
+            //Beginning of Scan Y
+            int yStartScan = zHeight;
+
+            /*-------------------------------------------------------------------------------------------------------*/
+            /*                                            Vertical-logic                                             */
+            /*-------------------------------------------------------------------------------------------------------*/
+            int Stride = bitmapData.Stride;
+            // Scans only the grid's horizontal boundary rows (zHeight, 2*zHeight, ...), never
+            // every row.
+            for (int verticalLogic = yStartScan; verticalLogic < bitmapData.Height; verticalLogic += zHeight)
+            {
+                byte* data = ptrFirstPixel + verticalLogic * Stride;
+                for (int loop = 1; loop < bitmapData.Width; ++loop)
+                {
+                    int index = loop * width_bytes_offset;
+                    int indexGreen = index + 1;
+                    int indexBlue = index + 2;
+                    byte R = data[indexBlue];
+                    byte G = data[indexGreen];
+                    byte B = data[index];
+
+                    int cRed = Red - R;
+                    int cGreen = Green - G;
+                    int cBlue = Blue - B;
+                    // Pixels at or below all three Max thresholds count as dark and are never
+                    // matched, whatever their distance to the target colour.
+                    if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
+                    {
+                        continue;
+                    }
+                    if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
+                    {
+                        continue;
+                    }
+                    double dbl = Convert.ToDouble(loop);
+                    double dbl2 = Convert.ToDouble(verticalLogic);
+                    // Integer division by 5 happens before the double division, so this floors to
+                    // the same cell index as zWidth.
+                    dbl = dbl / (bitmapData.Width / 5);
+                    dbl2 = dbl2 / (bitmapData.Height / 5);
+                    dbl = Math.Floor(dbl);
+                    dbl2 = Math.Floor(dbl2);
+
+                    int tmp_W = Convert.ToInt16(dbl);
+                    int tmp_H = Convert.ToInt16(dbl2);
+                    // A hit on a boundary row lies on the edge between cell row tmp_H - 1 and
+                    // tmp_H, so both cells are marked.
+                    ScanArea[tmp_W, tmp_H] = true;
+                    ScanArea[tmp_W, tmp_H - 1] = true;
+
+                    // After a hit the rest of that cell along this row is skipped; the loop's
+                    // ++loop then moves one pixel past the next cell edge.
+                    loop = (tmp_W + 1) * zWidth;
+                    if (loop >= bitmapData.Width)
+                        break;
+                }
+            }
+            /*-------------------------------------------------------------------------------------------------------*/
+            /*                                           Horizontal-logic                                            */
+            /*-------------------------------------------------------------------------------------------------------*/
+            for (int verticalLogic = 1; verticalLogic < bitmapData.Height; ++verticalLogic)
+            {
+                byte* data = ptrFirstPixel + verticalLogic * Stride;
+                // Checks only the vertical grid boundary columns (zWidth, 2*zWidth, ...) on every
+                // row.
+                for (int loop = zWidth; loop < (bitmapData.Width); )
+                {
+                    int index = loop * width_bytes_offset;
+                    int indexGreen = index + 1;
+                    int indexBlue = index + 2;
+                    byte R = data[indexBlue];
+                    byte G = data[indexGreen];
+                    byte B = data[index];
+
+                    int cRed = Red - R;
+                    int cGreen = Green - G;
+                    int cBlue = Blue - B;
+                    if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
+                    {
+                        loop += zWidth;
+                        continue;
+                    }
+                    if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
+                    {
+                        loop += zWidth;
+                        continue;
+                    }
+                    double dbl = Convert.ToDouble(loop);
+                    double dbl2 = Convert.ToDouble(verticalLogic);
+                    dbl = dbl / zWidth;
+                    dbl2 = dbl2 / (zHeight);
+                    dbl = Math.Floor(dbl);
+                    dbl2 = Math.Floor(dbl2);
+
+                    int tmp_W = Convert.ToInt16(dbl);
+                    int tmp_H = Convert.ToInt16(dbl2);
+
+                    ScanArea[tmp_W, tmp_H] = true;
+                    // A hit on a boundary column marks the cells on both sides of it.
+                    ScanArea[tmp_W - 1, tmp_H] = true;
+                    loop += zWidth;
+                }
+            }
+            Out = DateTime.Now;
+            int width_bytes_offset_final = 3;
+
+            ptrFirstPixel = (byte*)bitmapData.Scan0;
+            byte* ptrSecondPixel = (byte*)greyBMdata.Scan0;
+            int resiltantStride = greyBMdata.Stride;
+            // Mask pixels are only ever set to 255 here; pixels not written keep whatever the
+            // caller's buffer already held.
+            for (int i = 0; i < greyBMdata.Height; ++i)
+            {
+                byte* firstLine = ptrFirstPixel + ((2 * i) * (Stride));
+                byte* secondLine = ptrFirstPixel + ((2 * i + 1) * (Stride));
+                byte* resultImage = ptrSecondPixel + i * resiltantStride;
+                for (int j = 0; j < greyBMdata.Width; ++j)
+                {
+                    // Half-size output uses half-size cells, so j / half_zWidth gives the same
+                    // cell column as the source pixel 2j.
+                    if (ScanArea[j / half_zWidth, i / half_zHeight] == false)
+                    {
+                        // Jumps to the last pixel of this cell; the loop's ++j then lands on the
+                        // first pixel of the next cell.
+                        j = (j / half_zWidth) * half_zWidth + half_zWidth;
+                        continue;
+                    }
+                    // First of the four block samples: top-left at source column 2j.
+                    int index = j * 2 * width_bytes_offset_final;
+                    int indexGreen = index + 1;
+                    int indexBlue = index + 2;
+                    byte R = firstLine[indexBlue];
+                    byte G = firstLine[indexGreen];
+                    byte B = firstLine[index];
+
+                    int cRed = Red - R;
+                    int cGreen = Green - G;
+                    int cBlue = Blue - B;
+
+                    if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
+                    {
+                    }
+                    else
+                    {
+                        if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
+                        {
+                        }
+                        else
+                        {
+                            // Any one of the four samples matching is enough; continue skips the
+                            // remaining samples for this output pixel.
+                            resultImage[j] = byte.MaxValue;
+                            continue;
+                        }
+                    }
+
+                    // Top-right sample at source column 2j + 1.
+                    index = (j * 2 + 1) * width_bytes_offset_final;
+                    indexGreen = index + 1;
+                    indexBlue = index + 2;
+                    R = firstLine[indexBlue];
+                    G = firstLine[indexGreen];
+                    B = firstLine[index];
+
+                    cRed = Red - R;
+                    cGreen = Green - G;
+                    cBlue = Blue - B;
+
+                    if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
+                    {
+                    }
+                    else
+                    {
+                        if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
+                        {
+                        }
+                        else
+                        {
+                            resultImage[j] = byte.MaxValue;
+                            continue;
+                        }
+                    }
+
+                    // Bottom-left sample on the second source row.
+                    index = j * 2 * width_bytes_offset_final;
+                    indexGreen = index + 1;
+                    indexBlue = index + 2;
+                    R = secondLine[indexBlue];
+                    G = secondLine[indexGreen];
+                    B = secondLine[index];
+
+                    cRed = Red - R;
+                    cGreen = Green - G;
+                    cBlue = Blue - B;
+
+                    if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
+                    {
+                    }
+                    else
+                    {
+                        if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
+                        {
+                        }
+                        else
+                        {
+                            resultImage[j] = byte.MaxValue;
+                            continue;
+                        }
+                    }
+
+                    // Bottom-right sample; the last chance to light this output pixel.
+                    index = (j * 2 + 1) * width_bytes_offset_final;
+                    indexGreen = index + 1;
+                    indexBlue = index + 2;
+                    R = secondLine[indexBlue];
+                    G = secondLine[indexGreen];
+                    B = secondLine[index];
+
+                    cRed = Red - R;
+                    cGreen = Green - G;
+                    cBlue = Blue - B;
+
+                    if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
+                    {
+                        continue;
+                    }
+                    if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
+                    {
+                        continue;
+                    }
+
+                    resultImage[j] = byte.MaxValue;
+                }
+            }
+            DateTime Done = DateTime.Now;
+            // Elapsed times for the border scan and for the mask pass.
+            String donneIn = Out.Subtract(In).ToString();
+            string donneOut = Done.Subtract(Out).ToString();
+        }
+        #endregion
+    }
+}
