@@ -1,0 +1,6 @@
+namespace Lightgun
+{
+    public class LorlevikLightgun
+    {
+    }
+}

@@ -1,0 +1,4 @@
+namespace Lightgun.Properties
+{
+    internal class Resources { }
+}

@@ -1,0 +1,4 @@
+namespace SerialDevice
+{
+    public static class Program { public static int Main(string[] args) { return 0; } }
+}
