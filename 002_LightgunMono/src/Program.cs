@@ -1270,7 +1270,7 @@ namespace LightgunMono
                     }
                 }
             }
-            else
+            else if (CameraExposure == "")
             {
                 CameraExposure = "79"; //Normal Lightgun
                 Console.WriteLine("As camera is manually set but exposure is auto detect, set to a default " + CameraExposure + " (-7)");
@@ -1876,8 +1876,8 @@ namespace LightgunMono
                 if (boolCameraIsUpsideDown)
                 {
                     //This is the opposite to the above
-                    NewCentreX = 50 - CentreXY[0] + 50;
-                    NewCentreY = 50 - CentreXY[1] + 50;
+                    NewCentreX = 50 - NewCentreX + 50;
+                    NewCentreY = 50 - NewCentreY + 50;
                 }
                 boolMatchQuadrilateralToCamera = true;
                 if (boolReduceWindow && boolGotFullMatch)
@@ -2300,7 +2300,7 @@ namespace LightgunMono
             double[] CentreXY = new double[2];
             // Maps the offset point from the unit quad into camera pixels. The result is the point
             // on the image that corresponds to the screen centre plus the offset.
-            CentreXY = QuadrilateralTransformation.TransformSinglePoint(corners, OffsetX, OffsetY, CamWidth / 2, CamHeight / 2, CamWidth, CamHeight);
+            CentreXY = QuadrilateralTransformation.TransformSinglePoint(newlst, OffsetX, OffsetY, CamWidth / 2, CamHeight / 2, CamWidth, CamHeight);
 
             return CentreXY;
         }
