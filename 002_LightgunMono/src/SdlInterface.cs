@@ -19,6 +19,7 @@ namespace LightgunMono
         [DllImport(SDL)] private static extern int SDL_Init(uint flags);
         [DllImport(SDL)] private static extern void SDL_Quit();
         [DllImport(SDL)] private static extern IntPtr SDL_GetError();
+        [DllImport(SDL)] private static extern int SDL_GetDisplayBounds(int displayIndex, out SDL_Rect rect);
         [DllImport(SDL)] private static extern IntPtr SDL_CreateWindow(string title, int x, int y, int w, int h, uint flags);
         [DllImport(SDL)] private static extern void SDL_DestroyWindow(IntPtr window);
         [DllImport(SDL)] private static extern IntPtr SDL_CreateRenderer(IntPtr window, int index, uint flags);
@@ -42,7 +43,10 @@ namespace LightgunMono
             EndSDL();
             if (SDL_Init(SDL_INIT_VIDEO) != 0) throw new Exception("SDL: " + Marshal.PtrToStringAnsi(SDL_GetError()));
             started = true;
-            window = SDL_CreateWindow("Lightgun", SDL_WINDOWPOS_CENTERED, SDL_WINDOWPOS_CENTERED, 1280, 720,
+            // Full screen is also given the display's own size, for X servers with no window manager.
+            var screen = new SDL_Rect(SDL_WINDOWPOS_CENTERED, SDL_WINDOWPOS_CENTERED, 1280, 720);
+            if (fullScreen) SDL_GetDisplayBounds(0, out screen);
+            window = SDL_CreateWindow("Lightgun", screen.x, screen.y, screen.w, screen.h,
                                       SDL_WINDOW_SHOWN | (fullScreen ? SDL_WINDOW_FULLSCREEN_DESKTOP : 0));
             if (window != IntPtr.Zero) renderer = SDL_CreateRenderer(window, -1, 0);
             if (renderer == IntPtr.Zero)
