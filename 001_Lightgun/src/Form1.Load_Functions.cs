@@ -49,7 +49,7 @@ namespace Lightgun
             // That file must contain every key read below.
             if (Profile != "0")
             {
-                var configMap = new ExeConfigurationFileMap { ExeConfigFilename = @"Profiles\Profile" + Profile + ".Config" };
+                var configMap = new ExeConfigurationFileMap { ExeConfigFilename = @"Profiles/Profile" + Profile + ".Config" };
                 ProfileConfig = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
 
             }
