@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace Lightgun.Tests
+{
+    /// <summary>
+    /// Starts the program as "Lightgun.exe -profileN" does (Program.Main on an STA thread) in a
+    /// temporary working folder whose Profiles\ProfileN.Config is Lightgun.exe.config, changed by
+    /// the caller if it likes; Ui runs code on the form's thread; Dispose closes the window.
+    /// Tests that use it belong to the "Form1" collection (the working folder is process-wide).
+    /// </summary>
+    public sealed class RunningForm : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "lightgun-" + Guid.NewGuid().ToString("N"));
+        public readonly string Profile;
+        public Form1 Form;
+        readonly string oldDirectory = Environment.CurrentDirectory;
+        readonly Thread ui;
+        Exception failure;
+
+        public RunningForm(string profile = "9", Func<string, string> editConfig = null)
+        {
+            Profile = profile;
+            Directory.CreateDirectory(Path.Combine(Folder, "Profiles"));
+            string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lightgun.exe.config"));
+            File.WriteAllText(ProfilePath, editConfig == null ? config : editConfig(config));
+            Environment.CurrentDirectory = Folder;
+            Form1.Instance = null;
+            ui = new Thread(() =>
+            {
+                try { typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "-profile" + profile } }); }
+                catch (Exception e) { failure = e; }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(WaitUntil(() => Form1.Instance != null && Form1.Instance.IsHandleCreated
+                && Ui(f => f.lblProfile.Text) == "Current Profile is " + profile, 30000), "the window did not open: " + failure);
+            Form = Form1.Instance;
+        }
+
+        public string ProfilePath { get { return Path.Combine(Folder, "Profiles", "Profile" + Profile + ".Config"); } }
+
+        public T Ui<T>(Func<Form1, T> code) { return (T)Form1.Instance.Invoke(new Func<T>(() => code(Form1.Instance))); }
+
+        public void Ui(Action<Form1> code) { Form1.Instance.Invoke(new Action(() => code(Form1.Instance))); }
+
+        public bool WaitUntil(Func<bool> condition, int milliseconds)
+        {
+            DateTime deadline = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > deadline || !ui.IsAlive) return false;
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+
+        /// <summary>Closes the window as the close box does; true when the program ended.</summary>
+        public bool Close()
+        {
+            if (ui.IsAlive && Form != null) Form.BeginInvoke(new Action(() => Form.Close()));
+            return ui.Join(15000) && failure == null;
+        }
+
+        public void Dispose()
+        {
+            Close();
+            Environment.CurrentDirectory = oldDirectory;
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+}
