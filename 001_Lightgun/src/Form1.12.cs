@@ -82,26 +82,136 @@ namespace Lightgun
         // Firmware Upgrade tab
         private void btnRefreshLightgun_Click(object sender, EventArgs e)
         {
+            // The same choice GetLightguns makes: the registry scan once WMI proved slow.
+            if (BlueToothIssue == true)
+            {
+                RefreshLightgunBoxBT();
+            }
+            else
+            {
+                RefreshLightgunBox();
+            }
         }
 
         private void btnGetLightgunInfo_Click(object sender, EventArgs e)
         {
+            if (btnStop2.Enabled == false && SelectedLightgunComPort != "" && txtSelectedLightgun.Text != "")
+            {
+                try
+                {
+                    GetLightgunInfo();
+                }
+                catch
+                {
+                    MessageBox.Show("Make sure lightguns are not in use.");
+                }
+            }
+            else
+            {
+                MessageBox.Show("Please stop Lightgun(s) running before using this option and make sure a Lightgun is selected in the list box that is connected.");
+            }
         }
 
+        /// <summary>
+        /// Asks the selected gun for its firmware version (101, two bytes) and its camera name
+        /// (102, 15 space padded bytes) and shows both in txtLightgunInfo.
+        /// </summary>
         private void GetLightgunInfo()
         {
+            BlockComPort = true;
+            try
+            {
+                ComPort = new System.IO.Ports.SerialPort(SelectedLightgunComPort);
+                ComPort.BaudRate = 115200;
+                ComPort.RtsEnable = true;
+                ComPort.DtrEnable = true;
+                ComPort.ReadTimeout = 500;
+                ComPort.Open();
+
+                byte[] buf = new byte[7] { 170, 101, 0, 0, 0, 0, 187 };
+                ComPort.Write(buf, 0, 7);
+                int v = ComPort.ReadByte();
+                int v2 = ComPort.ReadByte();
+
+                buf[1] = 102;
+                ComPort.Write(buf, 0, 7);
+                char[] cameraName = new char[15];
+                for (int i = 0; i < 15; i++)
+                {
+                    cameraName[i] = Convert.ToChar(ComPort.ReadByte());
+                }
+
+                txtLightgunInfo.Text = "Lightgun Firmware: v" + v + "." + v2 + Environment.NewLine + "CameraName: " + new string(cameraName).TrimEnd();
+            }
+            finally
+            {
+                if (ComPort != null)
+                {
+                    ComPort.Close();
+                }
+                ComPort = null;
+                BlockComPort = false;
+            }
         }
 
+        /// <summary>
+        /// The thread UpdateLightgun starts: flashes firmware\<FirmwareUpgradeLightgunType>.hex
+        /// beside the exe to FirmwareUpgradeComPort (the gun's board is a Leonardo). A failure is
+        /// left in lblResult, which timerFirmwareUpdate_Tick then keeps instead of "Complete".
+        /// </summary>
         private void UpdateFirmware()
         {
+            try
+            {
+                string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                var uploader = new ArduinoUploader.ArduinoSketchUploader(
+                new ArduinoUploader.ArduinoSketchUploaderOptions()
+                {
+                    FileName = path + "\\firmware\\" + FirmwareUpgradeLightgunType + ".hex",
+                    PortName = FirmwareUpgradeComPort,
+                    ArduinoModel = ArduinoUploader.Hardware.ArduinoModel.Leonardo
+                });
+                uploader.UploadSketch();
+            }
+            catch (Exception ex)
+            {
+                Invoke(new Action(() => lblResult.Text = "Failed: " + ex.Message));
+            }
         }
 
         private void btnSaveLightgun_Click(object sender, EventArgs e)
         {
+            btnSelectLightgun_Click(sender, e);
         }
 
+        /// <summary>
+        /// Sends the frame [170, txtCustomSerial1..5, 187] to the selected gun and shows the bytes
+        /// it answers in txtSerialResponse.
+        /// </summary>
         private void btnSendSerial_Click(object sender, EventArgs e)
         {
+            try
+            {
+                using (var port = new System.IO.Ports.SerialPort(SelectedLightgunComPort, 115200))
+                {
+                    port.RtsEnable = true;
+                    port.DtrEnable = true;
+                    port.Open();
+                    byte[] buf = new byte[7] { 170, Convert.ToByte(txtCustomSerial1.Text), Convert.ToByte(txtCustomSerial2.Text), Convert.ToByte(txtCustomSerial3.Text), Convert.ToByte(txtCustomSerial4.Text), Convert.ToByte(txtCustomSerial5.Text), 187 };
+                    port.Write(buf, 0, 7);
+                    System.Threading.Thread.Sleep(100);
+                    string response = "";
+                    while (port.BytesToRead > 0)
+                    {
+                        response += port.ReadByte() + " ";
+                    }
+                    txtSerialResponse.Text = response.Trim();
+                }
+            }
+            catch (Exception ex)
+            {
+                txtSerialResponse.Text = ex.Message;
+            }
         }
 
         // Profiles

@@ -904,7 +904,7 @@ namespace Lightgun
                         foreach (string com in ComPorts)
                         {
                             if (com == strComPort)
-                                lstCom.Items.Add(new SerialLorlevik("LorlevikLightgun-Black " + strComPort, strComPort));
+                                lstCom.Items.Add(new SerialLorlevik("LorlevikLightgun-Black/Gray " + strComPort, strComPort));
                         }
                     }
                 }
@@ -938,7 +938,7 @@ namespace Lightgun
 
         /// <summary>
         /// Does the same registry scan as GetLightgunsBT. The display names are "Blue", "Red",
-        /// "Black" and "Player2", where the WMI version uses "Black/Gray".
+        /// "Black/Gray" and "Player2", as in the WMI version.
         /// </summary>
         private void RefreshLightgunBoxBT()
         {
@@ -1003,7 +1003,7 @@ namespace Lightgun
         				foreach (string com in ComPorts)
         				{
         					if (com == strComPort)
-        						lstCom.Items.Add(new SerialLorlevik("LorlevikLightgun-Black " + strComPort, strComPort));
+        						lstCom.Items.Add(new SerialLorlevik("LorlevikLightgun-Black/Gray " + strComPort, strComPort));
         				}
                         }
         		}

@@ -53,7 +53,7 @@ namespace Lightgun
                 {
                     this.FirmwareUpgradeLightgunType = "LightgunFirmwareRed";
                 }
-                if (LightgunToUpgrade.lgtype == LorlevikLightgun.LightgunType.None)
+                if (LightgunToUpgrade.lgtype == LorlevikLightgun.LightgunType.Black)
                 {
                     this.FirmwareUpgradeLightgunType = "LightgunFirmwareBlack";
                 }

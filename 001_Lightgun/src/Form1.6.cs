@@ -361,17 +361,24 @@ namespace Lightgun
         {
             if (threadFirmware.IsAlive)
             {
-                // Advances the progress bar by one per tick while the firmware thread runs. Once
-                // the thread ends, the bar is forced to 100, and the timer stops itself so this
-                // branch runs only once.
-                pbUpdate.Value = pbUpdate.Value + 1;
+                // Advances the progress bar by one per tick while the firmware thread runs, up to
+                // its Maximum. Once the thread ends, the bar is forced to 100, and the timer stops
+                // itself so this branch runs only once.
+                if (pbUpdate.Value < pbUpdate.Maximum)
+                {
+                    pbUpdate.Value = pbUpdate.Value + 1;
+                }
             }
             else
             {
                 pbUpdate.Value = 100;
                 btnUpdate.Enabled = true;
                 btnUpdate.Text = "Update Firmware";
-                lblResult.Text = "Complete";
+                // A failed upload has left its message in lblResult (cleared by UpdateLightgun).
+                if (lblResult.Text == "")
+                {
+                    lblResult.Text = "Complete";
+                }
                 // Resets the firmware choice to the default option after each update.
                 radDefault.Checked = true;
                 timerFirmwareUpdate.Enabled = false;
@@ -700,14 +707,13 @@ namespace Lightgun
 
         private void btnEnableJoystickDevice_Click(object sender, EventArgs e)
         {
-            // BlockComPort is raised before the port is touched and is lowered only after the
-            // command has been written.
-            BlockComPort = true;
-
             // Proceeds only when no lightgun is running (btnStop2 disabled) and a lightgun with a
             // known COM port is selected. Otherwise the shared port could already be in use.
             if (!btnStop2.Enabled && (SelectedLightgunComPort != "") && (txtSelectedLightgun.Text != ""))
             {
+                // BlockComPort is raised before the port is touched and is lowered once the
+                // command has been written or has failed.
+                BlockComPort = true;
                 try
                 {
                     // Always starts from a new SerialPort on the selected lightgun's port, so the
@@ -752,6 +758,7 @@ namespace Lightgun
                 }
                 catch
                 {
+                    BlockComPort = false;
                     MessageBox.Show("Make sure lightguns are not in use.");
                 }
             }
@@ -763,10 +770,9 @@ namespace Lightgun
 
         private void btnDisableJoystickDevice_Click(object sender, EventArgs e)
         {
-            BlockComPort = true;
-
             if (!btnStop2.Enabled && (SelectedLightgunComPort != "") && (txtSelectedLightgun.Text != ""))
             {
+                BlockComPort = true;
                 try
                 {
                     ComPort = null;
@@ -806,6 +812,7 @@ namespace Lightgun
                 }
                 catch
                 {
+                    BlockComPort = false;
                     MessageBox.Show("Make sure lightguns are not in use.");
                 }
             }

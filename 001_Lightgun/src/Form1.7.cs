@@ -242,10 +242,6 @@ namespace Lightgun
 
         private void btnUpdateCameraID_Click(object sender, EventArgs e)
         {
-            // BlockComPort is set before any check. It is cleared only after a successful write,
-            // so it stays set after either warning or a serial failure.
-            BlockComPort = true;
-
             // Writing is allowed only when the lightguns are stopped (Stop disabled) and a gun
             // port and gun are selected.
             if (btnStop2.Enabled == false && SelectedLightgunComPort != "" && txtSelectedLightgun.Text != "")
@@ -255,6 +251,9 @@ namespace Lightgun
                     if (MessageBox.Show("This feature overrides the name of the camera that the lightgun will try to autodetect on the system, only required for rare circumstances when a camera module has been replaced.", "Continue?", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
 
+                        // BlockComPort is set while the port is in use and cleared on success
+                        // or failure.
+                        BlockComPort = true;
                         try
                         {
                             // A new port object is always made, so a port held in ComPort from
@@ -313,6 +312,7 @@ namespace Lightgun
                         {
                             // Any failure, whether in opening, writing or reading back, ends up
                             // with this single message.
+                            BlockComPort = false;
                             MessageBox.Show("Make sure lightguns are not in use.");
                         }
                     }

@@ -146,6 +146,8 @@ namespace Lightgun
                         if (MP_USB.Length < 5) MP_USB = "ABCDEFGH";
                         if (MP_Name.Length < 5) MP_Name = "ABCDEFGH";
                         MP_Res = MP.Split(',')[3].ToLower();
+                        // A complete MP setting turns on its camera list and hotkey handling.
+                        MarkPlac = true;
                     }
                 }
             }
