@@ -845,8 +845,10 @@ namespace Lightgun
                     if (id == 1)
                     {
                         // Id 1 shows the border for calibration without changing BorderStatus.
+                        // The cross is drawn while this border loads; later borders draw none.
                         boolShowingCalibration = true;
                         ShowBorder();
+                        boolShowingCalibration = false;
                     }
                 }
             }
