@@ -70,7 +70,7 @@ namespace Lightgun
         double LastX = 0;
         double LastY = 0;
         bool LastShotWasOffscreen = false;
-        DateTime LastButtonPushed = DateTime.Now;
+        internal DateTime LastButtonPushed = DateTime.Now;
         bool FireButtonPushed = false;
         int ForceCalibration = 0;
         int ForceCalibrationB = 0;

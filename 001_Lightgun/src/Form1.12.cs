@@ -13,6 +13,7 @@ namespace Lightgun
         // Lightguns found and connected
         private void timerCheckForLightguns_Tick(object sender, EventArgs e)
         {
+            RefreshLightguns();
         }
 
         // Aim

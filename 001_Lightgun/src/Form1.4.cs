@@ -598,8 +598,8 @@ namespace Lightgun
         /// These flags hold the awake state of a slot's last gun across unplug and replug. They are
         /// seeded from the sleep option on the first refresh.
         /// </summary>
-        bool LightgunAWasAwake = false;
-        bool LightgunBWasAwake = false;
+        internal bool LightgunAWasAwake = false;
+        internal bool LightgunBWasAwake = false;
 
         /// <summary>
         /// Reads the LocationInformation value for a USB device id through WMI's StdRegProv instead

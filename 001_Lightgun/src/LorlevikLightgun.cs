@@ -1,9 +1,12 @@
+using System;
+using System.IO.Ports;
+
 namespace Lightgun
 {
     /// <summary>
-    /// One connected lightgun in slot A or B (Form1.listLightguns). Only what the build needs is
-    /// here yet: the constructor keeps the gun's type, port and owner; the other members are
-    /// empty until the gun's own work is written.
+    /// One connected lightgun in slot A or B (Form1.listLightguns): its port, its setup when it
+    /// connects, and its sleep and wake (LorlevikLightgun.Connection.cs). Members that are still
+    /// empty belong to the jobs not written yet.
     /// </summary>
     public partial class LorlevikLightgun
     {
@@ -30,8 +33,8 @@ namespace Lightgun
         public LightgunType lgtype;
         public string stringComPort;
         public string stringTargetCamera = "";
-        public bool boolLightgunKilled = false;
-        public bool LightgunSleeping = false;
+        public volatile bool boolLightgunKilled = false;
+        public volatile bool LightgunSleeping = false;
         public string stringCameraBrightness = "";
         public string stringCameraContrast = "";
         public string stringCameraExposure = "";
@@ -41,15 +44,68 @@ namespace Lightgun
         public int intMainVersionSub = 0;
         public int joystickhardware = 0;
 
+        /// <summary>
+        /// Opens the gun's port and sets the gun up from the form's settings, as LightgunMono's
+        /// SetupLightgunSettings does, then sends its buttons and recoil. A new gun sleeps unless
+        /// its slot's last gun was awake. A gun that does not answer keeps the defaults; the next
+        /// refresh kills it if its port has gone.
+        /// </summary>
         public LorlevikLightgun(LightgunType type, string comPort, string pnpId, Owner owner, bool joystickModeForce)
         {
             lgtype = type;
             stringComPort = comPort;
             lightgunOwner = owner;
+
+            form = Form1.Instance;
+            LightgunSleeping = !(owner == Owner.LightgunA ? form.LightgunAWasAwake : form.LightgunBWasAwake);
+
+            ComPort = new SerialPort(comPort, 115200);
+            ComPort.DtrEnable = true;
+            ComPort.RtsEnable = true;
+            ComPort.ReadTimeout = 500;
+            ComPort.WriteTimeout = 500;
+            try
+            {
+                ComPort.Open();
+
+                // Offscreen reload mode: 54 on, 55 off.
+                SendCommand(form.chkNewOffscreen.Checked ? 54 : 55, 0, 0, 0, 0);
+
+                byte[] answer = Ask(102, 15);
+                if (answer.Length == 15)
+                {
+                    stringTargetCamera = System.Text.Encoding.ASCII.GetString(answer).TrimEnd();
+                }
+
+                UpdateButtons();
+                UpdateRecoilForm();
+
+                // Hold Dpad Left for 3 seconds to calibrate: 180 [1] on, [0] off.
+                SendCommand(180, form.chkEnableCalibration.Checked ? 1 : 0, 0, 0, 0);
+
+                // Form1 keeps one calibration, txtAdjustX/Y, which the aim pipeline reads; it is
+                // player A's. The gun answers value * 100 + 10000 as high and low byte.
+                if (owner == Owner.LightgunA && form.chkReadCalibration.Checked)
+                {
+                    form.txtAdjustX.Text = ReadCalibration(104).ToString();
+                    form.txtAdjustY.Text = ReadCalibration(105).ToString();
+                }
+
+                answer = Ask(101, 2);
+                if (answer.Length == 2)
+                {
+                    intMainVersion = answer[0];
+                    intMainVersionSub = answer[1];
+                }
+            }
+            catch (Exception)
+            {
+                // The port could not be opened or has gone: the next refresh kills the gun.
+            }
+
+            StartWorker();
         }
 
-        public void KillLightgun() { }
-        public void Disconnect() { }
         public void UpdateButtons() { }
         public void UpdateRecoilForm() { }
         public void TestSingleShotRecoil() { }
