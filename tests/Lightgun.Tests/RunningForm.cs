@@ -36,7 +36,8 @@ namespace Lightgun.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Assert.True(WaitUntil(() => Form1.Instance != null && Form1.Instance.IsHandleCreated
-                && Ui(f => f.lblProfile.Text) == "Current Profile is " + profile, 30000), "the window did not open: " + failure);
+                && Ui(f => f.lblProfile.Text) == "Current Profile is " + profile && Ui(f => f.timerCheckForLightguns.Enabled), 30000),
+                "the window did not open: " + failure);
             Form = Form1.Instance;
         }
 
