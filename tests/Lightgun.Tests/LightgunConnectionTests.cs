@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using SerialDevice;
+using Xunit;
+
+namespace Lightgun.Tests
+{
+    [Collection("Form1")]
+    public class LightgunConnectionTests
+    {
+        const string Sleeping = "Connected - Sleeping (Pull trigger to wake)";
+
+        /// <summary>
+        /// With the terms ticked, the check timer finds a plugged Blue gun through WMI, puts it in
+        /// slot A asleep (sleep mode on) with its camera name and calibration, after the setup
+        /// frames; a trigger pull wakes it.
+        /// </summary>
+        [Fact]
+        public void APluggedGunFillsSlotAAsleepAndATriggerPullWakesIt()
+        {
+            using (var gun = new StandInDevice("Blue", 70) { CameraName = "BlueCam", CalibrationX = 1.5 })
+            using (var app = new RunningForm("9", config => config
+                .Replace("key=\"chkSleepEnabled\" value=\"0\"", "key=\"chkSleepEnabled\" value=\"1\"")))
+            {
+                app.Ui(f => f.chkLicense.Checked = true);
+                Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == Sleeping, 8000));
+                Assert.Equal("BlueCam", app.Ui(f => f.lblCamTypeA.Text));
+                Assert.Equal(1.5.ToString(), app.Ui(f => f.txtAdjustX.Text));
+                foreach (int command in new[] { 54, 102, 180, 104, 105, 101 })
+                {
+                    Assert.Contains(gun.Frames, frame => frame[1] == command);
+                }
+
+                gun.PullTrigger();
+                Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Connected - Running", 5000));
+            }
+        }
+
+        /// <summary>
+        /// A gun found through the registry (BlueToothIssue) and then unplugged is killed, its port
+        /// closed, and its slot shows Disconnected.
+        /// </summary>
+        [Fact]
+        public void AnUnpluggedGunIsKilledAndItsSlotShowsDisconnected()
+        {
+            using (var gun = new StandInDevice("Red", 71))
+            using (var app = new RunningForm("9", config => config
+                .Replace("key=\"BlueToothIssue\" value=\"0\"", "key=\"BlueToothIssue\" value=\"1\"")))
+            {
+                app.Ui(f => f.chkLicense.Checked = true);
+                Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Connected - Running", 8000));
+                var lightgun = app.Ui(f => ((List<LorlevikLightgun>)typeof(Form1)
+                    .GetField("listLightguns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Single());
+
+                gun.Dispose();
+                Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Disconnected", 5000));
+                Assert.True(lightgun.boolLightgunKilled);
+                Assert.False(lightgun.ComPort.IsOpen);
+            }
+        }
+    }
+}
