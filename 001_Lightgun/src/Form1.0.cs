@@ -161,8 +161,8 @@ namespace Lightgun
             if (chkStartInTray.Checked)
             {
                 this.WindowState = FormWindowState.Minimized;
-                this.ShowInTaskbar = false;
                 this.notifyIcon1.Visible = true;
+                BeginInvoke(new Action(Hide));
             }
 
             timerCheckForLightguns.Start();

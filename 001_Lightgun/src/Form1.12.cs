@@ -104,15 +104,6 @@ namespace Lightgun
         {
         }
 
-        // Profiles
-        private void btnSelectProfile_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnCopyProfile_Click(object sender, EventArgs e)
-        {
-        }
-
         // Pedal
         private void btnSavePedal_Click(object sender, EventArgs e)
         {

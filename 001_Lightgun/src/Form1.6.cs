@@ -347,7 +347,7 @@ namespace Lightgun
                 lblLicense2.Visible = false;
                 // Writes the acceptance to the profile only when it is not already stored. Once
                 // accepted, the checkbox is disabled so it cannot be unticked in this session.
-                if (ConfigurationManager.AppSettings["chkLicense"] != "1")
+                if (ProfileConfig.AppSettings.Settings["chkLicense"].Value != "1")
                 {
                     Configuration config = ProfileConfig;
                     config.AppSettings.Settings["chkLicense"].Value = "1";

@@ -443,6 +443,44 @@ namespace Lightgun
             cbPedalIDB.SelectedIndex = Convert.ToInt16(ProfileConfig.AppSettings.Settings["cbPedalIDB"].Value);
         }
 
+        /// <summary>
+        /// Makes the profile chosen in cbProfile current: the main config's "profile" key, which the
+        /// next start reads, then its settings into the form.
+        /// </summary>
+        private void btnSelectProfile_Click(object sender, EventArgs e)
+        {
+            Profile = cbProfile.SelectedIndex.ToString();
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings["profile"].Value = Profile;
+            config.Save(ConfigurationSaveMode.Modified);
+            LoadConfigSettings(false);
+        }
+
+        /// <summary>
+        /// Copies the current profile's settings into the profile chosen in cbProfileCopyTo (0 is the
+        /// exe's own config). The main config's "profile" key is the saved choice, not a setting, and
+        /// is not copied.
+        /// </summary>
+        private void btnCopyProfile_Click(object sender, EventArgs e)
+        {
+            Configuration target;
+            if (cbProfileCopyTo.SelectedIndex != 0)
+            {
+                var configMap = new ExeConfigurationFileMap { ExeConfigFilename = @"Profiles/Profile" + cbProfileCopyTo.SelectedIndex + ".Config" };
+                target = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
+            }
+            else
+            { target = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None); }
+
+            foreach (KeyValueConfigurationElement setting in ProfileConfig.AppSettings.Settings)
+            {
+                if (setting.Key == "profile") continue;
+                if (target.AppSettings.Settings[setting.Key] == null) target.AppSettings.Settings.Add(setting.Key, setting.Value);
+                else target.AppSettings.Settings[setting.Key].Value = setting.Value;
+            }
+            target.Save(ConfigurationSaveMode.Modified);
+        }
+
 
     }
 }
