@@ -151,6 +151,8 @@ namespace Lightgun
         private void Form1_Load(object sender, EventArgs e)
         {
             FillButtonComboBoxes();
+            FillPedalDropDownBox();
+            FillListOfPedals();
             LoadConfigSettings(true);
 
             // The taskbar window, hidden while the border shows when chkHideTaskbar is ticked.

@@ -103,10 +103,5 @@ namespace Lightgun
         private void btnSendSerial_Click(object sender, EventArgs e)
         {
         }
-
-        // Pedal
-        private void btnSavePedal_Click(object sender, EventArgs e)
-        {
-        }
     }
 }

@@ -526,6 +526,18 @@ namespace Lightgun
             FillPedalDropDownBox();
         }
 
+        private void btnSavePedal_Click(object sender, EventArgs e)
+        {
+            Configuration config = ProfileConfig;
+            config.AppSettings.Settings["chkEnablePedal"].Value = chkEnablePedal.Checked ? "1" : "0";
+            config.AppSettings.Settings["cbPedalID"].Value = cbPedalID.SelectedIndex.ToString();
+            config.AppSettings.Settings["chkEnablePedalB"].Value = chkEnablePedalB.Checked ? "1" : "0";
+            config.AppSettings.Settings["cbPedalIDB"].Value = cbPedalIDB.SelectedIndex.ToString();
+            config.Save(ConfigurationSaveMode.Modified);
+
+            MessageBox.Show("Pedal Settings Saved");
+        }
+
         private void FillPedalDropDownBox()
         {
             //List Key Values

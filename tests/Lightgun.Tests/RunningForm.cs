@@ -10,6 +10,8 @@ namespace Lightgun.Tests
     /// temporary working folder whose Profiles\ProfileN.Config is Lightgun.exe.config, changed by
     /// the caller if it likes; Ui runs code on the form's thread; Dispose closes the window.
     /// Tests that use it belong to the "Form1" collection (the working folder is process-wide).
+    /// Mono runs Invoke calls while Form1_Load is still loading the profile, so the start waits
+    /// for the timer that Form1_Load starts last.
     /// </summary>
     public sealed class RunningForm : IDisposable
     {
@@ -36,7 +38,7 @@ namespace Lightgun.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Assert.True(WaitUntil(() => Form1.Instance != null && Form1.Instance.IsHandleCreated
-                && Ui(f => f.lblProfile.Text) == "Current Profile is " + profile, 30000), "the window did not open: " + failure);
+                && Ui(f => f.lblProfile.Text == "Current Profile is " + profile && f.timerCheckForLightguns.Enabled), 30000), "the window did not open: " + failure);
             Form = Form1.Instance;
         }
 
