@@ -151,6 +151,8 @@ namespace Lightgun
         private void Form1_Load(object sender, EventArgs e)
         {
             FillButtonComboBoxes();
+            FillPedalDropDownBox();
+            FillListOfPedals();
             LoadConfigSettings(true);
 
             // The taskbar window, hidden while the border shows when chkHideTaskbar is ticked.
@@ -161,8 +163,8 @@ namespace Lightgun
             if (chkStartInTray.Checked)
             {
                 this.WindowState = FormWindowState.Minimized;
-                this.ShowInTaskbar = false;
                 this.notifyIcon1.Visible = true;
+                BeginInvoke(new Action(Hide));
             }
 
             timerCheckForLightguns.Start();

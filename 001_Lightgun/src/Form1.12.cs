@@ -256,19 +256,5 @@ namespace Lightgun
                 txtSerialResponse.Text = ex.Message;
             }
         }
-
-        // Profiles
-        private void btnSelectProfile_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnCopyProfile_Click(object sender, EventArgs e)
-        {
-        }
-
-        // Pedal
-        private void btnSavePedal_Click(object sender, EventArgs e)
-        {
-        }
     }
 }

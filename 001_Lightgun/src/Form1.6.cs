@@ -347,7 +347,7 @@ namespace Lightgun
                 lblLicense2.Visible = false;
                 // Writes the acceptance to the profile only when it is not already stored. Once
                 // accepted, the checkbox is disabled so it cannot be unticked in this session.
-                if (ConfigurationManager.AppSettings["chkLicense"] != "1")
+                if (ProfileConfig.AppSettings.Settings["chkLicense"].Value != "1")
                 {
                     Configuration config = ProfileConfig;
                     config.AppSettings.Settings["chkLicense"].Value = "1";
@@ -531,6 +531,18 @@ namespace Lightgun
         {
             FillListOfPedals();
             FillPedalDropDownBox();
+        }
+
+        private void btnSavePedal_Click(object sender, EventArgs e)
+        {
+            Configuration config = ProfileConfig;
+            config.AppSettings.Settings["chkEnablePedal"].Value = chkEnablePedal.Checked ? "1" : "0";
+            config.AppSettings.Settings["cbPedalID"].Value = cbPedalID.SelectedIndex.ToString();
+            config.AppSettings.Settings["chkEnablePedalB"].Value = chkEnablePedalB.Checked ? "1" : "0";
+            config.AppSettings.Settings["cbPedalIDB"].Value = cbPedalIDB.SelectedIndex.ToString();
+            config.Save(ConfigurationSaveMode.Modified);
+
+            MessageBox.Show("Pedal Settings Saved");
         }
 
         private void FillPedalDropDownBox()
