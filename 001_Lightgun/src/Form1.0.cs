@@ -33,7 +33,10 @@ namespace Lightgun
         string MP_Res = "";
 
         // Aim pipeline (ProcessImageNew, MoveMouse): the gun's port and firmware version, window
-        // reduction, colour search, smoothing, gangsta and calibration state.
+        // reduction, colour search, smoothing, gangsta and calibration state. One pipeline serves
+        // both guns, one frame at a time (PipelineLock); PipelineOwner is the frame's gun's slot.
+        readonly object PipelineLock = new object();
+        LorlevikLightgun.Owner PipelineOwner;
         SerialPort ComPort;
         bool BlockComPort = false;
         int MainVersion = 0;

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
@@ -17,8 +18,81 @@ namespace Lightgun
         }
 
         // Aim
-        private void FilterImage1(ref BitmapData bitmapData, ref BitmapData greyBMdata, int left, int top, int width, int height)
+        /// <summary>
+        /// One frame of a running gun's camera (on the camera's thread) through the aim pipeline,
+        /// as packed 24-bit pixels, with the gun's port and firmware version as the pipeline's.
+        /// Under the gun's port lock and the one pipeline lock, so two guns' frames never mix.
+        /// With "Show Raw Video" ticked the frame shows in the gun's Raw Camera picture.
+        /// </summary>
+        internal void ProcessLightgunFrame(LorlevikLightgun lightgun, Bitmap frame)
         {
+            lock (lightgun.ComPort)
+            {
+                lock (PipelineLock)
+                {
+                    ComPort = lightgun.ComPort;
+                    MainVersion = lightgun.intMainVersion;
+                    MainVersionSub = lightgun.intMainVersionSub;
+                    // The scan window found in one gun's frame is not where the other gun's
+                    // camera sees the screen: a frame of the other gun scans the whole frame.
+                    if (PipelineOwner != lightgun.lightgunOwner) GotNewLastReadings = false;
+                    PipelineOwner = lightgun.lightgunOwner;
+                    BitmapData frameData = frame.LockBits(new Rectangle(0, 0, frame.Width, frame.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+                    try
+                    {
+                        ProcessImageNew(frameData.Scan0, frameData.Stride * frameData.Height, frame.Width, frame.Height);
+                    }
+                    finally
+                    {
+                        frame.UnlockBits(frameData);
+                    }
+                }
+            }
+            if (chkShowRawVideo.Checked)
+            {
+                ShowImage(lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB ? pbShapeRawB : pbShapeRawA, new Bitmap(frame, frame.Width / 2, frame.Height / 2));
+            }
+        }
+
+        /// <summary>
+        /// Puts a picture drawn on the camera's thread into a Main tab picture box, on the form's
+        /// thread (the camera's thread never waits for it).
+        /// </summary>
+        void ShowImage(PictureBox pictureBox, Image image)
+        {
+            BeginInvoke(new Action(() =>
+            {
+                Image old = pictureBox.Image;
+                pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                pictureBox.Image = image;
+                if (old != null) old.Dispose();
+            }));
+        }
+
+        /// <summary>
+        /// The half-size mask of the scan window (left, top, width, height in frame pixels): a mask
+        /// pixel is 255 when one of its 2x2 source pixels passes CheckAPixel, else 0. The raw
+        /// path's bitmapData is the whole frame; it is moved onto the window, as the JPEG paths
+        /// lock only the window, so that CheckAPixel's corners are window pixels in every path.
+        /// </summary>
+        private unsafe void FilterImage1(ref BitmapData bitmapData, ref BitmapData greyBMdata, int left, int top, int width, int height)
+        {
+            if (!UseJpegFrames)
+            {
+                bitmapData.Scan0 = bitmapData.Scan0 + top * bitmapData.Stride + left * 3;
+                bitmapData.Width = width;
+                bitmapData.Height = height;
+            }
+            byte* grey = (byte*)greyBMdata.Scan0;
+            for (int y = 0; y < greyBMdata.Height; y++)
+            {
+                for (int x = 0; x < greyBMdata.Width; x++)
+                {
+                    bool match = CheckAPixel(x * 2, y * 2, bitmapData) || CheckAPixel(x * 2 + 1, y * 2, bitmapData)
+                        || CheckAPixel(x * 2, y * 2 + 1, bitmapData) || CheckAPixel(x * 2 + 1, y * 2 + 1, bitmapData);
+                    grey[y * greyBMdata.Stride + x] = (byte)(match ? 255 : 0);
+                }
+            }
         }
 
         // Border window

@@ -46,21 +46,20 @@ namespace Lightgun
                 {
                     // Do Calibration.
 
-                    txtAdjustX.Text = Math.Round(this.NewCalibrationX, 2, MidpointRounding.ToEven).ToString(); // 1.2 => 1.2
-                    txtAdjustY.Text = Math.Round(this.NewCalibrationY, 2, MidpointRounding.ToEven).ToString(); // 1.2 => 1.2
+                    AdjustX = Math.Round(this.NewCalibrationX, 2, MidpointRounding.ToEven); // 1.2 => 1.2
+                    AdjustY = Math.Round(this.NewCalibrationY, 2, MidpointRounding.ToEven); // 1.2 => 1.2
+                    string CalibrationX = AdjustX.ToString();
+                    string CalibrationY = AdjustY.ToString();
 
-
-
-                    // Read the values back from the text boxes so this frame already uses the
-                    // rounded calibration just shown to the user.
-                    if (txtAdjustX.Text != "") { AdjustX = Convert.ToDouble(txtAdjustX.Text); }
-                    if (txtAdjustY.Text != "") { AdjustY = Convert.ToDouble(txtAdjustY.Text); }
+                    // This frame already uses the rounded calibration; the boxes show it once the
+                    // form's thread runs (frames come on the camera's thread).
+                    BeginInvoke(new Action(() => { txtAdjustX.Text = CalibrationX; txtAdjustY.Text = CalibrationY; }));
 
                     if (chkAutosaveCalibration.Checked)
                     {
                         System.Configuration.Configuration configuration = ProfileConfig;
-                        configuration.AppSettings.Settings["txtAdjustX"].Value = txtAdjustX.Text;
-                        configuration.AppSettings.Settings["txtAdjustY"].Value = txtAdjustY.Text;
+                        configuration.AppSettings.Settings["txtAdjustX"].Value = CalibrationX;
+                        configuration.AppSettings.Settings["txtAdjustY"].Value = CalibrationY;
                         configuration.Save(ConfigurationSaveMode.Modified);
                     }
                     if (chkAutosaveCalibrationOnLightgun.Checked)
@@ -272,7 +271,7 @@ namespace Lightgun
             // that passes the aim test. HighestID holds its index, and the second loop recomputes
             // that blob's corners.
             double HighestAreaFromAll = 0;
-            double HighestID = 0;
+            double HighestID = -1;
             for (int i = 0; i < blobs.Length; i++)
             {
                 List<IntPoint> edgePoints = blobCounter.GetBlobsEdgePoints(blobs[i]);
@@ -387,8 +386,7 @@ namespace Lightgun
             System.Drawing.Point[] pointsN = null;// temporary scope
             var BoolFoundOne = false;
             bool boolGotWindowReduction = false;
-            // HighestID starts at 0, so when nothing matched in the first pass, blob 0 is still
-            // processed here if it is a quad.
+            // When nothing matched in the first pass, HighestID stays -1 and no blob is processed.
             for (int i = 0, n = blobs.Length; i < n; i++)
             {
                 if (i == HighestID)
@@ -716,13 +714,13 @@ namespace Lightgun
                             if (BoolFoundOne)
                             {
                                 var boolMoveGun = true;
-                                if (chkAntiJitter.Checked)
+                                if (chkAntiJitter.Checked && Last5X.Count > 4)
                                 {
                                     // With anti-jitter on, the mouse moves only if the new point
                                     // differs from at least one of the last five points by more
                                     // than the threshold on either axis. The square root of a
-                                    // square is the absolute difference. If the history is empty,
-                                    // the mouse does not move.
+                                    // square is the absolute difference. Until five points were
+                                    // sent, the mouse moves.
                                     double dblJitter = Convert.ToDouble("0" + txtJitter.Text);
                                     boolMoveGun = false;
                                     foreach (double GetX in Last5X)
@@ -746,11 +744,11 @@ namespace Lightgun
                                 }
 
 
-                                if (boolMoveGun)
+                                if (!boolFoundAGun)
                                 {
-                                    if (!boolFoundAGun)
+                                    boolFoundAGun = true;
+                                    if (boolMoveGun)
                                     {
-                                        boolFoundAGun = true;
                                         if (chkFlipImage.Checked)
                                         {
                                             // A flipped image mirrors both axes, so the
@@ -772,72 +770,71 @@ namespace Lightgun
                                             Last5X.Dequeue();
                                             Last5Y.Dequeue();
                                         }
+                                    }
 
-                                        if (boolReduceWindow)
+                                    if (boolReduceWindow)
+                                    {
+                                        LastLeftSideFound = CamWidth;
+                                        LastTopSideFound = CamHeight;
+                                        int LastMaxX = 0;
+                                        int LastMaxY = 0;
+                                        if (boolAnalyseCorners)
                                         {
-                                            LastLeftSideFound = CamWidth;
-                                            LastTopSideFound = CamHeight;
-                                            int LastMaxX = 0;
-                                            int LastMaxY = 0;
-                                            if (boolAnalyseCorners)
-                                            {
-                                                for (int i1 = 0; i1 < corners.Count; i1++)
-                                                {
-                                                    // Corners are halved back to the half-resolution
-                                                    // space that the window fields use.
-                                                    corners[i1] = new IntPoint(corners[i1].X / 2, corners[i1].Y / 2);
-                                                }
-                                            }
                                             for (int i1 = 0; i1 < corners.Count; i1++)
                                             {
-                                                if (corners[i1].X < LastLeftSideFound) LastLeftSideFound = corners[i1].X;
-                                                if (corners[i1].Y < LastTopSideFound) LastTopSideFound = corners[i1].Y;
-                                                if (corners[i1].X > LastMaxX) LastMaxX = corners[i1].X;
-                                                if (corners[i1].Y > LastMaxY) LastMaxY = corners[i1].Y;
-                                            }
-
-                                            LastWidthFound = LastMaxX - LastLeftSideFound;
-                                            LastHeightFound = LastMaxY - LastTopSideFound;
-
-                                            // The window grows by 15 percent of the quad size on
-                                            // each side: the left edge moves out by 0.15 of the
-                                            // width and the width is scaled by 1.3. For example,
-                                            // left 50 and width 100 give left 35 and width 130.
-                                            LastLeftSideFound = LastLeftSideFound - Convert.ToInt16((double)LastWidthFound * 0.15);
-                                            LastTopSideFound = LastTopSideFound - Convert.ToInt16((double)LastHeightFound * 0.15);
-                                            int PreviousX = LastWidthFound;
-                                            int PreviousY = LastHeightFound;
-
-                                            LastWidthFound = Convert.ToInt16((double)LastWidthFound * 1.3);
-                                            LastHeightFound = Convert.ToInt16((double)LastHeightFound * 1.3);
-
-                                            if (LastLeftSideFound < 0) LastLeftSideFound = 0;
-                                            if (LastTopSideFound < 0) LastTopSideFound = 0;
-
-
-                                            boolGotWindowReduction = true;
-                                            // The reduced window is used only if it fits inside
-                                            // the half frame and is at least one eighth of it on
-                                            // each axis. Otherwise the next frame scans the whole
-                                            // image.
-                                            if (LastWidthFound + LastLeftSideFound > CamWidth) // CamWidth already divides by 2. oops.
-                                            {
-                                                boolGotWindowReduction = false;
-                                            }
-                                            if (LastHeightFound + LastTopSideFound > CamHeight) // CamHeight already divides by 2. oops.
-                                            {
-                                                boolGotWindowReduction = false;
-                                            }
-                                            if (LastWidthFound < CamWidth / 8)
-                                            {
-                                                boolGotWindowReduction = false;
-                                            }
-                                            if (LastHeightFound < CamHeight / 8)
-                                            {
-                                                boolGotWindowReduction = false;
+                                                // Corners are halved back to the half-resolution
+                                                // space that the window fields use.
+                                                corners[i1] = new IntPoint(corners[i1].X / 2, corners[i1].Y / 2);
                                             }
                                         }
+                                        for (int i1 = 0; i1 < corners.Count; i1++)
+                                        {
+                                            if (corners[i1].X < LastLeftSideFound) LastLeftSideFound = corners[i1].X;
+                                            if (corners[i1].Y < LastTopSideFound) LastTopSideFound = corners[i1].Y;
+                                            if (corners[i1].X > LastMaxX) LastMaxX = corners[i1].X;
+                                            if (corners[i1].Y > LastMaxY) LastMaxY = corners[i1].Y;
+                                        }
 
+                                        LastWidthFound = LastMaxX - LastLeftSideFound;
+                                        LastHeightFound = LastMaxY - LastTopSideFound;
+
+                                        // The window grows by 15 percent of the quad size on
+                                        // each side: the left edge moves out by 0.15 of the
+                                        // width and the width is scaled by 1.3. For example,
+                                        // left 50 and width 100 give left 35 and width 130.
+                                        LastLeftSideFound = LastLeftSideFound - Convert.ToInt16((double)LastWidthFound * 0.15);
+                                        LastTopSideFound = LastTopSideFound - Convert.ToInt16((double)LastHeightFound * 0.15);
+                                        int PreviousX = LastWidthFound;
+                                        int PreviousY = LastHeightFound;
+
+                                        LastWidthFound = Convert.ToInt16((double)LastWidthFound * 1.3);
+                                        LastHeightFound = Convert.ToInt16((double)LastHeightFound * 1.3);
+
+                                        if (LastLeftSideFound < 0) LastLeftSideFound = 0;
+                                        if (LastTopSideFound < 0) LastTopSideFound = 0;
+
+
+                                        boolGotWindowReduction = true;
+                                        // The reduced window is used only if it fits inside
+                                        // the half frame and is at least one eighth of it on
+                                        // each axis. Otherwise the next frame scans the whole
+                                        // image.
+                                        if (LastWidthFound + LastLeftSideFound > CamWidth) // CamWidth already divides by 2. oops.
+                                        {
+                                            boolGotWindowReduction = false;
+                                        }
+                                        if (LastHeightFound + LastTopSideFound > CamHeight) // CamHeight already divides by 2. oops.
+                                        {
+                                            boolGotWindowReduction = false;
+                                        }
+                                        if (LastWidthFound < CamWidth / 8)
+                                        {
+                                            boolGotWindowReduction = false;
+                                        }
+                                        if (LastHeightFound < CamHeight / 8)
+                                        {
+                                            boolGotWindowReduction = false;
+                                        }
                                     }
                                 }
                             }
@@ -874,7 +871,7 @@ namespace Lightgun
 
             try
             {
-                lblLastFrameA.Text = AverageFPS.ToString();
+                BeginInvoke(new Action(() => lblLastFrameA.Text = AverageFPS.ToString()));
             }
             catch { }
 
@@ -886,8 +883,7 @@ namespace Lightgun
                     // reduced window is drawn into a full half-size canvas at its offset.
                     if (chkShowVideo.Checked && !chkShowRectangle.Checked && (!boolReduceWindow || !GotNewLastReadings))
                     {
-                        pbShapeRawB.SizeMode = PictureBoxSizeMode.StretchImage;
-                        pbShapeRawB.Image = grayImage;
+                        ShowImage(PipelineOwner == LorlevikLightgun.Owner.LightgunB ? pbShapeProcessedB : pbShapeProcessedA, grayImage);
                     }
                     else
                     {
@@ -910,9 +906,7 @@ namespace Lightgun
                         {
                             drawInKTempPic.FillPolygon(hatchbrush, pointsN);
                         }
-                        pbShapeRawB.SizeMode = PictureBoxSizeMode.StretchImage;
-
-                        pbShapeRawB.Image = pictempPic;
+                        ShowImage(PipelineOwner == LorlevikLightgun.Owner.LightgunB ? pbShapeProcessedB : pbShapeProcessedA, pictempPic);
                         drawInKTempPic.Dispose();
                     }
                 }

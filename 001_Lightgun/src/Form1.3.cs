@@ -25,8 +25,8 @@ namespace Lightgun
         /// X/Y percentages, where 0..100 is on screen. corners must hold at least four points; the
         /// corner variables are seeded from corners[0] and then overwritten. When the screen's top
         /// edge measures shorter than its left edge, the gun is taken to be held sideways and the
-        /// corner order is rotated to match. Returns null if no sideways mode radio button is
-        /// checked.
+        /// corner order is rotated to match, unless sideways mode is off. Returns null if no
+        /// sideways mode radio button is checked.
         /// </summary>
         public double[] GetXYPercentagesMatrix(List<AForge.IntPoint> corners, double CentreX, double CentreY, int CamWidth, int CamHeight)
         {
@@ -78,9 +78,10 @@ namespace Lightgun
 
             List<AForge.IntPoint> testPoints = new List<AForge.IntPoint>();
             double[] result = null;
-            // A wider-than-tall quad means the gun is held upright. Corners are passed clockwise
-            // from top-left, the order TransformSinglePoint expects.
-            if (CheckDistanceBetweenTwoPoints(TopLeft, TopRight) > CheckDistanceBetweenTwoPoints(TopLeft, BottomLeft))
+            // A wider-than-tall quad means the gun is held upright, and with sideways mode off
+            // every quad is. Corners are passed clockwise from top-left, the order
+            // TransformSinglePoint expects.
+            if (CheckDistanceBetweenTwoPoints(TopLeft, TopRight) > CheckDistanceBetweenTwoPoints(TopLeft, BottomLeft) || radGangstaOff.Checked)
             {
                 testPoints.Add(TopLeft);
                 testPoints.Add(TopRight);

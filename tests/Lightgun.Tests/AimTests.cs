@@ -1,0 +1,106 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using SerialDevice;
+using Xunit;
+
+namespace Lightgun.Tests
+{
+    /// <summary>
+    /// A running stand-in gun whose camera (cameras/LorlevikCamera1.png beside the tests, played
+    /// by the camera stand-in) sees white rectangle borders on a dark 640x480 frame. The profile
+    /// leaves out the secondary border's offsets, so the position sent is the camera centre's
+    /// place inside the border.
+    /// </summary>
+    [Collection("Form1")]
+    public class AimTests
+    {
+        static readonly string Camera = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cameras", "LorlevikCamera1.png");
+
+        static void ShowCamera(params Rectangle[] borders)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Camera));
+            using (var frame = new Bitmap(640, 480))
+            using (var graphics = Graphics.FromImage(frame))
+            using (var dark = new SolidBrush(Color.FromArgb(16, 16, 16)))
+            {
+                graphics.Clear(dark.Color);
+                foreach (Rectangle border in borders)
+                {
+                    graphics.FillRectangle(Brushes.White, border);
+                    graphics.FillRectangle(dark, Rectangle.Inflate(border, -6, -6));
+                }
+                frame.Save(Camera + ".tmp", ImageFormat.Png);
+            }
+            File.Delete(Camera);
+            File.Move(Camera + ".tmp", Camera);
+        }
+
+        static RunningForm StartRunning()
+        {
+            var app = new RunningForm("9", config => config
+                .Replace("key=\"chkAutoAdjustAlignmentBorder\" value=\"1\"", "key=\"chkAutoAdjustAlignmentBorder\" value=\"0\""));
+            app.Ui(f => f.chkLicense.Checked = true);
+            return app;
+        }
+
+        static bool Near(byte hi, byte lo, int expected) { return Math.Abs(hi * 256 + lo - expected) < 200; }
+
+        /// <summary>
+        /// The camera centre a quarter of the way across the border and half way down gives
+        /// [170, 40, X, Y] near 8192 and 16384 and a processed picture for player A; a frame
+        /// without a border gives the off-screen packet.
+        /// </summary>
+        [Fact]
+        public void TheGunIsSentWhereItsCameraCentreLiesInTheBorderAndOffScreenWithoutOne()
+        {
+            ShowCamera(new Rectangle(240, 120, 320, 240));
+            try
+            {
+                using (var gun = new StandInDevice("Blue", 85))
+                using (var app = StartRunning())
+                {
+                    Assert.True(gun.WaitForFrame(f => f[1] == 40 && Near(f[2], f[3], 8192) && Near(f[4], f[5], 16384), 10000));
+                    Assert.True(app.WaitUntil(() => app.Ui(f => f.pbShapeProcessedA.Image != null), 2000));
+
+                    ShowCamera();
+                    Assert.True(gun.WaitForFrame(f => f[1] == 40 && f[2] == 0 && f[3] == 0 && f[4] == 0 && f[5] == 0, 5000));
+                }
+            }
+            finally
+            {
+                File.Delete(Camera);
+            }
+        }
+
+        /// <summary>
+        /// The gun's calibration request (status byte 201) sends 106 and 107 with the border
+        /// centre's offset from the camera centre (about 4.9 and -5.1 percent of the frame) and
+        /// shows it in txtAdjustX/Y.
+        /// </summary>
+        [Fact]
+        public void ACalibrationRequestSendsAndShowsTheOffsetOfTheBorderCentre()
+        {
+            ShowCamera(new Rectangle(192, 96, 320, 240));
+            try
+            {
+                using (var gun = new StandInDevice("Blue", 86))
+                using (var app = StartRunning())
+                {
+                    Assert.True(gun.WaitForFrame(f => f[1] == 40, 10000));
+                    gun.Send(201);
+                    Assert.True(gun.WaitForFrame(f => f[1] == 107, 5000));
+                    Assert.InRange(gun.CalibrationX, 4.6, 5.2);
+                    Assert.InRange(gun.CalibrationY, -5.4, -4.8);
+                    Assert.True(app.WaitUntil(() => app.Ui(f => f.txtAdjustX.Text == gun.CalibrationX.ToString()
+                        && f.txtAdjustY.Text == gun.CalibrationY.ToString()), 2000));
+                }
+            }
+            finally
+            {
+                File.Delete(Camera);
+            }
+        }
+    }
+}
