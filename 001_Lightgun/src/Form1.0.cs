@@ -81,7 +81,7 @@ namespace Lightgun
         bool ForceCenterPlayerB = false;
 
         // Camera
-        VideoCaptureDevice videoSource1;
+        internal VideoCaptureDevice videoSource1; // player A's camera while it runs
         string ManualTargetCamera = "";
         int ResetExposureDuration = 1000;
         bool boolShowExtraCamControls = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using AForge.Video;
 using AForge.Video.DirectShow;
 
@@ -12,18 +13,25 @@ namespace Lightgun
         /// </summary>
         VideoCaptureDevice videoSource;
 
+        /// <summary>
+        /// Starts the camera; player A's is Form1's videoSource1 while it runs.
+        /// </summary>
         partial void StartCamera()
+        {
+            videoSource = FindCamera();
+            if (videoSource == null) return;
+            videoSource.NewFrame += videoSource_NewFrame;
+            videoSource.Start();
+            if (lightgunOwner == Owner.LightgunA) form.videoSource1 = videoSource;
+        }
+
+        VideoCaptureDevice FindCamera()
         {
             foreach (FilterInfo camera in new FilterInfoCollection(FilterCategory.VideoInputDevice))
             {
-                if (camera.Name == stringTargetCamera)
-                {
-                    videoSource = new VideoCaptureDevice(camera.MonikerString);
-                    videoSource.NewFrame += videoSource_NewFrame;
-                    videoSource.Start();
-                    return;
-                }
+                if (camera.Name == stringTargetCamera) return new VideoCaptureDevice(camera.MonikerString);
             }
+            return null;
         }
 
         /// <summary>
@@ -33,6 +41,7 @@ namespace Lightgun
         partial void StopCamera()
         {
             if (videoSource == null) return;
+            if (form.videoSource1 == videoSource) form.videoSource1 = null;
             videoSource.SignalToStop();
             videoSource.WaitForStop();
             videoSource.NewFrame -= videoSource_NewFrame;
@@ -50,6 +59,88 @@ namespace Lightgun
                 // The gun has gone (the next refresh kills it), a box holds no number, or the
                 // form has closed: the camera goes on with the next frame.
             }
+        }
+
+        /// <summary>
+        /// The camera the Main tab's settings act on: the running camera, or while the gun sleeps
+        /// the camera of its name; none once the gun is killed or when no camera has its name.
+        /// </summary>
+        VideoCaptureDevice Camera()
+        {
+            if (boolLightgunKilled) return null;
+            return videoSource ?? FindCamera();
+        }
+
+        /// <summary>
+        /// Brightness and contrast are video properties, exposure a camera-control property, read
+        /// into and set from the gun's strings (the handlers show them or fill them first).
+        /// </summary>
+        string GetVideoProperty(VideoProcAmpProperty property, string text)
+        {
+            VideoCaptureDevice camera = Camera();
+            if (camera == null) return text;
+            int value;
+            VideoProcAmpFlags flags;
+            camera.GetVideoProperty(property, out value, out flags);
+            return value.ToString();
+        }
+
+        void SetVideoProperty(VideoProcAmpProperty property, string text)
+        {
+            VideoCaptureDevice camera = Camera();
+            if (camera != null && text != "")
+            {
+                camera.SetVideoProperty(property, Convert.ToInt16(text), VideoProcAmpFlags.Manual);
+            }
+        }
+
+        public void GetCameraBrightness() { stringCameraBrightness = GetVideoProperty(VideoProcAmpProperty.Brightness, stringCameraBrightness); }
+        public void SetCameraBrightness() { SetVideoProperty(VideoProcAmpProperty.Brightness, stringCameraBrightness); }
+        public void GetCameraContrast() { stringCameraContrast = GetVideoProperty(VideoProcAmpProperty.Contrast, stringCameraContrast); }
+        public void SetCameraContrast() { SetVideoProperty(VideoProcAmpProperty.Contrast, stringCameraContrast); }
+
+        public void GetCameraExposure()
+        {
+            VideoCaptureDevice camera = Camera();
+            if (camera == null) return;
+            int value;
+            CameraControlFlags flags;
+            camera.GetCameraProperty(CameraControlProperty.Exposure, out value, out flags);
+            stringCameraExposure = value.ToString();
+        }
+
+        public void SetCameraExposure()
+        {
+            VideoCaptureDevice camera = Camera();
+            if (camera != null && stringCameraExposure != "")
+            {
+                camera.SetCameraProperty(CameraControlProperty.Exposure, Convert.ToInt16(stringCameraExposure), CameraControlFlags.Manual);
+            }
+        }
+
+        /// <summary>
+        /// Hue, saturation and white balance read into and set from the owner's boxes (txtHue or
+        /// txtHueB, ...), as Form1's own GetHue/SetHue do for videoSource1.
+        /// </summary>
+        TextBox OwnersBox(TextBox boxA, TextBox boxB)
+        {
+            return lightgunOwner == Owner.LightgunB ? boxB : boxA;
+        }
+
+        public void GetHue() { TextBox box = OwnersBox(form.txtHue, form.txtHueB); box.Text = GetVideoProperty(VideoProcAmpProperty.Hue, box.Text); }
+        public void SetHue() { SetVideoProperty(VideoProcAmpProperty.Hue, OwnersBox(form.txtHue, form.txtHueB).Text); }
+        public void GetSaturation() { TextBox box = OwnersBox(form.txtSaturation, form.txtSaturationB); box.Text = GetVideoProperty(VideoProcAmpProperty.Saturation, box.Text); }
+        public void SetSaturation() { SetVideoProperty(VideoProcAmpProperty.Saturation, OwnersBox(form.txtSaturation, form.txtSaturationB).Text); }
+        public void GetWhiteBal() { TextBox box = OwnersBox(form.txtWhiteBal, form.txtWhiteBalB); box.Text = GetVideoProperty(VideoProcAmpProperty.WhiteBalance, box.Text); }
+        public void SetWhiteBal() { SetVideoProperty(VideoProcAmpProperty.WhiteBalance, OwnersBox(form.txtWhiteBal, form.txtWhiteBalB).Text); }
+
+        /// <summary>
+        /// The camera's property page (Main tab, Camera Controls).
+        /// </summary>
+        public void LaunchCameraControls()
+        {
+            VideoCaptureDevice camera = Camera();
+            if (camera != null) camera.DisplayPropertyPage(form.Handle);
         }
     }
 }

@@ -111,18 +111,5 @@ namespace Lightgun
         public void TestSingleShotRecoil() { }
         public void TestAutomaticRecoilStart() { }
         public void TestAutomaticRecoilStop() { }
-        public void GetCameraBrightness() { }
-        public void SetCameraBrightness() { }
-        public void GetCameraContrast() { }
-        public void SetCameraContrast() { }
-        public void GetCameraExposure() { }
-        public void SetCameraExposure() { }
-        public void GetHue() { }
-        public void SetHue() { }
-        public void GetSaturation() { }
-        public void SetSaturation() { }
-        public void GetWhiteBal() { }
-        public void SetWhiteBal() { }
-        public void LaunchCameraControls() { }
     }
 }

@@ -16,9 +16,9 @@ namespace Lightgun.Tests
     [Collection("Form1")]
     public class AimTests
     {
-        static readonly string Camera = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cameras", "LorlevikCamera1.png");
+        internal static readonly string Camera = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cameras", "LorlevikCamera1.png");
 
-        static void ShowCamera(params Rectangle[] borders)
+        internal static void ShowCamera(params Rectangle[] borders)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Camera));
             using (var frame = new Bitmap(640, 480))
@@ -37,7 +37,7 @@ namespace Lightgun.Tests
             File.Move(Camera + ".tmp", Camera);
         }
 
-        static RunningForm StartRunning()
+        internal static RunningForm StartRunning()
         {
             var app = new RunningForm("9", config => config
                 .Replace("key=\"chkAutoAdjustAlignmentBorder\" value=\"1\"", "key=\"chkAutoAdjustAlignmentBorder\" value=\"0\""));
