@@ -106,7 +106,6 @@ namespace Lightgun
             StartWorker();
         }
 
-        public void UpdateButtons() { }
         public void UpdateRecoilForm() { }
         public void TestSingleShotRecoil() { }
         public void TestAutomaticRecoilStart() { }
