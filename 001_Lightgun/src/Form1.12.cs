@@ -91,10 +91,15 @@ namespace Lightgun
         // Recoil
         private void btnRecoilOutputsSave_Click(object sender, EventArgs e)
         {
+            RecoilUpdateAndSave();
         }
 
         private void txtRecoilStrengthLightgunB_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+            {
+                e.Handled = true;
+            }
         }
 
         // Recoil outputs: TCP server and MAME outputs client

@@ -106,10 +106,6 @@ namespace Lightgun
             StartWorker();
         }
 
-        public void UpdateRecoilForm() { }
-        public void TestSingleShotRecoil() { }
-        public void TestAutomaticRecoilStart() { }
-        public void TestAutomaticRecoilStop() { }
         public void GetCameraBrightness() { }
         public void SetCameraBrightness() { }
         public void GetCameraContrast() { }
