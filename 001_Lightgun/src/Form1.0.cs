@@ -91,6 +91,7 @@ namespace Lightgun
         NetworkStream stream2;
         TcpClient clientMame;
         NetworkStream streamMame;
+        Dictionary<string, string> mameOutputs = new Dictionary<string, string>();
 
         // Firmware upgrade, pedal and SNES output
         Thread threadFirmware;

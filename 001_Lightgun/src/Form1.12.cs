@@ -103,28 +103,192 @@ namespace Lightgun
         }
 
         // Recoil outputs: TCP server and MAME outputs client
+        /// <summary>
+        /// A recoil line for one gun: "1" (slot A) or "2" (slot B), then the command for its
+        /// solenoid: "S" one recoil pulse, "A1" automatic recoil on, "A0" automatic recoil off.
+        /// Killed guns are skipped.
+        /// </summary>
         private void ProcessTcpMessage(string message)
         {
+            LorlevikLightgun.Owner owner = message.Substring(0, 1) == "1" ? LorlevikLightgun.Owner.LightgunA : LorlevikLightgun.Owner.LightgunB;
+            foreach (LorlevikLightgun lightgun in listLightguns)
+            {
+                if (lightgun.boolLightgunKilled || lightgun.lightgunOwner != owner) continue;
+                switch (message.Substring(1))
+                {
+                    case "S": lightgun.TestSingleShotRecoil(); break;
+                    case "A1": lightgun.TestAutomaticRecoilStart(); break;
+                    case "A0": lightgun.TestAutomaticRecoilStop(); break;
+                }
+            }
         }
 
+        /// <summary>
+        /// The next line of a recoil server client; null, as at its end, when its connection
+        /// breaks or the server is stopped while it is connected.
+        /// </summary>
+        static string ReadClientLine(System.IO.StreamReader reader)
+        {
+            try
+            {
+                return reader.ReadLine();
+            }
+            catch (System.IO.IOException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Stops the server as CloseDown does, which frees its port for the next Start.
+        /// </summary>
         private void btnStopRumbleServer_Click(object sender, EventArgs e)
         {
+            requestProcessorThread.Abort();
+            server.Stop();
+            server = null;
+            btnStartRumbleServer.Enabled = true;
+            btnStartRumbleServer.ResetBackColor();
+            btnStartRumbleServer.UseVisualStyleBackColor = true;
+            btnStopRumbleServer.Enabled = false;
         }
 
         private void btnSendTcpMessage_Click(object sender, EventArgs e)
         {
+            SendToRecoilServer(txtTcpMessageToSend.Text);
         }
 
         private void btnTestQuery_Click(object sender, EventArgs e)
         {
+            SendToRecoilServer(txtTcpMessageToSend.Text.StartsWith("Q") ? txtTcpMessageToSend.Text : "Q" + txtTcpMessageToSend.Text);
+        }
+
+        /// <summary>
+        /// Sends one line to the recoil server's port as a client would and shows the reply to a
+        /// query (up to its CR) in txtTcpResponse.
+        /// </summary>
+        private void SendToRecoilServer(string message)
+        {
+            try
+            {
+                using (var client = new System.Net.Sockets.TcpClient("127.0.0.1", Convert.ToInt32(txtTcpPort.Text)))
+                {
+                    stream2 = client.GetStream();
+                    stream2.ReadTimeout = 5000;
+                    byte[] line = System.Text.Encoding.ASCII.GetBytes(message + "\n");
+                    stream2.Write(line, 0, line.Length);
+                    if (message.StartsWith("Q"))
+                    {
+                        string reply = "";
+                        for (int b = stream2.ReadByte(); b != 13 && b != -1; b = stream2.ReadByte()) reply += (char)b;
+                        txtTcpResponse.Text = reply;
+                    }
+                    stream2.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                txtTcpResponse.Text = ex.Message;
+            }
         }
 
         private void btnStartClientMame_Click(object sender, EventArgs e)
         {
+            timerMame.Enabled = true;
+            timerMame_Tick(sender, e);
         }
 
+        /// <summary>
+        /// Connects to MAME's network outputs on this machine at txtPortMame unless connected; a
+        /// reader thread hands each line on and drops the connection when MAME goes away, so a
+        /// later tick connects again.
+        /// </summary>
         private void timerMame_Tick(object sender, EventArgs e)
         {
+            if (clientMame != null) return;
+            try
+            {
+                var client = new System.Net.Sockets.TcpClient("127.0.0.1", Convert.ToInt32(txtPortMame.Text));
+                clientMame = client;
+                streamMame = client.GetStream();
+                new System.Threading.Thread(() => ReadMameOutputs(client)) { IsBackground = true }.Start();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        void ReadMameOutputs(System.Net.Sockets.TcpClient client)
+        {
+            string line = "";
+            try
+            {
+                var stream = client.GetStream();
+                for (int b = stream.ReadByte(); b != -1; b = stream.ReadByte())
+                {
+                    if (b != 13 && b != 10)
+                    {
+                        line += (char)b;
+                        continue;
+                    }
+                    string output = line;
+                    if (output != "") BeginInvoke(new Action(() => ProcessMameLine(output)));
+                    line = "";
+                }
+            }
+            catch (Exception)
+            {
+                // MAME has gone, or the form has closed.
+            }
+            client.Close();
+            if (clientMame == client) clientMame = null;
+        }
+
+        /// <summary>
+        /// One of MAME's "name = value" lines: "mame_start = game" names the game, "mame_stop" ends
+        /// it, the others are outputs, shown in txtOutput (all of them with chkShowAllMame, the
+        /// recoil ones with chkShowRelevantMame). A recoil output (its name holds "recoil") that
+        /// turns on gives a recoil pulse to the gun of the first 1 or 2 in its name, or to both.
+        /// </summary>
+        void ProcessMameLine(string line)
+        {
+            string[] parts = line.Split(new[] { '=' }, 2);
+            string name = parts[0].Trim(), value = parts.Length > 1 ? parts[1].Trim() : "", previous;
+            if (name == "mame_start" || name == "mame_stop")
+            {
+                txtMameGame.Text = name == "mame_start" ? value : "";
+                mameOutputs.Clear();
+                return;
+            }
+            bool recoil = name.ToLower().Contains("recoil");
+            if (chkShowAllMame.Checked || (recoil && chkShowRelevantMame.Checked)) txtOutput.AppendText(line + Environment.NewLine);
+            mameOutputs.TryGetValue(name, out previous);
+            mameOutputs[name] = value;
+            if (recoil && value != "0" && (previous == null || previous == "0"))
+            {
+                int player = name.IndexOfAny(new[] { '1', '2' });
+                ProcessRecoilMessage((player < 0 ? "B" : name.Substring(player, 1)) + "S");
+            }
+        }
+
+        /// <summary>
+        /// True when the gun whose frame the aim pipeline handles (its port is then Form1's
+        /// ComPort) fills slot B.
+        /// </summary>
+        bool PipelineGunIsB()
+        {
+            return listLightguns.Exists(g => g.ComPort == ComPort && g.lightgunOwner == LorlevikLightgun.Owner.LightgunB);
+        }
+
+        /// <summary>
+        /// A calibration asked for over TCP (ACB, BCB) or by the Q/W hotkeys, taken once by the
+        /// gun of its slot.
+        /// </summary>
+        bool TakeForcedCalibration()
+        {
+            if (PipelineGunIsB() ? ForceCalibrationB != 1 : ForceCalibration != 1) return false;
+            if (PipelineGunIsB()) ForceCalibrationB = 0; else ForceCalibration = 0;
+            return true;
         }
 
         // Firmware Upgrade tab

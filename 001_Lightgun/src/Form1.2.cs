@@ -36,6 +36,7 @@ namespace Lightgun
             if (txtAdjustY.Text != "") { AdjustY = Convert.ToDouble(txtAdjustY.Text); }
             // A calibration request is handled once, at the start of the next frame, using the
             // NewCalibrationX/Y that the previous frame computed.
+            if (TakeForcedCalibration()) boolPerformCalibration = true;
             if (boolPerformCalibration)
             {
                 boolPerformCalibration = false;

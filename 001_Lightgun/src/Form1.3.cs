@@ -297,6 +297,9 @@ namespace Lightgun
                     }
                 }
 
+                // A gun forced to the centre (ACE, BCE) points there until released (AUCE, BUCE).
+                if (PipelineGunIsB() ? ForceCenterPlayerB : ForceCenterPlayerA) { ShotRatioX = 50; ShotRatioY = 50; }
+
                 //Validate
                 if (ShotRatioX < 0) { ShotRatioX = 0; }
                 if (ShotRatioX > 100) { ShotRatioX = 100; }

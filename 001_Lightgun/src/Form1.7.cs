@@ -661,7 +661,7 @@ namespace Lightgun
                             while (client.Connected == true && !Disconnected)
                             {
                                 //Read what is coming in
-                                string input = reader.ReadLine();
+                                string input = ReadClientLine(reader);
                                 if (input != null && input != "")
                                 {
                                     // A line starting with "1" or "2" is passed on whole as a
@@ -819,10 +819,12 @@ namespace Lightgun
             if (strQuery.Substring(1) == "JS0")
             {
                 chkEnableJoystick.Checked = false;
+                return "1";
             }
             if (strQuery.Substring(1) == "JS1")
             {
                 chkEnableJoystick.Checked = true;
+                return "1";
             }
 
             //Get Brightness
@@ -839,9 +841,9 @@ namespace Lightgun
             {
                 if (lgA != null)
                 {
-                    // The text box is filled first because SetCameraBrightness runs with no
-                    // argument.
-                    txtCameraBrightness.Text = strQuery.Substring(3);
+                    // The text box and the gun's field are filled first because
+                    // SetCameraBrightness runs with no argument and applies the field.
+                    lgA.stringCameraBrightness = txtCameraBrightness.Text = strQuery.Substring(3);
                     lgA.SetCameraBrightness();
                     return "1";
                 }
@@ -851,7 +853,7 @@ namespace Lightgun
             {
                 if (lgB != null)
                 {
-                    txtCameraBrightnessB.Text = strQuery.Substring(3);
+                    lgB.stringCameraBrightness = txtCameraBrightnessB.Text = strQuery.Substring(3);
                     lgB.SetCameraBrightness();
                     return "1";
                 }
@@ -873,7 +875,7 @@ namespace Lightgun
             {
                 if (lgA != null)
                 {
-                    txtCameraContrast.Text = strQuery.Substring(4);
+                    lgA.stringCameraContrast = txtCameraContrast.Text = strQuery.Substring(4);
                     lgA.SetCameraContrast();
                     return "1";
                 }
@@ -883,7 +885,7 @@ namespace Lightgun
             {
                 if (lgB != null)
                 {
-                    txtCameraContrastB.Text = strQuery.Substring(4);
+                    lgB.stringCameraContrast = txtCameraContrastB.Text = strQuery.Substring(4);
                     lgB.SetCameraContrast();
                     return "1";
                 }
@@ -905,7 +907,7 @@ namespace Lightgun
             {
                 if (lgA == null)
                     return "0";
-                txtExposure.Text = strQuery.Substring(3);
+                lgA.stringCameraExposure = txtExposure.Text = strQuery.Substring(3);
                 lgA.SetCameraExposure();
                 return "1";
             }
@@ -913,7 +915,7 @@ namespace Lightgun
             {
                 if (lgB == null)
                     return "0";
-                txtExposureB.Text = strQuery.Substring(3);
+                lgB.stringCameraExposure = txtExposureB.Text = strQuery.Substring(3);
                 lgB.SetCameraExposure();
                 return "1";
             }

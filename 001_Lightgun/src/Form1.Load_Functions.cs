@@ -206,9 +206,8 @@ namespace Lightgun
                 radGangstaOff.Checked = true;
 
             // The server starts while loading, after the port at 152 has been loaded into the
-            // form. Calling this method again, for example when switching profiles, calls
-            // StartRecoilServer again.
-            if (chkAutoStartServer.Checked || ForceStartTcpServer)
+            // form, unless it is running already (a profile loaded again).
+            if ((chkAutoStartServer.Checked || ForceStartTcpServer) && server == null)
             {
                 StartRecoilServer();
             }
