@@ -11,15 +11,19 @@ namespace Lightgun.Tests
     [Collection("Form1")]
     public class ButtonAssignmentTests
     {
-        /// <summary>Ticks the terms and waits until both plugged guns run (the profile's sleep is off).</summary>
-        internal static void StartGuns(RunningForm app)
+        /// <summary>
+        /// Ticks the terms and waits until both guns run (the profile's sleep is off) and have
+        /// taken their setup, which ends with the version query (101).
+        /// </summary>
+        static void StartGuns(RunningForm app, params StandInDevice[] guns)
         {
             app.Ui(f => f.chkLicense.Checked = true);
             Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text + f.lblLightgunB.Text) == "Connected - RunningConnected - Running", 10000));
+            Assert.All(guns, gun => Assert.True(gun.WaitForFrame(frame => frame[1] == 101, 3000)));
         }
 
         /// <summary>The stand-in of the gun that fills the slot.</summary>
-        internal static StandInDevice InSlot(RunningForm app, LorlevikLightgun.Owner owner, params StandInDevice[] guns)
+        static StandInDevice InSlot(RunningForm app, LorlevikLightgun.Owner owner, params StandInDevice[] guns)
         {
             string port = app.Ui(f => ((List<LorlevikLightgun>)typeof(Form1).GetField("listLightguns", BindingFlags.NonPublic | BindingFlags.Instance)
                 .GetValue(f)).Single(g => g.lightgunOwner == owner).stringComPort);
@@ -27,7 +31,7 @@ namespace Lightgun.Tests
         }
 
         /// <summary>Clicks as a user does and closes the message box the click shows.</summary>
-        internal static void ClickAndConfirm(RunningForm app, Action<Form1> click)
+        static void ClickAndConfirm(RunningForm app, Action<Form1> click)
         {
             app.Form.BeginInvoke(new Action(() => click(app.Form)));
             Assert.True(app.WaitUntil(() => app.Ui(f => Application.OpenForms.Cast<Form>().Any(o => o != f)), 5000));
@@ -51,20 +55,20 @@ namespace Lightgun.Tests
             using (var red = new StandInDevice("Red", 93))
             using (var app = new RunningForm("6"))
             {
-                StartGuns(app);
+                StartGuns(app, blue, red);
                 StandInDevice a = InSlot(app, LorlevikLightgun.Owner.LightgunA, blue, red), b = a == blue ? red : blue;
                 int fromA = a.Frames.Count, fromB = b.Frames.Count;
                 app.Ui(f => { f.tabMain.SelectedTab = f.tabButtons; f.cbButtonTrigger.SelectedIndex = 18; f.cbButtonFrontLeft.SelectedIndex = 96; });
                 ClickAndConfirm(app, f => f.btnSaveButtonAssignments.PerformClick());
-                Assert.True(a.WaitForFrame(frame => Sent(a, fromA, 101, 3), 3000));
-                Assert.True(Sent(a, fromA, 100, 97));
+                Assert.True(a.WaitForFrame(frame => Sent(a, fromA, 139, 0), 3000));
+                Assert.True(Sent(a, fromA, 100, 97) && Sent(a, fromA, 101, 3));
                 Assert.Equal(fromB, b.Frames.Count);
 
                 fromA = a.Frames.Count;
                 app.Ui(f => { f.tabMain.SelectedTab = f.tabButtons2; f.cbButtonTriggerB.SelectedIndex = 19; f.cbTriggerModB.SelectedIndex = 2; });
                 ClickAndConfirm(app, f => f.btnSaveButtonAssignmentsB.PerformClick());
-                Assert.True(b.WaitForFrame(frame => Sent(b, fromB, 120, 128), 3000));
-                Assert.True(Sent(b, fromB, 100, 98));
+                Assert.True(b.WaitForFrame(frame => Sent(b, fromB, 139, 0), 3000));
+                Assert.True(Sent(b, fromB, 100, 98) && Sent(b, fromB, 120, 128));
                 Assert.Equal(fromA, a.Frames.Count);
             }
         }

@@ -25,6 +25,7 @@ namespace Lightgun.Tests
             {
                 app.Ui(f => f.chkLicense.Checked = true);
                 Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Connected - Running", 10000));
+                Assert.True(gun.WaitForFrame(frame => frame[1] == 101, 3000));
                 int from = gun.Frames.Count;
                 app.Ui(f =>
                 {
