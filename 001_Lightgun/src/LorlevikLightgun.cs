@@ -106,10 +106,5 @@ namespace Lightgun
             StartWorker();
         }
 
-        public void UpdateButtons() { }
-        public void UpdateRecoilForm() { }
-        public void TestSingleShotRecoil() { }
-        public void TestAutomaticRecoilStart() { }
-        public void TestAutomaticRecoilStop() { }
     }
 }
