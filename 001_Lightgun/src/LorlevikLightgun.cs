@@ -105,6 +105,5 @@ namespace Lightgun
 
             StartWorker();
         }
-
     }
 }

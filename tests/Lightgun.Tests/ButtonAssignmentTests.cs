@@ -34,8 +34,7 @@ namespace Lightgun.Tests
         static void ClickAndConfirm(RunningForm app, Action<Form1> click)
         {
             app.Form.BeginInvoke(new Action(() => click(app.Form)));
-            Assert.True(app.WaitUntil(() => app.Ui(f => Application.OpenForms.Cast<Form>().Any(o => o != f)), 5000));
-            app.Ui(f => Application.OpenForms.Cast<Form>().First(o => o != f).Close());
+            app.CloseMessage();
         }
 
         static bool Sent(StandInDevice gun, int from, int slot, int value)

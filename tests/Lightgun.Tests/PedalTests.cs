@@ -42,8 +42,7 @@ namespace Lightgun.Tests
             {
                 app.Ui(f => { f.chkEnablePedal.Checked = true; f.cbPedalID.SelectedIndex = 4; f.chkEnablePedalB.Checked = true; f.cbPedalIDB.SelectedIndex = 2; });
                 app.Form.BeginInvoke(new Action(() => Click(app.Form, "btnSavePedal_Click")));
-                Assert.True(app.WaitUntil(() => app.Ui(f => Application.OpenForms.Count) > 1, 5000), "no message");
-                app.Ui(f => { foreach (Form message in Application.OpenForms.Cast<Form>().Where(o => o != f).ToList()) message.Close(); });
+                app.CloseMessage();
                 string profile = System.IO.File.ReadAllText(app.ProfilePath);
                 foreach (string setting in new[] { "chkEnablePedal\" value=\"1", "cbPedalID\" value=\"4", "chkEnablePedalB\" value=\"1", "cbPedalIDB\" value=\"2" })
                     Assert.Contains("key=\"" + setting + "\"", profile);
