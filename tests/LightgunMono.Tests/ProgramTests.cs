@@ -140,6 +140,25 @@ public class ProgramTests : IDisposable
     }
 
     [Fact]
+    public void CalibrationRequestSavesTheScreenCentresOffsetInTheGun()
+    {
+        // The screen's centre is off the camera centre; the gun asks for a calibration (201), the
+        // next frame sets it and stores it in the gun (106/107, value * 100 + 10000).
+        string png = Screen(200, 150, 560, 390);
+        Aim("LorlevikCam", png);
+        gun.Send(201);
+        Thread.Sleep(100);
+        Aim("LorlevikCam", png);
+        Aim("LorlevikCam", png);
+        foreach (var save in new[] { new { Command = 106, Value = (double)Get("dblCalibrateX") }, new { Command = 107, Value = (double)Get("dblCalibrateY") } })
+        {
+            Assert.NotEqual(0, save.Value);
+            var frame = gun.Frames.Last(f => f[1] == save.Command);
+            Assert.Equal(save.Value, (frame[2] * 256 + frame[3] - 10000) / 100.0, 2);
+        }
+    }
+
+    [Fact]
     public void SetupSendsTheGunItsSettingsAndReadsItsAnswers()
     {
         gun.CameraName = "LorlevikCam"; gun.CalibrationX = -3.25; gun.CalibrationY = 12.5; gun.VersionSub = 9;
