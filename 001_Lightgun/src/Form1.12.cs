@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace Lightgun
 {
     /// <summary>
-    /// Handlers the designer wires and methods the code calls that are not written yet. Each is
-    /// empty so that the program builds and starts; the jobs they belong to fill them.
+    /// Handlers the designer wires and methods the code calls that were missing, grouped by the job
+    /// they belong to.
     /// </summary>
     public partial class Form1 : Form
     {

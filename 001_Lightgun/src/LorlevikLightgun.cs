@@ -5,8 +5,8 @@ namespace Lightgun
 {
     /// <summary>
     /// One connected lightgun in slot A or B (Form1.listLightguns): its port, its setup when it
-    /// connects, and its sleep and wake (LorlevikLightgun.Connection.cs). Members that are still
-    /// empty belong to the jobs not written yet.
+    /// connects, and its sleep and wake (LorlevikLightgun.Connection.cs); its camera and aim
+    /// (.Camera.cs), button assignments (.Buttons.cs) and recoil (.Recoil.cs).
     /// </summary>
     public partial class LorlevikLightgun
     {
