@@ -346,22 +346,14 @@ namespace Lightgun
         }
 
         /// <summary>
-        /// True when the gun whose frame the aim pipeline handles (its port is then Form1's
-        /// ComPort) fills slot B.
-        /// </summary>
-        bool PipelineGunIsB()
-        {
-            return listLightguns.Exists(g => g.ComPort == ComPort && g.lightgunOwner == LorlevikLightgun.Owner.LightgunB);
-        }
-
-        /// <summary>
         /// A calibration asked for over TCP (ACB, BCB) or by the Q/W hotkeys, taken once by the
         /// gun of its slot.
         /// </summary>
         bool TakeForcedCalibration()
         {
-            if (PipelineGunIsB() ? ForceCalibrationB != 1 : ForceCalibration != 1) return false;
-            if (PipelineGunIsB()) ForceCalibrationB = 0; else ForceCalibration = 0;
+            bool slotB = PipelineOwner == LorlevikLightgun.Owner.LightgunB;
+            if (slotB ? ForceCalibrationB != 1 : ForceCalibration != 1) return false;
+            if (slotB) ForceCalibrationB = 0; else ForceCalibration = 0;
             return true;
         }
 

@@ -299,7 +299,7 @@ namespace Lightgun
                 }
 
                 // A gun forced to the centre (ACE, BCE) points there until released (AUCE, BUCE).
-                if (PipelineGunIsB() ? ForceCenterPlayerB : ForceCenterPlayerA) { ShotRatioX = 50; ShotRatioY = 50; }
+                if (PipelineOwner == LorlevikLightgun.Owner.LightgunB ? ForceCenterPlayerB : ForceCenterPlayerA) { ShotRatioX = 50; ShotRatioY = 50; }
 
                 //Validate
                 if (ShotRatioX < 0) { ShotRatioX = 0; }
