@@ -912,11 +912,6 @@ namespace Lightgun
             if (!this.chkRecoilTerms.Checked)
             {
                 this.chkEnableRecoil.Checked = false;
-                // The running guns switch their recoil off at once.
-                foreach (var lightgun in this.listLightguns)
-                {
-                    if (!lightgun.boolLightgunKilled) lightgun.UpdateRecoilForm();
-                }
             }
         }
 

@@ -15,10 +15,10 @@ namespace Lightgun.Tests
 
         /// <summary>
         /// Save sends the Recoil tab's settings as LightgunMono's AssignRecoil (the strength 0-10
-        /// as 0-100); unticking the terms switches the running gun's recoil off (161 [0]).
+        /// as 0-100); saved with the terms unticked, the running gun's recoil is switched off (161 [0]).
         /// </summary>
         [Fact]
-        public void SaveSendsTheTabsSettingsAndUntickingTheTermsSwitchesRecoilOff()
+        public void SaveSendsTheTabsSettingsAndWithoutTheTermsSwitchesRecoilOff()
         {
             using (var gun = new StandInDevice("Blue", 94))
             using (var app = new RunningForm("5"))
@@ -44,7 +44,7 @@ namespace Lightgun.Tests
                 Assert.Equal(new[] { "162,45,3,45,20", "161,1,0,0,0", "167,60,0,0,0", "163,1,0,0,0", "164,0,1,0,1", "165,0,1,1,0", "171,4,4,4,0" }, RecoilFrames(gun, from));
 
                 from = gun.Frames.Count;
-                app.Ui(f => f.chkRecoilTerms.Checked = false);
+                app.Ui(f => { f.chkRecoilTerms.Checked = false; f.btnRecoilSave.PerformClick(); });
                 app.WaitUntil(() => RecoilFrames(gun, from).Length >= 1, 3000);
                 Assert.Equal(new[] { "161,0,0,0,0" }, RecoilFrames(gun, from));
             }
