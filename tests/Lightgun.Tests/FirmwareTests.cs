@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using SerialDevice;
 using Xunit;
 
@@ -13,16 +12,11 @@ namespace Lightgun.Tests
     [Collection("Form1")]
     public class FirmwareTests
     {
-        static object Call(Form1 f, string method, params object[] args)
-        {
-            return typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
-        }
-
         static void SelectOnlyGun(RunningForm app, string name)
         {
-            app.Ui(f => Call(f, "btnRefreshLightgun_Click", null, EventArgs.Empty));
+            app.Ui(f => RunningForm.Click(f, "btnRefreshLightgun_Click"));
             Assert.Equal(1, app.Ui(f => f.lstCom.Items.Count));
-            app.Ui(f => { f.lstCom.SelectedIndex = 0; Call(f, "btnSelectLightgun_Click", null, EventArgs.Empty); });
+            app.Ui(f => { f.lstCom.SelectedIndex = 0; RunningForm.Click(f, "btnSelectLightgun_Click"); });
             Assert.Equal(name, app.Ui(f => f.txtSelectedLightgun.Text));
         }
 
@@ -36,7 +30,7 @@ namespace Lightgun.Tests
                 gun.VersionSub = 1;
                 gun.CameraName = "LorlevikCam7";
                 SelectOnlyGun(app, "LorlevikLightgun-Red");
-                app.Ui(f => Call(f, "GetLightgunInfo"));
+                app.Ui(f => RunningForm.Call(f, "GetLightgunInfo"));
                 Assert.Equal("Lightgun Firmware: v2.1" + Environment.NewLine + "CameraName: LorlevikCam7", app.Ui(f => f.txtLightgunInfo.Text));
             }
         }
@@ -58,12 +52,12 @@ namespace Lightgun.Tests
                 using (var app = new RunningForm("8", config => config.Replace("key=\"BlueToothIssue\" value=\"0\"", "key=\"BlueToothIssue\" value=\"1\"")))
                 {
                     SelectOnlyGun(app, "LorlevikLightgun-Black/Gray");
-                    app.Ui(f => Call(f, "UpdateLightgun", false, null));
+                    app.Ui(f => RunningForm.Call(f, "UpdateLightgun", false, null));
                     Assert.True(app.WaitUntil(() => app.Ui(f => f.lblResult.Text) == "Complete", 10000));
                     Assert.True(gun.WaitForFrame(fr => fr[1] == 1 && fr[5] == 5, 1000));
 
                     gun.Dispose();
-                    app.Ui(f => Call(f, "UpdateLightgun", false, null));
+                    app.Ui(f => RunningForm.Call(f, "UpdateLightgun", false, null));
                     Assert.True(app.WaitUntil(() => app.Ui(f => f.lblResult.Text).StartsWith("Failed"), 10000));
                     Assert.True(app.WaitUntil(() => app.Ui(f => f.btnUpdate.Enabled), 5000));
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SerialDevice;
 using Xunit;
@@ -10,11 +9,6 @@ namespace Lightgun.Tests
     [Collection("Form1")]
     public class PedalTests
     {
-        static void Click(Form1 form, string handler)
-        {
-            typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         /// <summary>
         /// A stand-in pedal plugged before the start is listed; Connect asks it for its key ("7")
         /// and its unique ID ("9") and shows them.
@@ -26,11 +20,11 @@ namespace Lightgun.Tests
             using (var app = new RunningForm("9"))
             {
                 Assert.Contains(pedal.PortName, app.Ui(f => f.lstPedals.Items.Cast<string>().ToList()));
-                app.Ui(f => { f.lstPedals.SelectedItem = pedal.PortName; Click(f, "btnConnect_Click"); });
+                app.Ui(f => { f.lstPedals.SelectedItem = pedal.PortName; RunningForm.Click(f, "btnConnect_Click"); });
                 Assert.Equal("Connected", app.Ui(f => f.lblStatus.Text));
                 Assert.Equal("Space", app.Ui(f => f.cbButton.Text));
                 Assert.Equal(3, app.Ui(f => f.cbUniqueID.SelectedIndex));
-                app.Ui(f => Click(f, "btnDisconnect_Click"));
+                app.Ui(f => RunningForm.Click(f, "btnDisconnect_Click"));
             }
         }
 
@@ -41,7 +35,7 @@ namespace Lightgun.Tests
             using (var app = new RunningForm("9"))
             {
                 app.Ui(f => { f.chkEnablePedal.Checked = true; f.cbPedalID.SelectedIndex = 4; f.chkEnablePedalB.Checked = true; f.cbPedalIDB.SelectedIndex = 2; });
-                app.Form.BeginInvoke(new Action(() => Click(app.Form, "btnSavePedal_Click")));
+                app.Form.BeginInvoke(new Action(() => RunningForm.Click(app.Form, "btnSavePedal_Click")));
                 app.CloseMessage();
                 string profile = System.IO.File.ReadAllText(app.ProfilePath);
                 foreach (string setting in new[] { "chkEnablePedal\" value=\"1", "cbPedalID\" value=\"4", "chkEnablePedalB\" value=\"1", "cbPedalIDB\" value=\"2" })

@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.IO;
-using System.Reflection;
 using Xunit;
 
 namespace Lightgun.Tests
@@ -9,11 +8,6 @@ namespace Lightgun.Tests
     [Collection("Form1")]
     public class ProfileTests
     {
-        static void Click(Form1 form, string handler)
-        {
-            typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         static string Setting(string file, string key)
         {
             var map = new ExeConfigurationFileMap { ExeConfigFilename = file };
@@ -36,16 +30,16 @@ namespace Lightgun.Tests
                 using (var app = new RunningForm("9", config => config.Replace("key=\"txtColorPrimaryR\" value=\"255\"", "key=\"txtColorPrimaryR\" value=\"12\"")))
                 {
                     string profile8 = Path.Combine(app.Folder, "Profiles", "Profile8.Config");
-                    app.Ui(f => { f.cbProfileCopyTo.SelectedIndex = 8; Click(f, "btnCopyProfile_Click"); });
+                    app.Ui(f => { f.cbProfileCopyTo.SelectedIndex = 8; RunningForm.Click(f, "btnCopyProfile_Click"); });
                     Assert.Equal("12", Setting(profile8, "txtColorPrimaryR"));
 
-                    app.Ui(f => { f.txtColorPrimaryR.Text = "34"; Click(f, "btnSaveBorderSettings_Click"); });
-                    app.Ui(f => { f.cbProfile.SelectedIndex = 8; Click(f, "btnSelectProfile_Click"); });
+                    app.Ui(f => { f.txtColorPrimaryR.Text = "34"; RunningForm.Click(f, "btnSaveBorderSettings_Click"); });
+                    app.Ui(f => { f.cbProfile.SelectedIndex = 8; RunningForm.Click(f, "btnSelectProfile_Click"); });
                     Assert.Equal("Current Profile is 8", app.Ui(f => f.lblProfile.Text));
                     Assert.Equal("12", app.Ui(f => f.txtColorPrimaryR.Text));
                     Assert.Equal("8", Setting(mainConfig, "profile"));
 
-                    app.Ui(f => { f.cbProfile.SelectedIndex = 9; Click(f, "btnSelectProfile_Click"); });
+                    app.Ui(f => { f.cbProfile.SelectedIndex = 9; RunningForm.Click(f, "btnSelectProfile_Click"); });
                     Assert.Equal("34", app.Ui(f => f.txtColorPrimaryR.Text));
                     Assert.Equal("9", Setting(mainConfig, "profile"));
                 }

@@ -62,6 +62,15 @@ namespace Lightgun.Tests
 
         public void Ui(Action<Form1> code) { Form1.Instance.Invoke(new Action(() => code(Form1.Instance))); }
 
+        /// <summary>Calls one of the form's private methods (a handler, as its control would), on the caller's thread.</summary>
+        public static object Call(Form1 form, string method, params object[] args)
+        {
+            return typeof(Form1).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+        }
+
+        /// <summary>A handler, called as a click on its control calls it.</summary>
+        public static void Click(Form1 form, string handler) { Call(form, handler, form, EventArgs.Empty); }
+
         public bool WaitUntil(Func<bool> condition, int milliseconds)
         {
             DateTime deadline = DateTime.Now.AddMilliseconds(milliseconds);
