@@ -426,7 +426,7 @@ namespace Lightgun
                 // temp stays 0.
                 while (PedalComPort.BytesToRead > 0)
                 {
-                    temp = PedalComPort.ReadChar();
+                    temp = PedalComPort.ReadByte();
                 }
 
                 int index = 0;
@@ -448,7 +448,7 @@ namespace Lightgun
                 int temp2 = 0;
                 while (PedalComPort.BytesToRead > 0)
                 {
-                    temp2 = PedalComPort.ReadChar();
+                    temp2 = PedalComPort.ReadByte();
                 }
                 // The pedal's reply to "9" is used directly as a list position, so it must fall
                 // within 0 to 9, the ten entries that FillPedalDropDownBox puts in cbUniqueID.

@@ -11,7 +11,7 @@ namespace Lightgun.Tests
     {
         /// <summary>
         /// A stand-in pedal plugged before the start is listed; Connect asks it for its key ("7")
-        /// and its unique ID ("9") and shows them.
+        /// and its unique ID ("9") and shows them; a key set with Update Key (Return, above 127) reads back.
         /// </summary>
         [Fact]
         public void ConnectReadsTheKeyAndIdFromThePedal()
@@ -24,6 +24,11 @@ namespace Lightgun.Tests
                 Assert.Equal("Connected", app.Ui(f => f.lblStatus.Text));
                 Assert.Equal("Space", app.Ui(f => f.cbButton.Text));
                 Assert.Equal(3, app.Ui(f => f.cbUniqueID.SelectedIndex));
+                app.Form.BeginInvoke(new Action(() => { app.Form.cbButton.Text = "Return"; RunningForm.Click(app.Form, "btnUpdateKey_Click"); }));
+                app.CloseMessage();
+                Assert.True(app.WaitUntil(() => pedal.PedalKey == 176, 5000));
+                app.Ui(f => { RunningForm.Click(f, "btnDisconnect_Click"); f.cbButton.SelectedIndex = 0; RunningForm.Click(f, "btnConnect_Click"); });
+                Assert.Equal("Return", app.Ui(f => f.cbButton.Text));
                 app.Ui(f => RunningForm.Click(f, "btnDisconnect_Click"));
             }
         }
