@@ -120,7 +120,7 @@ namespace Lightgun
                     BorderW = Convert.ToInt32(S_width / (chkMednafenBorder.Checked ? 6.5 : 8));
                 }
                 double AreaW = S_width - 2 * BorderW;
-                XOffset = Ws / S_width * 100;
+                XOffset = Ws / AreaW * 100;
                 YOffset = Ws / S_height * 100;
                 XRatio = (AreaW - 2 * Ws) / AreaW;
                 YRatio = (S_height - 2 * Ws) / S_height;

@@ -57,7 +57,7 @@ namespace Lightgun.Tests
         /// Border.cs draws the primary frame (the colour the camera finds) Ws = width% of the screen
         /// height inside the area: the screen, or the 4:3 band between bars of a screen width / 8.
         /// MoveMouse turns an aim of 0 and 100 across that frame into aim * ratios + offsets, which
-        /// must land on the frame's outer edges on the screen.
+        /// must land on the frame's outer edges, in percent of the area.
         /// </summary>
         [Fact]
         public void AutoAdjustMapsThePrimaryFrameInsideTheSecondaryOntoTheScreen()
@@ -69,9 +69,10 @@ namespace Lightgun.Tests
                 app.Ui(f => f.txtSecondaryBorderWidth.Text = "5");
                 Near(new[] { Ws / W * 100, (W - Ws) / W * 100, Ws / H * 100, (H - Ws) / H * 100 }, app.Ui(f => Edges(f)), 1e-6);
 
-                // 4:3 border with the Config tab's "4:3 Aspect Ratio" alignment (band at 12.5%, 0.75 wide).
-                app.Ui(f => { f.chk43Border.Checked = true; f.tabMain.SelectedTab = f.tabConfig; f.btnConfigAspectRatio.PerformClick(); });
-                Near(new[] { (W / 8 + Ws) / W * 100, (W - W / 8 - Ws) / W * 100, Ws / H * 100, (H - Ws) / H * 100 }, app.Ui(f => Edges(f)), 0.05);
+                // 4:3 border: X is taken over the 4:3 band between the bars, both edges alike.
+                double A = W - 2 * Math.Round(W / 8);
+                app.Ui(f => f.chk43Border.Checked = true);
+                Near(new[] { Ws / A * 100, (A - Ws) / A * 100, Ws / H * 100, (H - Ws) / H * 100 }, app.Ui(f => Edges(f)), 1e-6);
 
                 app.Ui(f => f.chkAutoAdjustAlignmentBorder.Checked = false);
                 Assert.Equal("0 1 0 1", app.Ui(f => f.txtXOffsetBorder.Text + " " + f.txtXRatioBorder.Text + " " + f.txtYOffsetBorder.Text + " " + f.txtYRatioBorder.Text));
