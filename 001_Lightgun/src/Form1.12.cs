@@ -14,7 +14,12 @@ namespace Lightgun
         // Lightguns found and connected
         private void timerCheckForLightguns_Tick(object sender, EventArgs e)
         {
+            // Mono disables this window while a message box is open, and every button then reads
+            // Enabled == false: the refresh reads the buttons' own state, as on Windows.
+            bool enabled = Enabled;
+            Enabled = true;
             RefreshLightguns();
+            Enabled = enabled;
         }
 
         // Aim

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -57,6 +58,25 @@ namespace Lightgun.Tests
                 Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Disconnected", 5000));
                 Assert.True(lightgun.boolLightgunKilled);
                 Assert.False(lightgun.ComPort.IsOpen);
+            }
+        }
+
+        /// <summary>Stop, then a help "?" message box left open: the check timer does not start the guns again; Start does.</summary>
+        [Fact]
+        public void StopPlusAnOpenMessageBoxLeavesTheGunsStopped()
+        {
+            using (var gun = new StandInDevice("Blue", 72))
+            using (var app = new RunningForm())
+            {
+                app.Ui(f => f.chkLicense.Checked = true);
+                Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Connected - Running", 8000));
+                app.Ui(f => f.btnStop2.PerformClick());
+                int frames = gun.Frames.Count;
+                app.Form.BeginInvoke(new Action(() => RunningForm.Click(app.Form, "btnCalibrationHelp_Click_1")));
+                Assert.False(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) != "Disconnected" || gun.Frames.Count > frames, 3000));
+                app.CloseMessage();
+                app.Ui(f => f.btnStart2.PerformClick());
+                Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Connected - Running", 8000));
             }
         }
     }
