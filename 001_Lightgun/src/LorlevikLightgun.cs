@@ -45,6 +45,13 @@ namespace Lightgun
         public int joystickhardware = 0;
 
         /// <summary>
+        /// Not known from the gun, as RecoilPulseCommand: neither program names these commands, so
+        /// the setup uses these numbers, byte 2 being 1 for on and 0 for off.
+        /// </summary>
+        const int JoystickMovementCommand = 181;
+        const int DpadUpRecoilToggleCommand = 182;
+
+        /// <summary>
         /// Opens the gun's port and sets the gun up from the form's settings, as LightgunMono's
         /// SetupLightgunSettings does, then sends its buttons and recoil. A new gun sleeps unless
         /// its slot's last gun was awake. A gun that does not answer keeps the defaults; the next
@@ -82,6 +89,10 @@ namespace Lightgun
 
                 // Hold Dpad Left for 3 seconds to calibrate: 180 [1] on, [0] off.
                 SendCommand(180, form.chkEnableCalibration.Checked ? 1 : 0, 0, 0, 0);
+
+                // Joystick movement instead of mouse, and hold Dpad Up for 5 seconds to toggle recoil.
+                SendCommand(JoystickMovementCommand, form.chkEnableJoystick.Checked || joystickModeForce ? 1 : 0, 0, 0, 0);
+                SendCommand(DpadUpRecoilToggleCommand, form.chkToggleRecoil.Checked ? 1 : 0, 0, 0, 0);
 
                 // Form1 keeps one calibration, txtAdjustX/Y, which the aim pipeline reads; it is
                 // player A's. The gun answers value * 100 + 10000 as high and low byte.

@@ -15,14 +15,16 @@ namespace Lightgun.Tests
         /// <summary>
         /// With the terms ticked, the check timer finds a plugged Blue gun through WMI, puts it in
         /// slot A asleep (sleep mode on) with its camera name and calibration, after the setup
-        /// frames; a trigger pull wakes it.
+        /// frames, joystick movement (181) as ticked; a trigger pull wakes it; unticked, Stop and
+        /// Start set it up with joystick movement off.
         /// </summary>
         [Fact]
         public void APluggedGunFillsSlotAAsleepAndATriggerPullWakesIt()
         {
             using (var gun = new StandInDevice("Blue", 70) { CameraName = "BlueCam", CalibrationX = 1.5 })
             using (var app = new RunningForm("9", config => config
-                .Replace("key=\"chkSleepEnabled\" value=\"0\"", "key=\"chkSleepEnabled\" value=\"1\"")))
+                .Replace("key=\"chkSleepEnabled\" value=\"0\"", "key=\"chkSleepEnabled\" value=\"1\"")
+                .Replace("key=\"chkEnableJoystick\" value=\"0\"", "key=\"chkEnableJoystick\" value=\"1\"")))
             {
                 app.Ui(f => f.chkLicense.Checked = true);
                 Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == Sleeping, 8000));
@@ -32,9 +34,14 @@ namespace Lightgun.Tests
                 {
                     Assert.Contains(gun.Frames, frame => frame[1] == command);
                 }
+                Assert.Contains(gun.Frames, frame => frame[1] == 181 && frame[2] == 1);
+                Assert.Contains(gun.Frames, frame => frame[1] == 182 && frame[2] == 1);
 
                 gun.PullTrigger();
                 Assert.True(app.WaitUntil(() => app.Ui(f => f.lblLightgunA.Text) == "Connected - Running", 5000));
+
+                app.Ui(f => { f.chkEnableJoystick.Checked = false; f.btnStop2.PerformClick(); f.btnStart2.PerformClick(); });
+                Assert.True(app.WaitUntil(() => gun.Frames.Any(frame => frame[1] == 181 && frame[2] == 0), 8000));
             }
         }
 
