@@ -496,5 +496,61 @@ namespace Lightgun
                 txtSerialResponse.Text = ex.Message;
             }
         }
+
+        // Alignment and offsets
+        /// <summary>
+        /// An alignment arrow moves the aim that way on the screen, by 1 (a Fine arrow by 0.1) in the
+        /// units of txtAdjustX/Y, the percent of the camera frame that ProcessImageNew reads at each
+        /// frame; Alignment X/Y show the new values and the profile keeps them.
+        /// </summary>
+        private void MoveAlignment(double stepX, double stepY)
+        {
+            double x, y;
+            double.TryParse(txtAdjustX.Text, out x);
+            double.TryParse(txtAdjustY.Text, out y);
+            txtAdjustX.Text = txtAlignX.Text = Math.Round(x + stepX, 2).ToString();
+            txtAdjustY.Text = txtAlignY.Text = Math.Round(y + stepY, 2).ToString();
+            SaveAlignment();
+        }
+
+        private void pbAlignUp_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(0, -1);
+        }
+
+        private void pbAlignDown_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(0, 1);
+        }
+
+        private void pbAlignLeft_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(-1, 0);
+        }
+
+        private void pbAlignRight_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(1, 0);
+        }
+
+        private void pbAlignUpFine_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(0, -0.1);
+        }
+
+        private void pbAlignDownFine_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(0, 0.1);
+        }
+
+        private void pbAlignLeftFine_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(-0.1, 0);
+        }
+
+        private void pbAlignRightFine_Click(object sender, EventArgs e)
+        {
+            MoveAlignment(0.1, 0);
+        }
     }
 }

@@ -183,6 +183,7 @@ namespace Lightgun
             this.pbAlignRight.Size = new System.Drawing.Size(50, 50);
             this.pbAlignRight.TabIndex = 7;
             this.pbAlignRight.TabStop = false;
+            this.pbAlignRight.Click += new System.EventHandler(this.pbAlignRight_Click);
             // 
             // pbAlignLeft
             // 
@@ -193,6 +194,7 @@ namespace Lightgun
             this.pbAlignLeft.Size = new System.Drawing.Size(50, 50);
             this.pbAlignLeft.TabIndex = 6;
             this.pbAlignLeft.TabStop = false;
+            this.pbAlignLeft.Click += new System.EventHandler(this.pbAlignLeft_Click);
             // 
             // pbAlignDown
             // 
@@ -203,6 +205,7 @@ namespace Lightgun
             this.pbAlignDown.Size = new System.Drawing.Size(50, 50);
             this.pbAlignDown.TabIndex = 5;
             this.pbAlignDown.TabStop = false;
+            this.pbAlignDown.Click += new System.EventHandler(this.pbAlignDown_Click);
             // 
             // pbAlignUp
             // 
@@ -213,6 +216,7 @@ namespace Lightgun
             this.pbAlignUp.Size = new System.Drawing.Size(50, 50);
             this.pbAlignUp.TabIndex = 4;
             this.pbAlignUp.TabStop = false;
+            this.pbAlignUp.Click += new System.EventHandler(this.pbAlignUp_Click);
             // 
             // pbAlignRightFine
             // 
@@ -223,6 +227,7 @@ namespace Lightgun
             this.pbAlignRightFine.Size = new System.Drawing.Size(40, 40);
             this.pbAlignRightFine.TabIndex = 3;
             this.pbAlignRightFine.TabStop = false;
+            this.pbAlignRightFine.Click += new System.EventHandler(this.pbAlignRightFine_Click);
             // 
             // pbAlignLeftFine
             // 
@@ -233,6 +238,7 @@ namespace Lightgun
             this.pbAlignLeftFine.Size = new System.Drawing.Size(40, 40);
             this.pbAlignLeftFine.TabIndex = 2;
             this.pbAlignLeftFine.TabStop = false;
+            this.pbAlignLeftFine.Click += new System.EventHandler(this.pbAlignLeftFine_Click);
             // 
             // pbAlignDownFine
             // 
@@ -243,6 +249,7 @@ namespace Lightgun
             this.pbAlignDownFine.Size = new System.Drawing.Size(40, 40);
             this.pbAlignDownFine.TabIndex = 1;
             this.pbAlignDownFine.TabStop = false;
+            this.pbAlignDownFine.Click += new System.EventHandler(this.pbAlignDownFine_Click);
             // 
             // pbAlignUpFine
             // 
@@ -253,6 +260,7 @@ namespace Lightgun
             this.pbAlignUpFine.Size = new System.Drawing.Size(40, 40);
             this.pbAlignUpFine.TabIndex = 0;
             this.pbAlignUpFine.TabStop = false;
+            this.pbAlignUpFine.Click += new System.EventHandler(this.pbAlignUpFine_Click);
             // 
             // tabConfig
             // 

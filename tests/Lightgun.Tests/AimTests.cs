@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using SerialDevice;
 using Xunit;
 
@@ -95,6 +96,44 @@ namespace Lightgun.Tests
                     Assert.InRange(gun.CalibrationY, -5.4, -4.8);
                     Assert.True(app.WaitUntil(() => app.Ui(f => f.txtAdjustX.Text == gun.CalibrationX.ToString()
                         && f.txtAdjustY.Text == gun.CalibrationY.ToString()), 2000));
+                }
+            }
+            finally
+            {
+                File.Delete(Camera);
+            }
+        }
+
+        /// <summary>
+        /// On the Alignment tab, Right moves the aim right (X up by about 1% of the camera width
+        /// across the border) and Down Fine moves it down by a tenth of that; Alignment X/Y show
+        /// the new values and the profile keeps them.
+        /// </summary>
+        [Fact]
+        public void TheAlignmentArrowsMoveTheAimAndAreSaved()
+        {
+            ShowCamera(new Rectangle(160, 120, 320, 240));
+            try
+            {
+                using (var gun = new StandInDevice("Blue", 88))
+                using (var app = StartRunning())
+                {
+                    Func<int[]> aim = () => gun.Frames.Where(f => f[1] == 40).Select(f => new[] { f[2] * 256 + f[3], f[4] * 256 + f[5] }).Last();
+                    Assert.True(gun.WaitForFrame(f => f[1] == 40 && Near(f[2], f[3], 16384) && Near(f[4], f[5], 16384), 10000));
+                    int[] start = aim();
+
+                    app.Ui(f => RunningForm.Click(f, "pbAlignRight_Click"));
+                    Assert.True(app.WaitUntil(() => aim()[0] - start[0] > 400, 3000));
+                    Assert.InRange(aim()[0] - start[0], 400, 900);
+                    Assert.InRange(aim()[1] - start[1], -20, 20);
+
+                    app.Ui(f => RunningForm.Click(f, "pbAlignDownFine_Click"));
+                    Assert.True(app.WaitUntil(() => aim()[1] - start[1] > 20, 3000));
+                    Assert.InRange(aim()[1] - start[1], 20, 200);
+                    Assert.Equal("1 0.1", app.Ui(f => f.txtAlignX.Text + " " + f.txtAlignY.Text));
+                    string profile = File.ReadAllText(app.ProfilePath);
+                    Assert.Contains("key=\"txtAdjustX\" value=\"1\"", profile);
+                    Assert.Contains("key=\"txtAdjustY\" value=\"0.1\"", profile);
                 }
             }
             finally
