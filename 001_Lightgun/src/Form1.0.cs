@@ -34,9 +34,11 @@ namespace Lightgun
 
         // Aim pipeline (ProcessImageNew, MoveMouse): the gun's port and firmware version, window
         // reduction, colour search, smoothing, gangsta and calibration state. One pipeline serves
-        // both guns, one frame at a time (PipelineLock); PipelineOwner is the frame's gun's slot.
+        // both guns, one frame at a time (PipelineLock); PipelineGun is the frame's gun and
+        // PipelineOwner its slot.
         readonly object PipelineLock = new object();
         LorlevikLightgun.Owner PipelineOwner;
+        LorlevikLightgun PipelineGun;
         SerialPort ComPort;
         bool BlockComPort = false;
         int MainVersion = 0;

@@ -42,6 +42,11 @@ namespace Lightgun
                     // camera sees the screen: a frame of the other gun scans the whole frame.
                     if (PipelineOwner != lightgun.lightgunOwner) GotNewLastReadings = false;
                     PipelineOwner = lightgun.lightgunOwner;
+                    PipelineGun = lightgun;
+                    // A calibration request and the calibration found are the frame's gun's own.
+                    boolPerformCalibration = lightgun.boolPerformCalibration;
+                    NewCalibrationX = lightgun.NewCalibrationX;
+                    NewCalibrationY = lightgun.NewCalibrationY;
                     BitmapData frameData = frame.LockBits(new Rectangle(0, 0, frame.Width, frame.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                     try
                     {
@@ -50,6 +55,9 @@ namespace Lightgun
                     finally
                     {
                         frame.UnlockBits(frameData);
+                        lightgun.boolPerformCalibration = boolPerformCalibration;
+                        lightgun.NewCalibrationX = NewCalibrationX;
+                        lightgun.NewCalibrationY = NewCalibrationY;
                     }
                 }
             }

@@ -34,8 +34,10 @@ namespace Lightgun
             double AdjustY = 0;
             if (txtAdjustX.Text != "") { AdjustX = Convert.ToDouble(txtAdjustX.Text); }
             if (txtAdjustY.Text != "") { AdjustY = Convert.ToDouble(txtAdjustY.Text); }
-            // A calibration request is handled once, at the start of the next frame, using the
-            // NewCalibrationX/Y that the previous frame computed.
+            // txtAdjustX/Y are player A's calibration; player B's gun keeps its own.
+            if (PipelineOwner == LorlevikLightgun.Owner.LightgunB) { AdjustX = PipelineGun.CalibrationX; AdjustY = PipelineGun.CalibrationY; }
+            // A calibration request is handled once, at the start of the gun's next frame, using
+            // the NewCalibrationX/Y that its previous frame computed.
             if (TakeForcedCalibration()) boolPerformCalibration = true;
             if (boolPerformCalibration)
             {
@@ -52,11 +54,13 @@ namespace Lightgun
                     string CalibrationX = AdjustX.ToString();
                     string CalibrationY = AdjustY.ToString();
 
-                    // This frame already uses the rounded calibration; the boxes show it once the
-                    // form's thread runs (frames come on the camera's thread).
-                    BeginInvoke(new Action(() => { txtAdjustX.Text = CalibrationX; txtAdjustY.Text = CalibrationY; }));
+                    // This frame already uses the rounded calibration; player B's gun keeps it, and
+                    // player A's boxes show it once the form's thread runs (frames come on the
+                    // camera's thread).
+                    if (PipelineOwner == LorlevikLightgun.Owner.LightgunB) { PipelineGun.CalibrationX = AdjustX; PipelineGun.CalibrationY = AdjustY; }
+                    else BeginInvoke(new Action(() => { txtAdjustX.Text = CalibrationX; txtAdjustY.Text = CalibrationY; }));
 
-                    if (chkAutosaveCalibration.Checked)
+                    if (chkAutosaveCalibration.Checked && PipelineOwner != LorlevikLightgun.Owner.LightgunB)
                     {
                         System.Configuration.Configuration configuration = ProfileConfig;
                         configuration.AppSettings.Settings["txtAdjustX"].Value = CalibrationX;

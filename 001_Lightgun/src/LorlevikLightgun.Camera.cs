@@ -14,6 +14,15 @@ namespace Lightgun
         VideoCaptureDevice videoSource;
 
         /// <summary>
+        /// The gun's own calibration request (its 201, or a forced one for its slot) and the
+        /// calibration its last frame found, which Form1.ProcessLightgunFrame hands to the pipeline
+        /// for each of its frames; and the calibration its frames aim with when it is player B's
+        /// (player A's is Form1's txtAdjustX/Y).
+        /// </summary>
+        public bool boolPerformCalibration;
+        public double NewCalibrationX, NewCalibrationY, CalibrationX, CalibrationY;
+
+        /// <summary>
         /// Starts the camera; player A's is Form1's videoSource1 while it runs.
         /// </summary>
         partial void StartCamera()

@@ -94,12 +94,18 @@ namespace Lightgun
                 SendCommand(JoystickMovementCommand, form.chkEnableJoystick.Checked || joystickModeForce ? 1 : 0, 0, 0, 0);
                 SendCommand(DpadUpRecoilToggleCommand, form.chkToggleRecoil.Checked ? 1 : 0, 0, 0, 0);
 
-                // Form1 keeps one calibration, txtAdjustX/Y, which the aim pipeline reads; it is
-                // player A's. The gun answers value * 100 + 10000 as high and low byte.
-                if (owner == Owner.LightgunA && form.chkReadCalibration.Checked)
+                // The gun's stored calibration; player A's goes to Form1's txtAdjustX/Y, which the
+                // aim pipeline reads for A's frames. The gun answers value * 100 + 10000 as high
+                // and low byte.
+                if (form.chkReadCalibration.Checked)
                 {
-                    form.txtAdjustX.Text = ReadCalibration(104).ToString();
-                    form.txtAdjustY.Text = ReadCalibration(105).ToString();
+                    CalibrationX = ReadCalibration(104);
+                    CalibrationY = ReadCalibration(105);
+                    if (owner == Owner.LightgunA)
+                    {
+                        form.txtAdjustX.Text = CalibrationX.ToString();
+                        form.txtAdjustY.Text = CalibrationY.ToString();
+                    }
                 }
 
                 answer = Ask(101, 2);

@@ -19,9 +19,11 @@ namespace Lightgun.Tests
     {
         internal static readonly string Camera = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cameras", "LorlevikCamera1.png");
 
-        internal static void ShowCamera(params Rectangle[] borders)
+        internal static void ShowCamera(params Rectangle[] borders) { ShowCamera(Camera, borders); }
+
+        internal static void ShowCamera(string camera, params Rectangle[] borders)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(Camera));
+            Directory.CreateDirectory(Path.GetDirectoryName(camera));
             using (var frame = new Bitmap(640, 480))
             using (var graphics = Graphics.FromImage(frame))
             using (var dark = new SolidBrush(Color.FromArgb(16, 16, 16)))
@@ -32,10 +34,10 @@ namespace Lightgun.Tests
                     graphics.FillRectangle(Brushes.White, border);
                     graphics.FillRectangle(dark, Rectangle.Inflate(border, -6, -6));
                 }
-                frame.Save(Camera + ".tmp", ImageFormat.Png);
+                frame.Save(camera + ".tmp", ImageFormat.Png);
             }
-            File.Delete(Camera);
-            File.Move(Camera + ".tmp", Camera);
+            File.Delete(camera);
+            File.Move(camera + ".tmp", camera);
         }
 
         internal static RunningForm StartRunning()
@@ -139,6 +141,50 @@ namespace Lightgun.Tests
             finally
             {
                 File.Delete(Camera);
+            }
+        }
+
+        /// <summary>
+        /// Two running guns, each seeing its own border: a calibration request (201) from either
+        /// gun sends 106/107 to that gun only, with the offset of its own border's centre, and
+        /// moves only its aim to the centre.
+        /// </summary>
+        [Fact]
+        public void ACalibrationRequestCalibratesOnlyTheGunThatAsked()
+        {
+            string blueCamera = Camera.Replace("LorlevikCamera1", "BlueCam"), redCamera = Camera.Replace("LorlevikCamera1", "RedCam");
+            ShowCamera(blueCamera, new Rectangle(192, 96, 320, 240));
+            ShowCamera(redCamera, new Rectangle(128, 144, 320, 240));
+            try
+            {
+                using (var blue = new StandInDevice("Blue", 89) { CameraName = "BlueCam" })
+                using (var red = new StandInDevice("Red", 90) { CameraName = "RedCam" })
+                using (var app = StartRunning())
+                {
+                    Func<StandInDevice, byte[]> aim = gun => gun.Frames.Last(f => f[1] == 40);
+                    Assert.True(blue.WaitForFrame(f => f[1] == 40, 10000) && red.WaitForFrame(f => f[1] == 40, 10000));
+
+                    blue.Send(201);
+                    Assert.True(blue.WaitForFrame(f => f[1] == 107, 5000));
+                    Assert.InRange(blue.CalibrationX, 4.6, 5.2);
+                    Assert.InRange(blue.CalibrationY, -5.4, -4.8);
+                    Assert.True(app.WaitUntil(() => { byte[] f = aim(blue); return Near(f[2], f[3], 16384) && Near(f[4], f[5], 16384); }, 3000));
+                    Assert.False(Near(aim(red)[2], aim(red)[3], 16384));
+                    Assert.DoesNotContain(red.Frames, f => f[1] == 106 || f[1] == 107);
+
+                    red.Send(201);
+                    Assert.True(red.WaitForFrame(f => f[1] == 107, 5000));
+                    Assert.InRange(red.CalibrationX, -5.3, -4.7);
+                    Assert.InRange(red.CalibrationY, 4.7, 5.3);
+                    Assert.True(app.WaitUntil(() => { byte[] f = aim(red); return Near(f[2], f[3], 16384) && Near(f[4], f[5], 16384); }, 3000));
+                    Assert.True(Near(aim(blue)[2], aim(blue)[3], 16384) && Near(aim(blue)[4], aim(blue)[5], 16384));
+                    Assert.Single(blue.Frames, f => f[1] == 107);
+                }
+            }
+            finally
+            {
+                File.Delete(blueCamera);
+                File.Delete(redCamera);
             }
         }
     }
