@@ -508,17 +508,26 @@ namespace Lightgun
         // Alignment and offsets
         /// <summary>
         /// An alignment arrow moves the aim that way on the screen, by 1 (a Fine arrow by 0.1) in the
-        /// units of txtAdjustX/Y, the percent of the camera frame that ProcessImageNew reads at each
-        /// frame; Alignment X/Y show the new values and the profile keeps them.
+        /// units of txtAdjustX/Y, player A's calibration in percent of the camera frame, which
+        /// ProcessImageNew reads at each frame; Alignment X/Y show the new values and the profile
+        /// keeps them, and so does player A's gun when calibrations are saved on the gun, as its
+        /// start reads them from it.
         /// </summary>
         private void MoveAlignment(double stepX, double stepY)
         {
             double x, y;
             double.TryParse(txtAdjustX.Text, out x);
             double.TryParse(txtAdjustY.Text, out y);
-            txtAdjustX.Text = txtAlignX.Text = Math.Round(x + stepX, 2).ToString();
-            txtAdjustY.Text = txtAlignY.Text = Math.Round(y + stepY, 2).ToString();
+            x = Math.Round(x + stepX, 2);
+            y = Math.Round(y + stepY, 2);
+            txtAdjustX.Text = txtAlignX.Text = x.ToString();
+            txtAdjustY.Text = txtAlignY.Text = y.ToString();
             SaveAlignment();
+            if (!chkAutosaveCalibrationOnLightgun.Checked) return;
+            foreach (LorlevikLightgun lightgun in listLightguns)
+            {
+                if (!lightgun.boolLightgunKilled && lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA) lightgun.StoreCalibration(x, y);
+            }
         }
 
         private void pbAlignUp_Click(object sender, EventArgs e)

@@ -89,6 +89,27 @@ namespace Lightgun
             return value > 99 || value < -99 ? 0 : value;
         }
 
+        /// <summary>
+        /// Stores a calibration on the gun as the aim pipeline does: 106 for X, 107 for Y, each
+        /// with its answer byte dropped, under the port lock so the pipeline never reads it.
+        /// </summary>
+        public void StoreCalibration(double x, double y)
+        {
+            lock (ComPort)
+            {
+                StoreCalibration(106, x);
+                StoreCalibration(107, y);
+            }
+        }
+
+        void StoreCalibration(int command, double value)
+        {
+            int stored = (int)Math.Round(value * 100) + 10000;
+            SendCommand(command, stored / 256, stored % 256, 0, 0);
+            Thread.Sleep(100);
+            if (ComPort.IsOpen && ComPort.BytesToRead > 0) ComPort.ReadByte();
+        }
+
         void StartWorker()
         {
             if (!LightgunSleeping) StartCamera();

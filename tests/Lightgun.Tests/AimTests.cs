@@ -109,7 +109,7 @@ namespace Lightgun.Tests
         /// <summary>
         /// On the Alignment tab, Right moves the aim right (X up by about 1% of the camera width
         /// across the border) and Down Fine moves it down by a tenth of that; Alignment X/Y show
-        /// the new values and the profile keeps them.
+        /// the new values, and the profile and the gun (106/107) keep them.
         /// </summary>
         [Fact]
         public void TheAlignmentArrowsMoveTheAimAndAreSaved()
@@ -136,6 +136,7 @@ namespace Lightgun.Tests
                     string profile = File.ReadAllText(app.ProfilePath);
                     Assert.Contains("key=\"txtAdjustX\" value=\"1\"", profile);
                     Assert.Contains("key=\"txtAdjustY\" value=\"0.1\"", profile);
+                    Assert.True(gun.CalibrationX == 1 && gun.CalibrationY == 0.1);
                 }
             }
             finally
