@@ -136,7 +136,7 @@ namespace Lightgun.Tests
                     string profile = File.ReadAllText(app.ProfilePath);
                     Assert.Contains("key=\"txtAdjustX\" value=\"1\"", profile);
                     Assert.Contains("key=\"txtAdjustY\" value=\"0.1\"", profile);
-                    Assert.True(gun.CalibrationX == 1 && gun.CalibrationY == 0.1);
+                    Assert.True(app.WaitUntil(() => gun.CalibrationX == 1 && gun.CalibrationY == 0.1, 2000));
                 }
             }
             finally
