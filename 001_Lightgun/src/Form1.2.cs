@@ -190,10 +190,12 @@ namespace Lightgun
                     bmpImageReceived = new Bitmap(bmWidth, bmHeight, PixelFormat.Format24bppRgb);
                     bmData = bmpImageReceived.LockBits(new System.Drawing.Rectangle(0, 0, bmWidth, bmHeight), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 
-                    // The TurboJpeg initializer and a new decompressor are set up on every frame.
+                    // The TurboJpeg initializer and a new decompressor are set up on every frame, and
+                    // the decompressor is released once the frame is decoded.
                     TJInitializer.Initialize(null, null);
                     TJDecompressor tjd = new TJDecompressor();
                     byte[] nativeNonProgressiveFrameData = tjd.Decompress(RawFrame, (ulong)BufferLength, TJPixelFormats.TJPF_BGR, TJFlags.FASTDCT).Data;
+                    tjd.Dispose();
                     Marshal.Copy(nativeNonProgressiveFrameData, 0, bmData.Scan0, nativeNonProgressiveFrameData.Length);
                     bmpImageReceived.UnlockBits(bmData);
                     // The frame is first decoded into the whole bitmap, then locked again on just
@@ -258,12 +260,6 @@ namespace Lightgun
 
             blobCounter.ProcessImage(bmDataCroppedGrayImage);
             Blob[] blobs = blobCounter.GetObjectsInformation();
-            // Only the non-TurboJpeg path still holds a lock on the bitmap here. The TurboJpeg
-            // path's second lock and the raw-frame data stay in use by CheckAPixel below.
-            if (UseJpegFrames && !UseTurboJpeg)
-            {
-                bmpImageReceived.UnlockBits(bmData);
-            }
             grayImage.UnlockBits(bmDataCroppedGrayImage);
 
             DateTime dtTime3 = DateTime.Now;
@@ -660,13 +656,15 @@ namespace Lightgun
                             }
 
                             // The window offset is half-resolution, so it is doubled here when
-                            // moving the corners back to full-frame coordinates.
+                            // moving the full-resolution corners of the corner analysis back to
+                            // full-frame coordinates; half-resolution corners take it as it is.
                             if (boolReduceWindow && GotNewLastReadings)
                             {
+                                int OffsetScale = boolAnalyseCorners ? 2 : 1;
                                 // rate this area
                                 for (int i1 = 0; i1 < corners.Count; i1++)
                                 {
-                                    corners[i1] = new IntPoint(corners[i1].X + (2 * LastLeftSideFound), corners[i1].Y + (2 * LastTopSideFound));
+                                    corners[i1] = new IntPoint(corners[i1].X + (OffsetScale * LastLeftSideFound), corners[i1].Y + (OffsetScale * LastTopSideFound));
                                 }
                             }
 
@@ -851,6 +849,14 @@ namespace Lightgun
 
 
 
+            // The JPEG paths still hold a lock on their decoded bitmap here; it is released, with
+            // the bitmap, once CheckAPixel is done with bmData.
+            if (UseJpegFrames)
+            {
+                bmpImageReceived.UnlockBits(bmData);
+                bmpImageReceived.Dispose();
+            }
+
             // When no gun was found, either off-screen option moves the mouse with the off-screen
             // flag set.
             if (!boolFoundAGun && chkOffscreenReload.Checked)
@@ -862,7 +868,7 @@ namespace Lightgun
                 MoveMouse(0, 0, true);
             }
             DateTime dtEndTime = DateTime.Now;
-            // The timing queue is capped at 100 entries, and the sum is always divided by 100, so
+            // The timing queue is capped at 100 entries, and the sum is divided by their count, so
             // the label shows milliseconds per frame.
             if (Last5Frames.Count > 99) Last5Frames.Dequeue();
             Last5Frames.Enqueue((dtEndTime - dtStartTime).TotalMilliseconds);
@@ -872,7 +878,7 @@ namespace Lightgun
             {
                 AverageFPS = AverageFPS + dGetMS;
             }
-            AverageFPS = AverageFPS / 100;
+            AverageFPS = AverageFPS / Last5Frames.Count;
 
             try
             {

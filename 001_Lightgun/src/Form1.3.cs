@@ -643,7 +643,9 @@ namespace Lightgun
 
         private void btnStartSnesMini_Click(object sender, EventArgs e)
         {
-            // The port name is built from the text field, so entering 3 gives Com3.
+            // The port name is built from the text field, so entering 3 gives Com3. A port opened
+            // by an earlier click is closed first, so the new one can open.
+            if (SnesCom != null) SnesCom.Close();
             SnesCom = new SerialPort("Com" + txtSnesCom.Text);
             SnesCom.BaudRate = 115200;
             SnesCom.Parity = Parity.None;
@@ -888,9 +890,8 @@ namespace Lightgun
         private void btnShowColorPickerPrimary_Click(object sender, EventArgs e)
         {
             ColorDialog colorbox = new ColorDialog();
-            colorbox.ShowDialog();
-            // The colour is read even when the dialog is cancelled, in which case the previous or
-            // default colour is kept.
+            // A cancelled dialog keeps the previous colour.
+            if (colorbox.ShowDialog() != DialogResult.OK) return;
             this.txtColorPrimaryR.Text = colorbox.Color.R.ToString();
             this.txtColorPrimaryG.Text = colorbox.Color.G.ToString();
             this.txtColorPrimaryB.Text = colorbox.Color.B.ToString();
@@ -900,7 +901,7 @@ namespace Lightgun
         private void btnShowColorPickerSecondary_Click(object sender, EventArgs e)
         {
             ColorDialog colorbox = new ColorDialog();
-            colorbox.ShowDialog();
+            if (colorbox.ShowDialog() != DialogResult.OK) return;
             this.txtColorSecondaryR.Text = colorbox.Color.R.ToString();
             this.txtColorSecondaryG.Text = colorbox.Color.G.ToString();
             this.txtColorSecondaryB.Text = colorbox.Color.B.ToString();

@@ -708,9 +708,9 @@ namespace Lightgun
                 Microsoft.Win32.RegistryKey RegSubKey = Microsoft.Win32.Registry.LocalMachine;
                 CompDevices = new NameValueCollection();
 
-                // A missing "Device Parameters" key or PortName value throws inside this try. The
-                // empty catch then skips the remaining instances of this id only, and the other
-                // ids are still scanned.
+                // An instance with no "Device Parameters" key or PortName value gives no port and
+                // is skipped; any other failure inside this try skips the remaining instances of
+                // this id only, and the other ids are still scanned.
                 try
                 {
                     // Only interface MI_00 of each id is read. Each subkey is one device instance,
@@ -721,7 +721,7 @@ namespace Lightgun
                         string[] subKeyNames = RegSubKey.GetSubKeyNames();
                         foreach (string keyName in subKeyNames)
                         {
-                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                             foreach (string com in ComPorts)
                             {
                                 if (com == strComPort)
@@ -742,7 +742,7 @@ namespace Lightgun
                         string[] subKeyNames = RegSubKey.GetSubKeyNames();
                         foreach (string keyName in subKeyNames)
                         {
-                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                             foreach (string com in ComPorts)
                             {
                                 if (com == strComPort)
@@ -764,7 +764,7 @@ namespace Lightgun
                         string[] subKeyNames = RegSubKey.GetSubKeyNames();
                         foreach (string keyName in subKeyNames)
                         {
-                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                             foreach (string com in ComPorts)
                             {
                                 if (com == strComPort)
@@ -786,7 +786,7 @@ namespace Lightgun
                         string[] subKeyNames = RegSubKey.GetSubKeyNames();
                         foreach (string keyName in subKeyNames)
                         {
-                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                            string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                             foreach (string com in ComPorts)
                             {
                                 if (com == strComPort)
@@ -799,16 +799,11 @@ namespace Lightgun
                 { }
                 return CompDevices;
             }
-            // If the WMI search takes more than 2000 ms, the flag is set for every later call, and
-            // this call still finishes with WMI.
+            // If the WMI search, its results included, takes more than 2000 ms, the flag is set for
+            // every later call, and this call still finishes with WMI.
             DateTime C = System.DateTime.Now;
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select DeviceID,PNPDeviceID from WIN32_SerialPort where PNPDeviceID like '%USB%'");
            
-            if ((System.DateTime.Now - C).TotalMilliseconds > 2000)
-            {
-                BlueToothIssue = true;
-            }
-
             CompDevices = new NameValueCollection();
 
             foreach (ManagementObject queryObj in searcher.Get())
@@ -827,6 +822,10 @@ namespace Lightgun
                 }
             }
 
+            if ((System.DateTime.Now - C).TotalMilliseconds > 2000)
+            {
+                BlueToothIssue = true;
+            }
 
 
             return CompDevices;
@@ -855,9 +854,9 @@ namespace Lightgun
                     string[] subKeyNames = RegSubKey.GetSubKeyNames();
                     foreach (string keyName in subKeyNames)
                     {
-                        // Any missing subkey or value throws into the empty catch and ends the
-                        // scan for this id only.
-                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                        // A missing "Device Parameters" key or PortName value gives no port, so
+                        // only that instance is skipped.
+                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                         foreach (string com in ComPorts)
                         {
                             if (com == strComPort)
@@ -878,7 +877,7 @@ namespace Lightgun
                     string[] subKeyNames = RegSubKey.GetSubKeyNames();
                     foreach (string keyName in subKeyNames)
                     {
-                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                         foreach (string com in ComPorts)
                         {
                             if (com == strComPort)
@@ -900,7 +899,7 @@ namespace Lightgun
                     string[] subKeyNames = RegSubKey.GetSubKeyNames();
                     foreach (string keyName in subKeyNames)
                     {
-                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                         foreach (string com in ComPorts)
                         {
                             if (com == strComPort)
@@ -922,7 +921,7 @@ namespace Lightgun
                     string[] subKeyNames = RegSubKey.GetSubKeyNames();
                     foreach (string keyName in subKeyNames)
                     {
-                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+                        string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
                         foreach (string com in ComPorts)
                         {
                             if (com == strComPort)
@@ -956,7 +955,7 @@ namespace Lightgun
         			string[] subKeyNames = RegSubKey.GetSubKeyNames();
         			foreach (string keyName in subKeyNames)
         			{
-        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
         				foreach (string com in ComPorts)
         				{
         					if (com == strComPort)
@@ -977,7 +976,7 @@ namespace Lightgun
         			string[] subKeyNames = RegSubKey.GetSubKeyNames();
         			foreach (string keyName in subKeyNames)
         			{
-        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
         				foreach (string com in ComPorts)
         				{
         					if (com == strComPort)
@@ -999,7 +998,7 @@ namespace Lightgun
         			string[] subKeyNames = RegSubKey.GetSubKeyNames();
         			foreach (string keyName in subKeyNames)
         			{
-        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
         				foreach (string com in ComPorts)
         				{
         					if (com == strComPort)
@@ -1021,7 +1020,7 @@ namespace Lightgun
         			string[] subKeyNames = RegSubKey.GetSubKeyNames();
         			foreach (string keyName in subKeyNames)
         			{
-        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters").GetValue("PortName").ToString();
+        				string strComPort = RegSubKey.OpenSubKey(keyName).OpenSubKey("Device Parameters")?.GetValue("PortName")?.ToString();
         				foreach (string com in ComPorts)
         				{
         					if (com == strComPort)

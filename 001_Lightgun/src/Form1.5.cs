@@ -110,8 +110,9 @@ namespace Lightgun
                 {
                     this.FirmwareUpgradeLightgunType = "LightgunFirmwareShotgunP2";
                 }
-                // The V1.3 suffix is added last so it applies to whichever base type was chosen.
-                if (this.chkOldFirmware.Checked)
+                // The V1.3 suffix is added last so it applies to whichever base type was chosen;
+                // with none chosen the type stays empty and the upgrade is cancelled.
+                if (this.chkOldFirmware.Checked && this.FirmwareUpgradeLightgunType != "")
                 {
                     this.FirmwareUpgradeLightgunType += "V1.3";
                 }
@@ -545,20 +546,24 @@ namespace Lightgun
 
                     // One packet goes out per character. The 50 ms gap between packets paces the
                     // writes to the gun.
-                    for (int index = 0; index < 15; index++)
+                    try
                     {
-                        data[3] = System.Convert.ToByte(index);
-                        data[5] = System.Convert.ToByte(charsToChange[index]);
-                        
-                        this.ComPort.Write(data, 0, 7);// write data into port
+                        for (int index = 0; index < 15; index++)
+                        {
+                            data[3] = System.Convert.ToByte(index);
+                            data[5] = System.Convert.ToByte(charsToChange[index]);
 
-                        Thread.Sleep(50);
+                            this.ComPort.Write(data, 0, 7);// write data into port
 
+                            Thread.Sleep(50);
+
+                        }
                     }
-
-                    // The block is only released on this path. If a write throws, BlockComPort
-                    // stays set.
-                    this.BlockComPort = false;
+                    finally
+                    {
+                        // The block is released whether or not a write throws.
+                        this.BlockComPort = false;
+                    }
                 }
             } else
             {
@@ -925,7 +930,12 @@ namespace Lightgun
             {
                 txtDiag = "50";
             }
-            Double double_diagonal = Convert.ToDouble(txtDiag);
+            // Text that is no number yet, such as a lone decimal point, leaves the height as it is.
+            Double double_diagonal;
+            if (!Double.TryParse(txtDiag, out double_diagonal))
+            {
+                return;
+            }
 
             Double double_diagonal_sqrd = double_diagonal * double_diagonal;
 

@@ -771,6 +771,8 @@ namespace Lightgun
                 catch
                 {
                     BlockComPort = false;
+                    if (ComPort != null) ComPort.Close();
+                    ComPort = null;
                     MessageBox.Show("Make sure lightguns are not in use.");
                 }
             }
@@ -825,6 +827,8 @@ namespace Lightgun
                 catch
                 {
                     BlockComPort = false;
+                    if (ComPort != null) ComPort.Close();
+                    ComPort = null;
                     MessageBox.Show("Make sure lightguns are not in use.");
                 }
             }

@@ -311,8 +311,10 @@ namespace Lightgun
                         catch
                         {
                             // Any failure, whether in opening, writing or reading back, ends up
-                            // with this single message.
+                            // with this single message, and a port left open is closed.
                             BlockComPort = false;
+                            if (ComPort != null) ComPort.Close();
+                            ComPort = null;
                             MessageBox.Show("Make sure lightguns are not in use.");
                         }
                     }
@@ -683,12 +685,19 @@ namespace Lightgun
                                     // Only queries starting with "Q" get a reply. The reply is
                                     // written straight to the stream, not through the
                                     // StreamWriter, and ends with a carriage return (13) instead
-                                    // of a newline.
+                                    // of a newline. A client that has gone ends the session.
                                     if(input.Substring(0, 1) == "Q")
                                     {
                                         byte[] output = Encoding.ASCII.GetBytes(TCPQuery(input));
-                                        stream.Write(output, 0, output.Length);
-                                        stream.WriteByte((byte)13);
+                                        try
+                                        {
+                                            stream.Write(output, 0, output.Length);
+                                            stream.WriteByte((byte)13);
+                                        }
+                                        catch (IOException)
+                                        {
+                                            Disconnected = true;
+                                        }
                                     }
                                 }
                                 else

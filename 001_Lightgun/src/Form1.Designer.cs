@@ -422,9 +422,10 @@ namespace Lightgun
 
         private void SetHue()
         {
-            if (txtHue.Text != "")
+            // Text that is empty, not a number or out of range is not sent.
+            short HueSet;
+            if (short.TryParse(txtHue.Text, out HueSet))
             {
-                int HueSet = Convert.ToInt16(txtHue.Text);
                 this.videoSource1.SetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.Hue, HueSet ,AForge.Video.DirectShow.VideoProcAmpFlags.Manual);
             }
         }
@@ -449,9 +450,10 @@ namespace Lightgun
 
         private void SetSaturation()
         {
-            if (txtSaturation.Text != "")
+            // Text that is empty, not a number or out of range is not sent.
+            short SatSet;
+            if (short.TryParse(txtSaturation.Text, out SatSet))
             {
-                int SatSet = Convert.ToInt16(txtSaturation.Text);
                 videoSource1.SetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.Saturation, SatSet, AForge.Video.DirectShow.VideoProcAmpFlags.Manual);
             }
         }
@@ -476,9 +478,10 @@ namespace Lightgun
 
         private void SetWhiteBal()
         {
-            if (txtWhiteBal.Text != "")
+            // Text that is empty, not a number or out of range is not sent.
+            short WhiteBalSet;
+            if (short.TryParse(txtWhiteBal.Text, out WhiteBalSet))
             {
-                int WhiteBalSet = Convert.ToInt16(txtWhiteBal.Text);
                 videoSource1.SetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.WhiteBalance, WhiteBalSet, AForge.Video.DirectShow.VideoProcAmpFlags.Manual);
             }
         }

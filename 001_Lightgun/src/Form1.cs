@@ -51,7 +51,8 @@ namespace Lightgun
             int GreenMax = Convert.ToInt16(txtGreenTo.Text);
             int BlueMax = Convert.ToInt16(txtBlueTo.Text);
             // The scan grid is always 5x5 cells, each zWidth by zHeight source pixels; e.g. a
-            // 640x480 frame gives 128x96 cells.
+            // 640x480 frame gives 128x96 cells. The scans stop at the grid's 5 * zWidth by
+            // 5 * zHeight, so the few pixels past it (1024x768 gives 204x153 cells) give no cell 5.
             ScanArea = new bool[5, 5];
             int zWidth = (bitmapData.Width / 5);
             int zHeight = (bitmapData.Height / 5);
@@ -76,10 +77,10 @@ namespace Lightgun
             int Stride = bitmapData.Stride;
             // Scans only the grid's horizontal boundary rows (zHeight, 2*zHeight, ...), never
             // every row.
-            for (int verticalLogic = yStartScan; verticalLogic < bitmapData.Height; verticalLogic += zHeight)
+            for (int verticalLogic = yStartScan; verticalLogic < 5 * zHeight; verticalLogic += zHeight)
             {
                 byte* data = ptrFirstPixel + verticalLogic * Stride;
-                for (int loop = 1; loop < bitmapData.Width; ++loop)
+                for (int loop = 1; loop < 5 * zWidth; ++loop)
                 {
                     int index = loop * width_bytes_offset;
                     int indexGreen = index + 1;
@@ -127,12 +128,12 @@ namespace Lightgun
             /*-------------------------------------------------------------------------------------------------------*/
             /*                                           Horizontal-logic                                            */
             /*-------------------------------------------------------------------------------------------------------*/
-            for (int verticalLogic = 1; verticalLogic < bitmapData.Height; ++verticalLogic)
+            for (int verticalLogic = 1; verticalLogic < 5 * zHeight; ++verticalLogic)
             {
                 byte* data = ptrFirstPixel + verticalLogic * Stride;
                 // Checks only the vertical grid boundary columns (zWidth, 2*zWidth, ...) on every
                 // row.
-                for (int loop = zWidth; loop < (bitmapData.Width); )
+                for (int loop = zWidth; loop < 5 * zWidth; )
                 {
                     int index = loop * width_bytes_offset;
                     int indexGreen = index + 1;
@@ -186,8 +187,9 @@ namespace Lightgun
                 for (int j = 0; j < greyBMdata.Width; ++j)
                 {
                     // Half-size output uses half-size cells, so j / half_zWidth gives the same
-                    // cell column as the source pixel 2j.
-                    if (ScanArea[j / half_zWidth, i / half_zHeight] == false)
+                    // cell column as the source pixel 2j; the pixels past the grid, and those that
+                    // an odd cell size rounds past it, go with the last cell.
+                    if (ScanArea[Math.Min(j / half_zWidth, 4), Math.Min(i / half_zHeight, 4)] == false)
                     {
                         // Jumps to the last pixel of this cell; the loop's ++j then lands on the
                         // first pixel of the next cell.

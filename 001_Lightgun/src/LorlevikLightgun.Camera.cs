@@ -82,7 +82,8 @@ namespace Lightgun
 
         /// <summary>
         /// Brightness and contrast are video properties, exposure a camera-control property, read
-        /// into and set from the gun's strings (the handlers show them or fill them first).
+        /// into and set from the gun's strings (the handlers show them or fill them first). Text
+        /// that is empty, not a number or out of range is not set.
         /// </summary>
         string GetVideoProperty(VideoProcAmpProperty property, string text)
         {
@@ -97,9 +98,10 @@ namespace Lightgun
         void SetVideoProperty(VideoProcAmpProperty property, string text)
         {
             VideoCaptureDevice camera = Camera();
-            if (camera != null && text != "")
+            short value;
+            if (camera != null && short.TryParse(text, out value))
             {
-                camera.SetVideoProperty(property, Convert.ToInt16(text), VideoProcAmpFlags.Manual);
+                camera.SetVideoProperty(property, value, VideoProcAmpFlags.Manual);
             }
         }
 
@@ -121,9 +123,10 @@ namespace Lightgun
         public void SetCameraExposure()
         {
             VideoCaptureDevice camera = Camera();
-            if (camera != null && stringCameraExposure != "")
+            short value;
+            if (camera != null && short.TryParse(stringCameraExposure, out value))
             {
-                camera.SetCameraProperty(CameraControlProperty.Exposure, Convert.ToInt16(stringCameraExposure), CameraControlFlags.Manual);
+                camera.SetCameraProperty(CameraControlProperty.Exposure, value, CameraControlFlags.Manual);
             }
         }
 

@@ -578,9 +578,9 @@ namespace LightgunMono
             intCameraResY = System.Convert.ToUInt16(strCameraRes.Split(',')[1]);
 
             //Setting up the colour matching
-            intColourMatchBlue = System.Convert.ToInt16(strColourMatchRGB.Split(',')[0]);
-            intColourMatchRed = System.Convert.ToInt16(strColourMatchRGB.Split(',')[1]);
-            intColourMatchGreen = System.Convert.ToInt16(strColourMatchRGB.Split(',')[2]);
+            intColourMatchRed = System.Convert.ToInt16(strColourMatchRGB.Split(',')[0]);
+            intColourMatchGreen = System.Convert.ToInt16(strColourMatchRGB.Split(',')[1]);
+            intColourMatchBlue = System.Convert.ToInt16(strColourMatchRGB.Split(',')[2]);
             EucFilter = new EuclideanColorFiltering();
             if (boolEnableColourMatch)
             {
@@ -2016,6 +2016,7 @@ namespace LightgunMono
                     SkipNextFrame = 10;
                 }
             }
+            greyBM.Dispose();
         }
         private unsafe static bool CheckAPixel(int PixelX, int PixelY)
         {

@@ -21,7 +21,7 @@ namespace TurboJpegWrapper
         public byte[] Data { get; private set; } // packed rows (stride = width * 3 for TJPF_BGR), top row first
     }
 
-    public class TJDecompressor
+    public class TJDecompressor : IDisposable
     {
         private const string Lib = "libturbojpeg.so.0";
         [DllImport(Lib)] private static extern IntPtr tjInitDecompress();
@@ -29,7 +29,7 @@ namespace TurboJpegWrapper
         [DllImport(Lib)] private static extern int tjDecompress2(IntPtr handle, IntPtr jpegBuf, UIntPtr jpegSize, byte[] dstBuf, int width, int pitch, int height, int pixelFormat, int flags);
         [DllImport(Lib)] private static extern int tjDestroy(IntPtr handle);
 
-        private readonly IntPtr handle;
+        private IntPtr handle;
 
         public TJDecompressor()
         {
@@ -37,7 +37,14 @@ namespace TurboJpegWrapper
             if (handle == IntPtr.Zero) throw new InvalidOperationException("tjInitDecompress failed");
         }
 
-        ~TJDecompressor() { tjDestroy(handle); }
+        ~TJDecompressor() { Dispose(); }
+
+        public void Dispose()
+        {
+            if (handle != IntPtr.Zero) tjDestroy(handle);
+            handle = IntPtr.Zero;
+            GC.SuppressFinalize(this);
+        }
 
         public DecompressedImage Decompress(IntPtr jpegBuf, ulong jpegBufSize, TJPixelFormats destPixelFormat, TJFlags flags)
         {

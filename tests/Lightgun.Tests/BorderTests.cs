@@ -53,6 +53,20 @@ namespace Lightgun.Tests
             }
         }
 
+        /// <summary>The colour picker closed with Cancel keeps the border colour.</summary>
+        [Fact]
+        public void ACancelledColourPickerKeepsTheBorderColour()
+        {
+            using (var app = new RunningForm())
+            {
+                app.Ui(f => f.tabMain.SelectedTab = f.tabBorder);
+                var click = System.Threading.Tasks.Task.Run(() => app.Ui(f => RunningForm.Click(f, "btnShowColorPickerPrimary_Click")));
+                app.CloseMessage();
+                Assert.True(click.Wait(5000));
+                Assert.Equal("255", app.Ui(f => f.txtColorPrimaryR.Text));
+            }
+        }
+
         /// <summary>
         /// Border.cs draws the primary frame (the colour the camera finds) Ws = width% of the screen
         /// height inside the area: the screen, or the 4:3 band between bars of a screen width / 8.

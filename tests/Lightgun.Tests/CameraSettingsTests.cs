@@ -11,7 +11,8 @@ namespace Lightgun.Tests
         /// <summary>
         /// With gun A running on the camera stand-in, the Main tab's Get shows its camera's
         /// brightness (a video property) and exposure (a camera-control property); Set, then Get,
-        /// shows the value typed.
+        /// shows the value typed; Set with no number in the box ("-", which the boxes let through)
+        /// sets nothing.
         /// </summary>
         [Fact]
         public void GetShowsAndSetChangesPlayerAsCameraBrightnessAndExposure()
@@ -35,6 +36,11 @@ namespace Lightgun.Tests
                     app.Ui(f => f.btnGetCameraBrightness.PerformClick());
                     app.Ui(f => f.btnGetExposure.PerformClick());
                     Assert.Equal("40", app.Ui(f => f.txtCameraBrightness.Text));
+                    Assert.Equal("-3", app.Ui(f => f.txtExposure.Text));
+
+                    app.Ui(f => { f.txtHue.Text = "-"; RunningForm.Click(f, "btnSetHue_Click_1"); });
+                    app.Ui(f => { f.txtExposure.Text = "-"; f.btnSetExposure.PerformClick(); });
+                    app.Ui(f => f.btnGetExposure.PerformClick());
                     Assert.Equal("-3", app.Ui(f => f.txtExposure.Text));
                 }
             }

@@ -37,7 +37,8 @@ namespace Lightgun.Tests
 
         /// <summary>
         /// The auto-started server answers a query with a CR-ended reply and hands a recoil line to
-        /// gun A; loading the profile again keeps it (no second bind and its message).
+        /// gun A; loading the profile again keeps it (no second bind and its message); a client
+        /// that queries and resets its connection at once ends only its own session.
         /// </summary>
         [Fact]
         public void TheServerAnswersAQueryAndFiresGunA()
@@ -48,6 +49,10 @@ namespace Lightgun.Tests
             {
                 app.Form.BeginInvoke(new Action(() => app.Form.LoadConfigSettings(false)));
                 Assert.Equal(1, app.Ui(f => Application.OpenForms.Count));
+                using (var gone = new TcpClient("127.0.0.1", port) { LingerState = new LingerOption(true, 0) })
+                {
+                    gone.GetStream().Write(Encoding.ASCII.GetBytes("QAS\nQAS\nQAS\n"), 0, 12);
+                }
                 using (var client = new TcpClient("127.0.0.1", port))
                 {
                     var stream = client.GetStream();

@@ -201,21 +201,25 @@ public class ProgramTests : IDisposable
     }
 
     [Fact]
-    public void ConfiguredExposureIsKept()
+    public void ConfiguredExposureAndColourAreKept()
     {
         // The settings are read-only and read once: CameraSettings runs in a domain of its own whose
-        // config file sets CameraExposure 39.
+        // config file sets CameraExposure 39 and ColourMatchRGB yellow (red, green, blue).
         string config = Path.Combine(dir, "exposure.config");
         File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
-            .Replace("\"CameraExposure\" value=\"\"", "\"CameraExposure\" value=\"39\""));
+            .Replace("\"CameraExposure\" value=\"\"", "\"CameraExposure\" value=\"39\"")
+            .Replace("\"ColourMatchRGB\" value=\"255,255,255\"", "\"ColourMatchRGB\" value=\"255,200,0\""));
         var domain = AppDomain.CreateDomain("exposure", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
         domain.DoCallBack(CameraSettingsExposure);
         Assert.Equal(39, domain.GetData("exposure"));
+        Assert.Equal("255,200,0", domain.GetData("colour"));
         AppDomain.Unload(domain);
     }
 
     static void CameraSettingsExposure()
     {
+        Call("ReadConfigValues");
+        AppDomain.CurrentDomain.SetData("colour", Get("ColourSearchRed") + "," + Get("ColourSearchGreen") + "," + Get("ColourSearchBlue"));
         IntPtr camera = IntPtr.Zero;
         CameraInterface.StartCamera(ref camera, "none.png", 640, 480, "MJPEG");
         Set("mb", camera); Set("LightgunCameraName", "LorlevikCam");
