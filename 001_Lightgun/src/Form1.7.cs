@@ -719,7 +719,8 @@ namespace Lightgun
         /// Answers one "Q" line. Character 0 is the "Q" and the rest is the command. Gun A and gun
         /// B are looked up only when character 1 is "A" or "B". Exact matches are checked before
         /// prefix matches, so "QAB" reads the brightness while "QAB50" sets it. An unknown command
-        /// returns "X".
+        /// returns "X". The listener thread runs this, so the form's controls are changed on the
+        /// form's thread.
         /// </summary>
         string TCPQuery(string strQuery)
         {
@@ -827,12 +828,12 @@ namespace Lightgun
             //Set joystick mode
             if (strQuery.Substring(1) == "JS0")
             {
-                chkEnableJoystick.Checked = false;
+                Invoke(new Action(() => chkEnableJoystick.Checked = false));
                 return "1";
             }
             if (strQuery.Substring(1) == "JS1")
             {
-                chkEnableJoystick.Checked = true;
+                Invoke(new Action(() => chkEnableJoystick.Checked = true));
                 return "1";
             }
 
@@ -852,7 +853,7 @@ namespace Lightgun
                 {
                     // The text box and the gun's field are filled first because
                     // SetCameraBrightness runs with no argument and applies the field.
-                    lgA.stringCameraBrightness = txtCameraBrightness.Text = strQuery.Substring(3);
+                    Invoke(new Action(() => lgA.stringCameraBrightness = txtCameraBrightness.Text = strQuery.Substring(3)));
                     lgA.SetCameraBrightness();
                     return "1";
                 }
@@ -862,7 +863,7 @@ namespace Lightgun
             {
                 if (lgB != null)
                 {
-                    lgB.stringCameraBrightness = txtCameraBrightnessB.Text = strQuery.Substring(3);
+                    Invoke(new Action(() => lgB.stringCameraBrightness = txtCameraBrightnessB.Text = strQuery.Substring(3)));
                     lgB.SetCameraBrightness();
                     return "1";
                 }
@@ -884,7 +885,7 @@ namespace Lightgun
             {
                 if (lgA != null)
                 {
-                    lgA.stringCameraContrast = txtCameraContrast.Text = strQuery.Substring(4);
+                    Invoke(new Action(() => lgA.stringCameraContrast = txtCameraContrast.Text = strQuery.Substring(4)));
                     lgA.SetCameraContrast();
                     return "1";
                 }
@@ -894,7 +895,7 @@ namespace Lightgun
             {
                 if (lgB != null)
                 {
-                    lgB.stringCameraContrast = txtCameraContrastB.Text = strQuery.Substring(4);
+                    Invoke(new Action(() => lgB.stringCameraContrast = txtCameraContrastB.Text = strQuery.Substring(4)));
                     lgB.SetCameraContrast();
                     return "1";
                 }
@@ -916,7 +917,7 @@ namespace Lightgun
             {
                 if (lgA == null)
                     return "0";
-                lgA.stringCameraExposure = txtExposure.Text = strQuery.Substring(3);
+                Invoke(new Action(() => lgA.stringCameraExposure = txtExposure.Text = strQuery.Substring(3)));
                 lgA.SetCameraExposure();
                 return "1";
             }
@@ -924,7 +925,7 @@ namespace Lightgun
             {
                 if (lgB == null)
                     return "0";
-                lgB.stringCameraExposure = txtExposureB.Text = strQuery.Substring(3);
+                Invoke(new Action(() => lgB.stringCameraExposure = txtExposureB.Text = strQuery.Substring(3)));
                 lgB.SetCameraExposure();
                 return "1";
             }
@@ -939,13 +940,13 @@ namespace Lightgun
             // This acts like pressing the on-screen Start button and always answers "1".
             if (strQuery.Substring(1) == "START")
             {
-                ClickButtonStart();
+                Invoke(new Action(ClickButtonStart));
                 return "1";
             }
 
             if (strQuery.Substring(1) == "STOP")
             {
-                ClickButtonStop();
+                Invoke(new Action(ClickButtonStop));
                 return "1";
             }
 

@@ -146,6 +146,22 @@ namespace Lightgun.Tests
         }
 
         /// <summary>
+        /// The Config tab's TV diagonal gives the height of a 16:9 screen; a lone decimal point, the
+        /// start of a number such as .5, leaves the height as it is.
+        /// </summary>
+        [Fact]
+        public void TheTvDiagonalGivesTheHeightOfA169Screen()
+        {
+            using (var app = new RunningForm())
+            {
+                app.Ui(f => f.txtTvDiag.Text = "40");
+                Assert.Equal("19.61", app.Ui(f => f.txtTvHeight.Text));
+                app.Ui(f => f.txtTvDiag.Text = ".");
+                Assert.Equal("19.61", app.Ui(f => f.txtTvHeight.Text));
+            }
+        }
+
+        /// <summary>
         /// Two running guns, each seeing its own border: a calibration request (201) from either
         /// gun sends 106/107 to that gun only, with the offset of its own border's centre, and
         /// moves only its aim to the centre.

@@ -38,7 +38,8 @@ namespace Lightgun.Tests
         /// <summary>
         /// The auto-started server answers a query with a CR-ended reply and hands a recoil line to
         /// gun A; loading the profile again keeps it (no second bind and its message); a client
-        /// that queries and resets its connection at once ends only its own session.
+        /// that queries and resets its connection at once ends only its own session; a query that
+        /// sets the joystick tickbox sets it on the form's thread.
         /// </summary>
         [Fact]
         public void TheServerAnswersAQueryAndFiresGunA()
@@ -62,6 +63,19 @@ namespace Lightgun.Tests
                     for (int b = stream.ReadByte(); b != 13 && b != -1; b = stream.ReadByte()) reply += (char)b;
                     Assert.Equal("R", reply);
                     Assert.True(gun.WaitForFrame(frame => frame[1] == 168 && frame[2] == 1, 3000));
+
+                    app.Ui(f => f.tabMain.SelectedTab = f.tabAdvanced);
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
+                    {
+                        stream.Write(Encoding.ASCII.GetBytes("QJS1\n"), 0, 5);
+                        Assert.Equal('1', stream.ReadByte());
+                        Assert.True(app.Ui(f => f.chkEnableJoystick.Checked));
+                    }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = false;
+                    }
                 }
             }
         }
