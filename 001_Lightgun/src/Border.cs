@@ -116,6 +116,7 @@ namespace Lightgun
                             SolidBrush bB = new SolidBrush(Color.Black);
                             gp.FillRectangle(bB, sL);
                             gp.FillRectangle(bB, sR);
+                            bB.Dispose();
                         }
                         else
                         {
@@ -125,6 +126,7 @@ namespace Lightgun
                             SolidBrush bB = new SolidBrush(Color.Black);
                             gp.FillRectangle(bB, sL);
                             gp.FillRectangle(bB, sR);
+                            bB.Dispose();
                         }
                     }
 
@@ -134,6 +136,7 @@ namespace Lightgun
                         Pen cal = new Pen(Color.Red, 3);
                         gp.DrawLine(cal, 0, 0, S_width, S_height);
                         gp.DrawLine(cal, 0, S_height, S_width, 0);
+                        cal.Dispose();
                     }
 
                 }
@@ -151,6 +154,7 @@ namespace Lightgun
                     // wherever it is opaque.
                     Image Img = Image.FromFile(Form1.Instance.txtBorderLocation.Text);
                     g.DrawImage(Img, 0, 0, S_width, S_height);
+                    Img.Dispose();
                     this.BackgroundImage = BorderBitmap;
                 }
             }

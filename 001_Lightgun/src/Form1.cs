@@ -193,7 +193,7 @@ namespace Lightgun
                     {
                         // Jumps to the last pixel of this cell; the loop's ++j then lands on the
                         // first pixel of the next cell.
-                        j = (j / half_zWidth) * half_zWidth + half_zWidth;
+                        j = (j / half_zWidth) * half_zWidth + half_zWidth - 1;
                         continue;
                     }
                     // First of the four block samples: top-left at source column 2j.

@@ -281,10 +281,12 @@ namespace Lightgun
 
         private void SetCameraSharpness()
         {
-            // Convert.ToInt16 throws a FormatException on empty or non-numeric text, and an
-            // OverflowException outside -32768 to 32767. Setting sharpness has no guard against
-            // empty text.
-            int val = Convert.ToInt16(txtCameraSharpness.Text);
+            // Text that is empty, not a number or outside -32768 to 32767 is not sent.
+            short val;
+            if (!short.TryParse(txtCameraSharpness.Text, out val))
+            {
+                return;
+            }
             // Passing Manual makes this a fixed sharpness value, with automatic sharpness switched
             // off.
             videoSource1.SetVideoProperty(VideoProcAmpProperty.Sharpness, val, VideoProcAmpFlags.Manual);
@@ -320,11 +322,10 @@ namespace Lightgun
 
         private void SetCameraZoom()
         {
-            // Empty text is skipped so that Convert does not throw. Text that is not a number, or
-            // is out of range, still throws.
-            if (txtCameraZoom.Text != "")
+            // Text that is empty, not a number or out of range is skipped.
+            short val;
+            if (short.TryParse(txtCameraZoom.Text, out val))
             {
-                int val = Convert.ToInt16(txtCameraZoom.Text);
                 // Zoom is a camera-control property, not a video processing-amp property like
                 // sharpness, so it uses the CameraControl calls and flags.
                 videoSource1.SetCameraProperty(CameraControlProperty.Zoom, val, CameraControlFlags.Manual);
