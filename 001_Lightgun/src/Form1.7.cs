@@ -720,7 +720,8 @@ namespace Lightgun
         /// B are looked up only when character 1 is "A" or "B". Exact matches are checked before
         /// prefix matches, so "QAB" reads the brightness while "QAB50" sets it. An unknown command
         /// returns "X". The listener thread runs this, so the form's controls are changed on the
-        /// form's thread.
+        /// form's thread, without waiting: the Test Query button waits on that thread for the
+        /// reply.
         /// </summary>
         string TCPQuery(string strQuery)
         {
@@ -828,12 +829,12 @@ namespace Lightgun
             //Set joystick mode
             if (strQuery.Substring(1) == "JS0")
             {
-                Invoke(new Action(() => chkEnableJoystick.Checked = false));
+                BeginInvoke(new Action(() => chkEnableJoystick.Checked = false));
                 return "1";
             }
             if (strQuery.Substring(1) == "JS1")
             {
-                Invoke(new Action(() => chkEnableJoystick.Checked = true));
+                BeginInvoke(new Action(() => chkEnableJoystick.Checked = true));
                 return "1";
             }
 
@@ -851,9 +852,10 @@ namespace Lightgun
             {
                 if (lgA != null)
                 {
-                    // The text box and the gun's field are filled first because
-                    // SetCameraBrightness runs with no argument and applies the field.
-                    Invoke(new Action(() => lgA.stringCameraBrightness = txtCameraBrightness.Text = strQuery.Substring(3)));
+                    // The gun's field is filled first because SetCameraBrightness runs with no
+                    // argument and applies the field; the text box then shows it.
+                    lgA.stringCameraBrightness = strQuery.Substring(3);
+                    BeginInvoke(new Action(() => txtCameraBrightness.Text = lgA.stringCameraBrightness));
                     lgA.SetCameraBrightness();
                     return "1";
                 }
@@ -863,7 +865,8 @@ namespace Lightgun
             {
                 if (lgB != null)
                 {
-                    Invoke(new Action(() => lgB.stringCameraBrightness = txtCameraBrightnessB.Text = strQuery.Substring(3)));
+                    lgB.stringCameraBrightness = strQuery.Substring(3);
+                    BeginInvoke(new Action(() => txtCameraBrightnessB.Text = lgB.stringCameraBrightness));
                     lgB.SetCameraBrightness();
                     return "1";
                 }
@@ -885,7 +888,8 @@ namespace Lightgun
             {
                 if (lgA != null)
                 {
-                    Invoke(new Action(() => lgA.stringCameraContrast = txtCameraContrast.Text = strQuery.Substring(4)));
+                    lgA.stringCameraContrast = strQuery.Substring(4);
+                    BeginInvoke(new Action(() => txtCameraContrast.Text = lgA.stringCameraContrast));
                     lgA.SetCameraContrast();
                     return "1";
                 }
@@ -895,7 +899,8 @@ namespace Lightgun
             {
                 if (lgB != null)
                 {
-                    Invoke(new Action(() => lgB.stringCameraContrast = txtCameraContrastB.Text = strQuery.Substring(4)));
+                    lgB.stringCameraContrast = strQuery.Substring(4);
+                    BeginInvoke(new Action(() => txtCameraContrastB.Text = lgB.stringCameraContrast));
                     lgB.SetCameraContrast();
                     return "1";
                 }
@@ -917,7 +922,8 @@ namespace Lightgun
             {
                 if (lgA == null)
                     return "0";
-                Invoke(new Action(() => lgA.stringCameraExposure = txtExposure.Text = strQuery.Substring(3)));
+                lgA.stringCameraExposure = strQuery.Substring(3);
+                BeginInvoke(new Action(() => txtExposure.Text = lgA.stringCameraExposure));
                 lgA.SetCameraExposure();
                 return "1";
             }
@@ -925,7 +931,8 @@ namespace Lightgun
             {
                 if (lgB == null)
                     return "0";
-                Invoke(new Action(() => lgB.stringCameraExposure = txtExposureB.Text = strQuery.Substring(3)));
+                lgB.stringCameraExposure = strQuery.Substring(3);
+                BeginInvoke(new Action(() => txtExposureB.Text = lgB.stringCameraExposure));
                 lgB.SetCameraExposure();
                 return "1";
             }
@@ -940,13 +947,13 @@ namespace Lightgun
             // This acts like pressing the on-screen Start button and always answers "1".
             if (strQuery.Substring(1) == "START")
             {
-                Invoke(new Action(ClickButtonStart));
+                BeginInvoke(new Action(ClickButtonStart));
                 return "1";
             }
 
             if (strQuery.Substring(1) == "STOP")
             {
-                Invoke(new Action(ClickButtonStop));
+                BeginInvoke(new Action(ClickButtonStop));
                 return "1";
             }
 
