@@ -72,7 +72,7 @@ namespace Lightgun
                     if (!Form1.Instance.chkMednafenBorder.Checked)
                     {
                         //Center is 1.333
-                        int BorderW = Convert.ToInt32((Convert.ToDouble(S_width) / 8));
+                        int BorderW = Convert.ToInt32(S_width / 8.0);
                         rp = new Rectangle(Wp / 2 + BorderW, Wp / 2, S_width - Wp - 2 * BorderW, S_height - Wp);
                         rs = new Rectangle(Ws / 2 + BorderW, Ws / 2, S_width - Ws - 2 * BorderW, S_height - Ws);
                         if (Form1.Instance.chkEnableSecondaryBorder.Checked)
@@ -83,7 +83,7 @@ namespace Lightgun
                     else
                     {
                         // 1920 / 6.5 gives 295 per side, leaving 1330 in the middle.
-                        int BorderW = Convert.ToInt32((Convert.ToDouble(S_width) / 6.5));
+                        int BorderW = Convert.ToInt32(S_width / 6.5);
                         rp = new Rectangle(Wp / 2 + BorderW, Wp / 2, S_width - Wp - 2 * BorderW, S_height - Wp);
                         rs = new Rectangle(Ws / 2 + BorderW, Ws / 2, S_width - Ws - 2 * BorderW, S_height - Ws);
                         if (Form1.Instance.chkEnableSecondaryBorder.Checked)
@@ -110,7 +110,7 @@ namespace Lightgun
                     {
                         if (!Form1.Instance.chkMednafenBorder.Checked)
                         {
-                            int BorderW = Convert.ToInt32((Convert.ToDouble(S_width) / 8));
+                            int BorderW = Convert.ToInt32(S_width / 8.0);
                             Rectangle sL = new Rectangle(0, 0, BorderW, S_height);
                             Rectangle sR = new Rectangle(S_width - BorderW, 0, BorderW, S_height);
                             SolidBrush bB = new SolidBrush(Color.Black);
@@ -120,7 +120,7 @@ namespace Lightgun
                         }
                         else
                         {
-                            int BorderW = Convert.ToInt32((Convert.ToDouble(S_width) / 6.5));
+                            int BorderW = Convert.ToInt32(S_width / 6.5);
                             Rectangle sL = new Rectangle(0, 0, BorderW, S_height);
                             Rectangle sR = new Rectangle(S_width - BorderW, 0, BorderW, S_height);
                             SolidBrush bB = new SolidBrush(Color.Black);

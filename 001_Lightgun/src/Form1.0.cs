@@ -26,7 +26,7 @@ namespace Lightgun
         int BorderStatus = 0;
         bool BorderShown = false;
         public bool boolShowingCalibration = false;
-        int hwnd;
+        int taskbarHwnd;
         bool MarkPlac = false;
         string MP_USB = "";
         string MP_Name = "";
@@ -53,7 +53,7 @@ namespace Lightgun
         int LastHeightFound = -1;
         bool GotNewLastReadings = false;
         short FilterRadius;
-        int FilterRadiousSquared;
+        int FilterRadiusSquared;
         int ColourSearchRed;
         int ColourSearchGreen;
         int ColourSearchBlue;
@@ -62,7 +62,7 @@ namespace Lightgun
         int MinBrightnessB = 64;
         Queue<double> Last5X = new Queue<double>();
         Queue<double> Last5Y = new Queue<double>();
-        Queue<double> Last5Frames = new Queue<double>();
+        Queue<double> LastFrameTimes = new Queue<double>();
         int GangstaActive = 0;
         double LastGangstaX = 0;
         double LastGangstaY = 0;
@@ -93,7 +93,7 @@ namespace Lightgun
         bool ForceStartMameServer = false;
         TcpListener server;
         Thread requestProcessorThread;
-        NetworkStream stream2;
+        NetworkStream recoilServerStream;
         TcpClient clientMame;
         NetworkStream streamMame;
         Dictionary<string, string> mameOutputs = new Dictionary<string, string>();
@@ -162,7 +162,7 @@ namespace Lightgun
             LoadConfigSettings(true);
 
             // The taskbar window, hidden while the border shows when chkHideTaskbar is ticked.
-            hwnd = FindWindow("Shell_TrayWnd", "");
+            taskbarHwnd = FindWindow("Shell_TrayWnd", "");
             // Hotkey id 0 toggles the border (WndProc).
             RegisterHotKey(this.Handle, 0, ((ButtonAssignment)cbBorderKeyMod.SelectedItem).ButtonValue, ((ButtonAssignment)cbBorderKey.SelectedItem).ButtonValue);
 

@@ -27,7 +27,7 @@ namespace Lightgun
 {
     public partial class Form1 : Form
     {
-        #region Form Element Init blocks3
+        #region Windows Form Designer generated code
 
         /// <summary>
         /// Ends by resuming layout and calling EndInit on the tabs, panels and picture boxes, so it

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace Lightgun
 {
     /// <summary>
-    /// Handlers the designer wires and methods the code calls that were missing, grouped by the job
-    /// they belong to.
+    /// Handlers and methods grouped by what they serve: lightgun refresh, aim, border window,
+    /// recoil outputs, firmware upgrade tab, alignment.
     /// </summary>
     public partial class Form1 : Form
     {
@@ -260,17 +260,17 @@ namespace Lightgun
             {
                 using (var client = new System.Net.Sockets.TcpClient("127.0.0.1", Convert.ToInt32(txtTcpPort.Text)))
                 {
-                    stream2 = client.GetStream();
-                    stream2.ReadTimeout = 5000;
+                    recoilServerStream = client.GetStream();
+                    recoilServerStream.ReadTimeout = 5000;
                     byte[] line = System.Text.Encoding.ASCII.GetBytes(message + "\n");
-                    stream2.Write(line, 0, line.Length);
+                    recoilServerStream.Write(line, 0, line.Length);
                     if (message.StartsWith("Q"))
                     {
                         string reply = "";
-                        for (int b = stream2.ReadByte(); b != 13 && b != -1; b = stream2.ReadByte()) reply += (char)b;
+                        for (int b = recoilServerStream.ReadByte(); b != 13 && b != -1; b = recoilServerStream.ReadByte()) reply += (char)b;
                         txtTcpResponse.Text = reply;
                     }
-                    stream2.Close();
+                    recoilServerStream.Close();
                 }
             }
             catch (Exception ex)
@@ -420,19 +420,19 @@ namespace Lightgun
                 ComPort.Open();
 
                 byte[] buf = new byte[7] { 170, 101, 0, 0, 0, 0, 187 };
-                ComPort.Write(buf, 0, 7);
-                int v = ComPort.ReadByte();
-                int v2 = ComPort.ReadByte();
+                ComPort.Write(buf, 0, buf.Length);
+                int major = ComPort.ReadByte();
+                int minor = ComPort.ReadByte();
 
                 buf[1] = 102;
-                ComPort.Write(buf, 0, 7);
+                ComPort.Write(buf, 0, buf.Length);
                 char[] cameraName = new char[15];
-                for (int i = 0; i < 15; i++)
+                for (int i = 0; i < cameraName.Length; i++)
                 {
                     cameraName[i] = Convert.ToChar(ComPort.ReadByte());
                 }
 
-                txtLightgunInfo.Text = "Lightgun Firmware: v" + v + "." + v2 + Environment.NewLine + "CameraName: " + new string(cameraName).TrimEnd();
+                txtLightgunInfo.Text = "Lightgun Firmware: v" + major + "." + minor + Environment.NewLine + "CameraName: " + new string(cameraName).TrimEnd();
             }
             finally
             {
@@ -489,7 +489,7 @@ namespace Lightgun
                     port.DtrEnable = true;
                     port.Open();
                     byte[] buf = new byte[7] { 170, Convert.ToByte(txtCustomSerial1.Text), Convert.ToByte(txtCustomSerial2.Text), Convert.ToByte(txtCustomSerial3.Text), Convert.ToByte(txtCustomSerial4.Text), Convert.ToByte(txtCustomSerial5.Text), 187 };
-                    port.Write(buf, 0, 7);
+                    port.Write(buf, 0, buf.Length);
                     System.Threading.Thread.Sleep(100);
                     string response = "";
                     while (port.BytesToRead > 0)

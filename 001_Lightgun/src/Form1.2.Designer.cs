@@ -4,7 +4,7 @@ namespace Lightgun
     {
         private void InitializeComponentPart3()
         {
-            // Part3: Border tab controls + Buttons A tab + Buttons B tab
+            // The rest of the Border tab, the Button Assignment A tab and the head of the Button Assignment B tab
             this.chkShowBorderImage.AutoSize = true;
             this.chkShowBorderImage.Location = new System.Drawing.Point(29, 244); this.chkShowBorderImage.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4); this.chkShowBorderImage.Name = "chkShowBorderImage"; this.chkShowBorderImage.Size = new System.Drawing.Size(139, 20); this.chkShowBorderImage.TabIndex = 20; this.chkShowBorderImage.Text = "Use Border Image"; this.chkShowBorderImage.UseVisualStyleBackColor = true;
             this.txtSecondaryBorderWidth.Location = new System.Drawing.Point(961, 167); this.txtSecondaryBorderWidth.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4); this.txtSecondaryBorderWidth.Name = "txtSecondaryBorderWidth"; this.txtSecondaryBorderWidth.Size = new System.Drawing.Size(69, 22); this.txtSecondaryBorderWidth.TabIndex = 19; this.txtSecondaryBorderWidth.Text = "3"; this.txtSecondaryBorderWidth.TextChanged += new System.EventHandler(this.txtSecondaryBorderWidth_TextChanged); this.txtSecondaryBorderWidth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSecondaryBorderWidth_KeyPress);

@@ -72,22 +72,22 @@ namespace Lightgun
                         // A 7-byte frame with fixed first and last bytes. Only bytes 1 to 3 change
                         // per message below, and bytes 4 and 5 stay zero.
                         byte[] value = new byte[7];
-                        value[0] = System.Convert.ToByte(170);
-                        value[1] = System.Convert.ToByte(0);
-                        value[2] = System.Convert.ToByte(0);
-                        value[3] = System.Convert.ToByte(0);
-                        value[4] = System.Convert.ToByte(0);
-                        value[5] = System.Convert.ToByte(0);
-                        value[6] = System.Convert.ToByte(187);
+                        value[0] = 170;
+                        value[1] = 0;
+                        value[2] = 0;
+                        value[3] = 0;
+                        value[4] = 0;
+                        value[5] = 0;
+                        value[6] = 187;
 
-                        double dblAdjustX = System.Convert.ToDouble(AdjustX); ;
-                        double dblAdjustY = System.Convert.ToDouble(AdjustY);
+                        double dblAdjustX = AdjustX;
+                        double dblAdjustY = AdjustY;
                         dblAdjustX = dblAdjustX * 100;
                         dblAdjustY = dblAdjustY * 100;
                         dblAdjustX = dblAdjustX + 10000;
                         dblAdjustY = dblAdjustY + 10000;
 
-                        value[1] = System.Convert.ToByte(106);
+                        value[1] = 106;
                         // The calibration is sent as a fixed-point value: the percentage times
                         // 100, plus 10000 so negatives stay positive, split into high and low
                         // bytes. For example, AdjustX 1.2 gives 120 + 10000 = 10120, high byte 39
@@ -103,7 +103,7 @@ namespace Lightgun
                         Thread.Sleep(100);
                         if (ComPort.BytesToRead > 0) { ComPort.ReadByte(); }
 
-                        value[1] = System.Convert.ToByte(107);
+                        value[1] = 107;
                         value[2] = System.Convert.ToByte(Math.Floor(dblAdjustY / 256));
                         value[3] = System.Convert.ToByte(dblAdjustY % 256);
                         ComPort.Write(value, 0, 7);
@@ -127,7 +127,7 @@ namespace Lightgun
 
             FilterRadius = Convert.ToInt16("0" + this.txtFilterRadius.Text);
             // The radius is squared once here so the per-pixel colour test avoids a square root.
-            FilterRadiousSquared = FilterRadius * FilterRadius;
+            FilterRadiusSquared = FilterRadius * FilterRadius;
 
 
 
@@ -138,11 +138,11 @@ namespace Lightgun
             int StartX = 0;
             int StartY = 0;
 
-            int LowX = CamWidth;
-            int LowY = CamHeight;
+            int scanWidth = CamWidth;
+            int scanHeight = CamHeight;
 
-            int AreaToScanWidth = 0;
-            int AreaToScanHeight = 0;
+            int scanLeft = 0;
+            int scanTop = 0;
 
             int CrosshairMatchWidth = CamWidth / 2;
             int CrosshairMatchHeight = CamHeight / 2;
@@ -152,16 +152,13 @@ namespace Lightgun
             // the full-resolution frame. The gray image stays at half size.
             if (boolReduceWindow && GotNewLastReadings)
             {
-                LowX = LastWidthFound * 2;
-                LowY = LastHeightFound * 2;
-                AreaToScanWidth = LastLeftSideFound * 2;
-                AreaToScanHeight = LastTopSideFound * 2;
+                scanWidth = LastWidthFound * 2;
+                scanHeight = LastHeightFound * 2;
+                scanLeft = LastLeftSideFound * 2;
+                scanTop = LastTopSideFound * 2;
 
                 CrosshairMatchWidth = LastWidthFound;
                 CrosshairMatchHeight = LastHeightFound;
-
-                int IndiVarTopSideFound = LastTopSideFound;
-                int IndiVarLeftSideFound = LastLeftSideFound;
 
                 StartX = LastLeftSideFound;
                 StartY = LastTopSideFound;
@@ -200,17 +197,17 @@ namespace Lightgun
                     bmpImageReceived.UnlockBits(bmData);
                     // The frame is first decoded into the whole bitmap, then locked again on just
                     // the scan window, so bmData.Scan0 points at the window's top-left pixel.
-                    bmData = bmpImageReceived.LockBits(new System.Drawing.Rectangle(AreaToScanWidth, AreaToScanHeight, LowX, LowY), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
+                    bmData = bmpImageReceived.LockBits(new System.Drawing.Rectangle(scanLeft, scanTop, scanWidth, scanHeight), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 
                 }
                 else
                 {
                     byte[] srcData = new byte[BufferLength];
-                    Marshal.Copy(RawFrame, srcData, 0, (int)BufferLength);
+                    Marshal.Copy(RawFrame, srcData, 0, BufferLength);
                     var ms = new MemoryStream(BufferLength);
                     ms.Write(srcData, 0, BufferLength);
                     bmpImageReceived = new Bitmap(ms);
-                    bmData = bmpImageReceived.LockBits(new System.Drawing.Rectangle(AreaToScanWidth, AreaToScanHeight, LowX, LowY), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
+                    bmData = bmpImageReceived.LockBits(new System.Drawing.Rectangle(scanLeft, scanTop, scanWidth, scanHeight), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
                 }
             }
 
@@ -222,9 +219,8 @@ namespace Lightgun
 
 
 
-            DateTime dtTime1 = DateTime.Now;
             // Colour Finding and filtering in this one function...
-            FilterImage1(ref bmData, ref bmDataCroppedGrayImage, AreaToScanWidth, AreaToScanHeight, LowX, LowY);
+            FilterImage1(ref bmData, ref bmDataCroppedGrayImage, scanLeft, scanTop, scanWidth, scanHeight);
 
             // From here on CamWidth and CamHeight are the half-resolution size that the gray image
             // and blob corners use.
@@ -233,7 +229,6 @@ namespace Lightgun
 
 
 
-            DateTime dtTime2 = DateTime.Now;
             BlobCounter blobCounter = new BlobCounter();
 
             blobCounter.FilterBlobs = true;
@@ -262,7 +257,6 @@ namespace Lightgun
             Blob[] blobs = blobCounter.GetObjectsInformation();
             grayImage.UnlockBits(bmDataCroppedGrayImage);
 
-            DateTime dtTime3 = DateTime.Now;
 
 
 
@@ -272,7 +266,7 @@ namespace Lightgun
             // that passes the aim test. HighestID holds its index, and the second loop recomputes
             // that blob's corners.
             double HighestAreaFromAll = 0;
-            double HighestID = -1;
+            int HighestID = -1;
             for (int i = 0; i < blobs.Length; i++)
             {
                 List<IntPoint> edgePoints = blobCounter.GetBlobsEdgePoints(blobs[i]);
@@ -289,12 +283,11 @@ namespace Lightgun
                             // The crosshair is the frame centre shifted by the calibration
                             // percentage. For example, a 320-pixel-wide half frame with AdjustX 5
                             // gives 160 + 16 = 176.
-                            double crossHairX = CamWidth / 2 + ((Convert.ToDouble(AdjustX) / 100.0f) * CamWidth);
-                            double crossHairY = CamHeight / 2 + ((Convert.ToDouble(AdjustY) / 100.0f) * CamHeight);
+                            double crossHairX = CamWidth / 2 + ((AdjustX / 100.0f) * CamWidth);
+                            double crossHairY = CamHeight / 2 + ((AdjustY / 100.0f) * CamHeight);
 
                             if (boolReduceWindow && GotNewLastReadings)
                             {
-                                // If we must reduce window, move XY of rectangle by LastWidthFound and LastHeightFound
                                 for (int i1 = 0; i1 < corners.Count; i1++)
                                 {
                                     // Blob corners are relative to the scan window, so they are
@@ -364,25 +357,16 @@ namespace Lightgun
 
                             double TotalY = OrderedList2[3].Y - OrderedList2[0].Y;
 
-                            double Xleast = -999999;
-                            double Yleast = -999999;
-                            int whichIDishigh = 0;
-
-                            Xleast = TotalX;
-                            Yleast = TotalY;
-                            whichIDishigh = i;
-
-                            double ThisArea = Math.Abs(Xleast * Yleast);
+                            double ThisArea = Math.Abs(TotalX * TotalY);
                             if (ThisArea > HighestAreaFromAll)
                             {
                                 HighestAreaFromAll = ThisArea;
-                                HighestID = whichIDishigh;
+                                HighestID = i;
                             }
                         }
                     }
                 }
             }
-            DateTime dtTime4 = DateTime.Now;
 
             System.Drawing.Point[] pointsN = null;// temporary scope
             var BoolFoundOne = false;
@@ -456,9 +440,9 @@ namespace Lightgun
                             }
                             catch
                             {
-                                crossHairX = CamWidth / 2 + ((Convert.ToDouble(0) / 100.0f) * CamWidth);
+                                crossHairX = CamWidth / 2 + ((0.0 / 100.0f) * CamWidth);
 
-                                crossHairY = CamHeight / 2 + ((Convert.ToDouble(0) / 100.0f) * CamHeight);
+                                crossHairY = CamHeight / 2 + ((0.0 / 100.0f) * CamHeight);
                             }
 
                             // Corner analysis works at full resolution. Corners and the crosshair
@@ -805,13 +789,11 @@ namespace Lightgun
                                         // each side: the left edge moves out by 0.15 of the
                                         // width and the width is scaled by 1.3. For example,
                                         // left 50 and width 100 give left 35 and width 130.
-                                        LastLeftSideFound = LastLeftSideFound - Convert.ToInt16((double)LastWidthFound * 0.15);
-                                        LastTopSideFound = LastTopSideFound - Convert.ToInt16((double)LastHeightFound * 0.15);
-                                        int PreviousX = LastWidthFound;
-                                        int PreviousY = LastHeightFound;
+                                        LastLeftSideFound = LastLeftSideFound - Convert.ToInt16(LastWidthFound * 0.15);
+                                        LastTopSideFound = LastTopSideFound - Convert.ToInt16(LastHeightFound * 0.15);
 
-                                        LastWidthFound = Convert.ToInt16((double)LastWidthFound * 1.3);
-                                        LastHeightFound = Convert.ToInt16((double)LastHeightFound * 1.3);
+                                        LastWidthFound = Convert.ToInt16(LastWidthFound * 1.3);
+                                        LastHeightFound = Convert.ToInt16(LastHeightFound * 1.3);
 
                                         if (LastLeftSideFound < 0) LastLeftSideFound = 0;
                                         if (LastTopSideFound < 0) LastTopSideFound = 0;
@@ -870,19 +852,19 @@ namespace Lightgun
             DateTime dtEndTime = DateTime.Now;
             // The timing queue is capped at 100 entries, and the sum is divided by their count, so
             // the label shows milliseconds per frame.
-            if (Last5Frames.Count > 99) Last5Frames.Dequeue();
-            Last5Frames.Enqueue((dtEndTime - dtStartTime).TotalMilliseconds);
+            if (LastFrameTimes.Count > 99) LastFrameTimes.Dequeue();
+            LastFrameTimes.Enqueue((dtEndTime - dtStartTime).TotalMilliseconds);
 
-            double AverageFPS = 0;
-            foreach (double dGetMS in Last5Frames)
+            double averageFrameMs = 0;
+            foreach (double frameMs in LastFrameTimes)
             {
-                AverageFPS = AverageFPS + dGetMS;
+                averageFrameMs = averageFrameMs + frameMs;
             }
-            AverageFPS = AverageFPS / Last5Frames.Count;
+            averageFrameMs = averageFrameMs / LastFrameTimes.Count;
 
             try
             {
-                BeginInvoke(new Action(() => lblLastFrameA.Text = AverageFPS.ToString()));
+                BeginInvoke(new Action(() => lblLastFrameA.Text = averageFrameMs.ToString()));
             }
             catch { }
 
@@ -898,27 +880,27 @@ namespace Lightgun
                     }
                     else
                     {
-                        var pictempPic = new System.Drawing.Bitmap(bmWidth / 2, bmHeight / 2, PixelFormat.Format24bppRgb);
-                        var drawInKTempPic = Graphics.FromImage(pictempPic);
+                        var overlayImage = new System.Drawing.Bitmap(bmWidth / 2, bmHeight / 2, PixelFormat.Format24bppRgb);
+                        var overlayGraphics = Graphics.FromImage(overlayImage);
 
                         if (chkShowVideo.Checked)
                         {
                             if (boolReduceWindow && GotNewLastReadings)
                             {
-                                drawInKTempPic.DrawImage(grayImage, StartX, StartY);
+                                overlayGraphics.DrawImage(grayImage, StartX, StartY);
                             }
                             else
                             {
-                                drawInKTempPic.DrawImage(grayImage, 0, 0);
+                                overlayGraphics.DrawImage(grayImage, 0, 0);
                             }
                         }
 
                         if (chkShowRectangle.Checked && pointsN != null)
                         {
-                            drawInKTempPic.FillPolygon(hatchbrush, pointsN);
+                            overlayGraphics.FillPolygon(hatchbrush, pointsN);
                         }
-                        ShowImage(PipelineOwner == LorlevikLightgun.Owner.LightgunB ? pbShapeProcessedB : pbShapeProcessedA, pictempPic);
-                        drawInKTempPic.Dispose();
+                        ShowImage(PipelineOwner == LorlevikLightgun.Owner.LightgunB ? pbShapeProcessedB : pbShapeProcessedA, overlayImage);
+                        overlayGraphics.Dispose();
                     }
                 }
             }
@@ -933,15 +915,6 @@ namespace Lightgun
                 GotNewLastReadings = false;
             }
 
-
-            DateTime dtEventEnd = DateTime.Now;
-
-            TimeSpan A = dtTime1 - dtStartTime;
-            TimeSpan B = dtTime2 - dtTime1;
-            TimeSpan C = dtTime3 - dtTime2;
-            TimeSpan D = dtTime4 - dtTime3;
-            TimeSpan E = dtEventEnd - dtTime4;
-
         }
 
         /// <summary>
@@ -952,8 +925,8 @@ namespace Lightgun
         unsafe bool CheckAPixel(int PixelX, int PixelY, BitmapData bmData)
         {
             byte* ptrPixelBitmap = (byte*)bmData.Scan0.ToPointer();
-            int bmBitsPerRow = bmData.Stride;
-            byte* ptrPointerToNearestPixel = ptrPixelBitmap + (PixelY * bmBitsPerRow) + (PixelX * 3);
+            int bytesPerRow = bmData.Stride;
+            byte* ptrPointerToNearestPixel = ptrPixelBitmap + (PixelY * bytesPerRow) + (PixelX * 3);
             var B1 = *(ptrPointerToNearestPixel + 0);
             var G1 = *(ptrPointerToNearestPixel + 1);
             var R1 = *(ptrPointerToNearestPixel + 2);
@@ -967,7 +940,7 @@ namespace Lightgun
             // squared distances up to 1600.
             if (B1 > MinBrightnessB || G1 > MinBrightnessG || R1 > MinBrightnessR) // First off, is it too dark anyway, is the colour at least light enough...
             {
-                if (RedDistance * RedDistance + GreenDistance * GreenDistance + BlueDistance * BlueDistance <= FilterRadiousSquared)
+                if (RedDistance * RedDistance + GreenDistance * GreenDistance + BlueDistance * BlueDistance <= FilterRadiusSquared)
                 {
                     return true;
                 }
@@ -1036,9 +1009,9 @@ namespace Lightgun
             // These are the lengths of the top side and the left side. When the top is longer, or
             // GangstaActive is 0, the order starts at top-left; otherwise GangstaActive chooses a
             // rotated order.
-            var DiagonalAC = CheckDistanceBetweenTwoPoints(pointTL, pointTR);
-            var DiagonalBD = CheckDistanceBetweenTwoPoints(pointTL, pointBL);
-            if (DiagonalAC > DiagonalBD || GangstaActive == 0) // TL -> TR -> BR -> BL
+            var topSideLength = DistanceBetweenTwoPoints(pointTL, pointTR);
+            var leftSideLength = DistanceBetweenTwoPoints(pointTL, pointBL);
+            if (topSideLength > leftSideLength || GangstaActive == 0) // TL -> TR -> BR -> BL
             {
                 NewCorners.Add(pointTL);
                 NewCorners.Add(pointTR);
@@ -1060,7 +1033,6 @@ namespace Lightgun
                 NewCorners.Add(pointBR);
             }
 
-            double[] ReturnValues = new double[2];
             // The source point is the centre of the given frame size, so callers pass the doubled
             // size when the corners are at full resolution.
             return QuadrilateralTransformation.TransformSinglePoint(NewCorners, OffsetX, OffsetY, CamWidth / 2, CamHeight / 2, CamWidth, CamHeight);

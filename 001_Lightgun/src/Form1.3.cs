@@ -35,45 +35,44 @@ namespace Lightgun
             AForge.IntPoint TopRight = new AForge.IntPoint(corners[0].X, corners[0].Y);
             AForge.IntPoint BottomRight = new AForge.IntPoint(corners[0].X, corners[0].Y);
 
-            //Take two left points
-            var selectTwoLeft = corners.OrderBy(o => o.X).ToList();
+            var OrderedByX = corners.OrderBy(o => o.X).ToList();
             // After sorting by X, the first two points are the left pair. Of these, the smaller Y
             // is the top, because image Y grows downward.
-            if (selectTwoLeft[0].Y < selectTwoLeft[1].Y)
+            if (OrderedByX[0].Y < OrderedByX[1].Y)
             {
-                TopLeft.X = selectTwoLeft[0].X;
-                TopLeft.Y = selectTwoLeft[0].Y;
+                TopLeft.X = OrderedByX[0].X;
+                TopLeft.Y = OrderedByX[0].Y;
 
-                BottomLeft.X = selectTwoLeft[1].X;
-                BottomLeft.Y = selectTwoLeft[1].Y;
+                BottomLeft.X = OrderedByX[1].X;
+                BottomLeft.Y = OrderedByX[1].Y;
             }
             else
             {
-                TopLeft.X = selectTwoLeft[1].X;
-                TopLeft.Y = selectTwoLeft[1].Y;
+                TopLeft.X = OrderedByX[1].X;
+                TopLeft.Y = OrderedByX[1].Y;
 
-                BottomLeft.X = selectTwoLeft[0].X;
-                BottomLeft.Y = selectTwoLeft[0].Y;
+                BottomLeft.X = OrderedByX[0].X;
+                BottomLeft.Y = OrderedByX[0].Y;
             }
 
             // The last two points after the X sort are the right pair, split into top and bottom
             // the same way. With a strongly rotated quad this split can pair corners differently
             // from the true screen edges.
-            if (selectTwoLeft[2].Y < selectTwoLeft[3].Y)
+            if (OrderedByX[2].Y < OrderedByX[3].Y)
             {
-                TopRight.X = selectTwoLeft[2].X;
-                TopRight.Y = selectTwoLeft[2].Y;
+                TopRight.X = OrderedByX[2].X;
+                TopRight.Y = OrderedByX[2].Y;
 
-                BottomRight.X = selectTwoLeft[3].X;
-                BottomRight.Y = selectTwoLeft[3].Y;
+                BottomRight.X = OrderedByX[3].X;
+                BottomRight.Y = OrderedByX[3].Y;
             }
             else
             {
-                TopRight.X = selectTwoLeft[3].X;
-                TopRight.Y = selectTwoLeft[3].Y;
+                TopRight.X = OrderedByX[3].X;
+                TopRight.Y = OrderedByX[3].Y;
 
-                BottomRight.X = selectTwoLeft[2].X;
-                BottomRight.Y = selectTwoLeft[2].Y;
+                BottomRight.X = OrderedByX[2].X;
+                BottomRight.Y = OrderedByX[2].Y;
             }
 
             List<AForge.IntPoint> testPoints = new List<AForge.IntPoint>();
@@ -81,7 +80,7 @@ namespace Lightgun
             // A wider-than-tall quad means the gun is held upright, and with sideways mode off
             // every quad is. Corners are passed clockwise from top-left, the order
             // TransformSinglePoint expects.
-            if (CheckDistanceBetweenTwoPoints(TopLeft, TopRight) > CheckDistanceBetweenTwoPoints(TopLeft, BottomLeft) || radGangstaOff.Checked)
+            if (DistanceBetweenTwoPoints(TopLeft, TopRight) > DistanceBetweenTwoPoints(TopLeft, BottomLeft) || radGangstaOff.Checked)
             {
                 testPoints.Add(TopLeft);
                 testPoints.Add(TopRight);
@@ -205,11 +204,11 @@ namespace Lightgun
             return result;
         }
 
-        public double CheckDistanceBetweenTwoPoints(AForge.IntPoint PointA, AForge.IntPoint PointB)
+        public double DistanceBetweenTwoPoints(AForge.IntPoint PointA, AForge.IntPoint PointB)
         {
-            // The sum is computed in int before the cast, so very large coordinates would
-            // overflow. Camera pixel values stay well within range.
-            return Math.Sqrt((double)(((PointA.X - PointB.X) * (PointA.X - PointB.X)) + ((PointA.Y - PointB.Y) * (PointA.Y - PointB.Y))));
+            // The sum is computed in int, so very large coordinates would overflow. Camera pixel
+            // values stay well within range.
+            return Math.Sqrt(((PointA.X - PointB.X) * (PointA.X - PointB.X)) + ((PointA.Y - PointB.Y) * (PointA.Y - PointB.Y)));
         }
 
         private double FindRectangleArea(List<AForge.IntPoint> corners)
@@ -308,14 +307,14 @@ namespace Lightgun
                 if (ShotRatioY > 100) { ShotRatioY = 100; }
 
                 //Scale
-                int ShotMouseX = Convert.ToInt32((ShotRatioX / Convert.ToDouble(100)) * Convert.ToDouble(32767));
-                int ShotMouseY = Convert.ToInt32((ShotRatioY / Convert.ToDouble(100)) * Convert.ToDouble(32767));
+                int ShotMouseX = Convert.ToInt32((ShotRatioX / 100.0) * 32767);
+                int ShotMouseY = Convert.ToInt32((ShotRatioY / 100.0) * 32767);
 
                 if (chkDuckHunt.Checked)
                 {
                     // Squeezes Y into the top 77% of the range. The maximum, 32767*0.77 ≈ 25231,
                     // fits in Int16.
-                    ShotMouseY = Convert.ToInt16(Convert.ToDouble(ShotMouseY) * 0.77);
+                    ShotMouseY = Convert.ToInt16(ShotMouseY * 0.77);
                 }
 
                 if (ForceOffscreenReload)
@@ -331,10 +330,10 @@ namespace Lightgun
                     {
                         sendbytes[0] = 0xAA;
                         sendbytes[1] = 40;
-                        sendbytes[2] = Convert.ToByte(0);
-                        sendbytes[3] = Convert.ToByte(0);
-                        sendbytes[4] = Convert.ToByte(0);
-                        sendbytes[5] = Convert.ToByte(0);
+                        sendbytes[2] = 0;
+                        sendbytes[3] = 0;
+                        sendbytes[4] = 0;
+                        sendbytes[5] = 0;
                         sendbytes[6] = 0xBB;
                     }
                 }
@@ -385,21 +384,21 @@ namespace Lightgun
                         // selects the action (100 for press, 109 for release), and byte 5 carries
                         // the button value.
                         byte[] sendbyte = new byte[7];
-                        sendbyte[0] = Convert.ToByte(0xAA);
-                        sendbyte[2] = Convert.ToByte(0);
-                        sendbyte[4] = Convert.ToByte(0);
-                        sendbyte[6] = Convert.ToByte(0xBB);
+                        sendbyte[0] = 0xAA;
+                        sendbyte[2] = 0;
+                        sendbyte[4] = 0;
+                        sendbyte[6] = 0xBB;
 
                         //Trigger-like mouse input
-                        sendbyte[1] = Convert.ToByte(60);
-                        sendbyte[3] = Convert.ToByte(100);
-                        sendbyte[5] = Convert.ToByte(0);
+                        sendbyte[1] = 60;
+                        sendbyte[3] = 100;
+                        sendbyte[5] = 0;
                         ComPort.Write(sendbyte, 0, 7);
 
 
                         //Release up
-                        sendbyte[3] = Convert.ToByte(109);
-                        sendbyte[5] = Convert.ToByte(0);
+                        sendbyte[3] = 109;
+                        sendbyte[5] = 0;
                         ComPort.Write(sendbyte, 0, 7);
                     }
 
@@ -415,19 +414,19 @@ namespace Lightgun
                     if (input == 201 || input == 202)
                     {
                         byte[] sendbyteB = new byte[7];
-                        sendbyteB[0] = Convert.ToByte(0xAA);
-                        sendbyteB[2] = Convert.ToByte(0);
-                        sendbyteB[4] = Convert.ToByte(0);
-                        sendbyteB[6] = Convert.ToByte(0xBB);
+                        sendbyteB[0] = 0xAA;
+                        sendbyteB[2] = 0;
+                        sendbyteB[4] = 0;
+                        sendbyteB[6] = 0xBB;
 
                         //Trigger-like mouse input
-                        sendbyteB[1] = Convert.ToByte(60);
-                        sendbyteB[3] = Convert.ToByte(100);
+                        sendbyteB[1] = 60;
+                        sendbyteB[3] = 100;
                         sendbyteB[5] = Convert.ToByte(((ButtonAssignment)cbButtonTrigger.SelectedItem).ButtonValue);
                         ComPort.Write(sendbyteB, 0, 7);
 
                         //Pump Action-like mouse input
-                        sendbyteB[3] = Convert.ToByte(109);
+                        sendbyteB[3] = 109;
                         sendbyteB[5] = Convert.ToByte(((ButtonAssignment)cbButtonPumpAction.SelectedItem).ButtonValue);
                         ComPort.Write(sendbyteB, 0, 7);
                     }
@@ -512,14 +511,14 @@ namespace Lightgun
 
         System.Drawing.Point[] ToPointsArray(List<AForge.IntPoint> points)
         {
-            Point[] array = new Point[points.Count];
+            Point[] drawingPoints = new Point[points.Count];
 
             for (int i = 0, n = points.Count; i < n; i++)
             {
-                array[i] = new Point(points[i].X, points[i].Y);
+                drawingPoints[i] = new Point(points[i].X, points[i].Y);
             }
 
-            return array;
+            return drawingPoints;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -556,9 +555,9 @@ namespace Lightgun
                     requestProcessorThread.Abort();
                     server.Stop();
                 }
-                if (stream2 != null)
+                if (recoilServerStream != null)
                 {
-                    stream2.Close();
+                    recoilServerStream.Close();
                 }
             }
             catch
@@ -703,10 +702,10 @@ namespace Lightgun
         /// </summary>
         private void ResetCameraExposureNoDelay()
         {
-            string isHD = this.camera1Combo.SelectedItem.ToString();
+            string cameraName = this.camera1Combo.SelectedItem.ToString();
             //Set exposure to minimum to take advantage of camera persistent image 
-            if (isHD.Substring(isHD.Length - 1, 1) != "a" && isHD.Substring(isHD.Length - 1, 1) != "A" && isHD.Substring(isHD.Length - 1, 1) != "B"
-                && isHD.Substring(isHD.Length - 1, 1) != "C" && isHD.Substring(isHD.Length - 1, 1) != "D" && isHD.Substring(isHD.Length - 1, 1) != "E")
+            if (cameraName.Substring(cameraName.Length - 1, 1) != "a" && cameraName.Substring(cameraName.Length - 1, 1) != "A" && cameraName.Substring(cameraName.Length - 1, 1) != "B"
+                && cameraName.Substring(cameraName.Length - 1, 1) != "C" && cameraName.Substring(cameraName.Length - 1, 1) != "D" && cameraName.Substring(cameraName.Length - 1, 1) != "E")
             {
                 videoSource1.SetCameraProperty(CameraControlProperty.Exposure, -7, CameraControlFlags.Auto);
             }
@@ -716,10 +715,10 @@ namespace Lightgun
 
         private void ResetCameraExposure()
         {
-            string isHD = this.camera1Combo.SelectedItem.ToString();
+            string cameraName = this.camera1Combo.SelectedItem.ToString();
             //Set exposure to minimum to take advantage of camera persistent image 
-            if (isHD.Substring(isHD.Length - 1, 1) != "a" && isHD.Substring(isHD.Length - 1, 1) != "A" && isHD.Substring(isHD.Length - 1, 1) != "B"
-                && isHD.Substring(isHD.Length - 1, 1) != "C" && isHD.Substring(isHD.Length - 1, 1) != "D" && isHD.Substring(isHD.Length - 1, 1) != "E")
+            if (cameraName.Substring(cameraName.Length - 1, 1) != "a" && cameraName.Substring(cameraName.Length - 1, 1) != "A" && cameraName.Substring(cameraName.Length - 1, 1) != "B"
+                && cameraName.Substring(cameraName.Length - 1, 1) != "C" && cameraName.Substring(cameraName.Length - 1, 1) != "D" && cameraName.Substring(cameraName.Length - 1, 1) != "E")
             {
                 videoSource1.SetCameraProperty(CameraControlProperty.Exposure, -7, CameraControlFlags.Auto);
             }
@@ -822,7 +821,6 @@ namespace Lightgun
             if (m.Msg == 0x0312)
             {
                 Keys key = (Keys)(((int)m.LParam >> 16) & 0xFFFF);
-                int mod = (int)m.LParam & 0xFFFF;
                 int id = m.WParam.ToInt32();
 
                 if (MarkPlac)
@@ -869,9 +867,9 @@ namespace Lightgun
             bord.Show();
             if (chkHideTaskbar.Checked)
             {
-                // hwnd is hidden with 0 (SW_HIDE) while the border is up, and shown again with 1
+                // taskbarHwnd is hidden with 0 (SW_HIDE) while the border is up, and shown again with 1
                 // in HideBorder.
-                ShowWindow(hwnd, 0);
+                ShowWindow(taskbarHwnd, 0);
             }
         }
 
@@ -882,7 +880,7 @@ namespace Lightgun
             BorderShown = false;
             if (chkHideTaskbar.Checked)
             {
-                ShowWindow(hwnd, 1);
+                ShowWindow(taskbarHwnd, 1);
             }
         }
 

@@ -36,7 +36,7 @@ namespace Lightgun
 
         List<LorlevikLightgun> listLightguns = new List<LorlevikLightgun>();
 
-        bool FirstRunA = true;
+        bool FirstRefresh = true;
 
         /// <summary>
         /// Polls connected guns, assigns new ones to slot A or B, kills entries whose port has
@@ -48,11 +48,11 @@ namespace Lightgun
 
             // On the first call the "was awake" state of both slots is seeded from the sleep
             // option, because no gun has been seen yet.
-            if (FirstRunA == true)
+            if (FirstRefresh == true)
             {
                 LightgunAWasAwake = !chkSleepEnabled.Checked;
                 LightgunBWasAwake = !chkSleepEnabled.Checked;
-                FirstRunA = false;
+                FirstRefresh = false;
             }
 
             // RefreshLock is cleared only at the end of this block, so a call that arrives while a
@@ -111,10 +111,10 @@ namespace Lightgun
                     System.Array.Sort(SerialPort.GetPortNames());
                     NameValueCollection LightgunPorts = GetLightguns();
 
-                    int FOUND_INDEX_BLUE = 0;
-                    int FOUND_INDEX_BLACK = 0;
-                    int FOUND_INDEX_RED = 0;
-                    int FOUND_INDEX_PLAYER2 = 0;
+                    int BlueFoundCount = 0;
+                    int BlackFoundCount = 0;
+                    int RedFoundCount = 0;
+                    int Player2FoundCount = 0;
 
                     bool FOUND = false;
 
@@ -125,10 +125,10 @@ namespace Lightgun
 
                         if (key.Contains("VID_16C0&PID_0F01"))
                         {
-                            FOUND_INDEX_BLUE += 1;
+                            BlueFoundCount += 1;
 
                             //If more than 100 lightguns connected skip does not affect functionality just faster
-                            if (FOUND_INDEX_BLUE > 100)
+                            if (BlueFoundCount > 100)
                             {
                                 if (ColourWarning == false)
                                 {
@@ -144,9 +144,9 @@ namespace Lightgun
                             // are ignored here, so a replugged gun gets a new entry.
                             FOUND = false;
 
-                            foreach (LorlevikLightgun lgType in listLightguns)
+                            foreach (LorlevikLightgun knownLightgun in listLightguns)
                             {
-                                if (lgType.lgtype == LorlevikLightgun.LightgunType.Blue & lgType.stringComPort == LightgunPorts[key] & lgType.boolLightgunKilled == false)
+                                if (knownLightgun.lgtype == LorlevikLightgun.LightgunType.Blue & knownLightgun.stringComPort == LightgunPorts[key] & knownLightgun.boolLightgunKilled == false)
                                 {
                                     FOUND = true;
                                 }
@@ -216,10 +216,10 @@ namespace Lightgun
 
                         if (key.Contains("VID_16C0&PID_0F38"))
                         {
-                            FOUND_INDEX_BLACK += 1;
+                            BlackFoundCount += 1;
 
                             //If more than 100 lightguns connected skip does not affect functionality just faster
-                            if (FOUND_INDEX_BLACK > 100)
+                            if (BlackFoundCount > 100)
                             {
                                 if (ColourWarning == false)
                                 {
@@ -233,9 +233,9 @@ namespace Lightgun
 
                             FOUND = false;
 
-                            foreach (LorlevikLightgun lgType in listLightguns)
+                            foreach (LorlevikLightgun knownLightgun in listLightguns)
                             {
-                                if (lgType.lgtype == LorlevikLightgun.LightgunType.Black & lgType.stringComPort == LightgunPorts[key] & lgType.boolLightgunKilled == false)
+                                if (knownLightgun.lgtype == LorlevikLightgun.LightgunType.Black & knownLightgun.stringComPort == LightgunPorts[key] & knownLightgun.boolLightgunKilled == false)
                                 {
                                     FOUND = true;
                                 }
@@ -293,10 +293,10 @@ namespace Lightgun
 
                         if (key.Contains("VID_16C0&PID_0F02"))
                         {
-                            FOUND_INDEX_RED += 1;
+                            RedFoundCount += 1;
 
                             //If more than 100 lightguns connected skip does not affect functionality just faster
-                            if (FOUND_INDEX_RED > 100)
+                            if (RedFoundCount > 100)
                             {
                                 if (ColourWarning == false)
                                 {
@@ -308,9 +308,9 @@ namespace Lightgun
 
                             FOUND = false;
 
-                            foreach (LorlevikLightgun lgType in listLightguns)
+                            foreach (LorlevikLightgun knownLightgun in listLightguns)
                             {
-                                if (lgType.lgtype == LorlevikLightgun.LightgunType.Red & lgType.stringComPort == LightgunPorts[key] & lgType.boolLightgunKilled == false)
+                                if (knownLightgun.lgtype == LorlevikLightgun.LightgunType.Red & knownLightgun.stringComPort == LightgunPorts[key] & knownLightgun.boolLightgunKilled == false)
                                 {
                                     FOUND = true;
                                 }
@@ -368,11 +368,11 @@ namespace Lightgun
 
                         if (key.Contains("VID_16C0&PID_0F39"))
                         {
-                            FOUND_INDEX_PLAYER2 += 1;
+                            Player2FoundCount += 1;
 
                             // Player2 uses the same 100-entry cap and the shared one-time warning
                             // as the colour blocks.
-                            if (FOUND_INDEX_PLAYER2 > 100)
+                            if (Player2FoundCount > 100)
                             {
                                 if (ColourWarning == false)
                                 {
@@ -384,9 +384,9 @@ namespace Lightgun
 
                             FOUND = false;
 
-                            foreach (LorlevikLightgun lgType in listLightguns)
+                            foreach (LorlevikLightgun knownLightgun in listLightguns)
                             {
-                                if (lgType.lgtype == LorlevikLightgun.LightgunType.Player2 & lgType.stringComPort == LightgunPorts[key] & lgType.boolLightgunKilled == false)
+                                if (knownLightgun.lgtype == LorlevikLightgun.LightgunType.Player2 & knownLightgun.stringComPort == LightgunPorts[key] & knownLightgun.boolLightgunKilled == false)
                                 {
                                     FOUND = true;
                                 }
@@ -801,7 +801,7 @@ namespace Lightgun
             }
             // If the WMI search, its results included, takes more than 2000 ms, the flag is set for
             // every later call, and this call still finishes with WMI.
-            DateTime C = System.DateTime.Now;
+            DateTime QueryStart = System.DateTime.Now;
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select DeviceID,PNPDeviceID from WIN32_SerialPort where PNPDeviceID like '%USB%'");
            
             CompDevices = new NameValueCollection();
@@ -822,7 +822,7 @@ namespace Lightgun
                 }
             }
 
-            if ((System.DateTime.Now - C).TotalMilliseconds > 2000)
+            if ((System.DateTime.Now - QueryStart).TotalMilliseconds > 2000)
             {
                 BlueToothIssue = true;
             }
@@ -1059,15 +1059,6 @@ namespace Lightgun
 
                     string strDesc = queryObj.GetPropertyValue("DeviceID").ToString();
                     string strPNP = queryObj.GetPropertyValue("PNPDeviceID").ToString();
-
-                    try
-                    {
-                        string strPNP2 = queryObj.GetPropertyValue("PNPDeviceID").ToString();
-                    }
-                    catch
-                    {
-                        // some systems do not have friendly names set in WIN32_SerialPort so use PNP
-                    }
 
                     if (strPNP.Contains("VID_16C0&PID_0F01"))
                     {

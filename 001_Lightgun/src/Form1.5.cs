@@ -126,7 +126,7 @@ namespace Lightgun
                 this.threadFirmware = new System.Threading.Thread(new System.Threading.ThreadStart(this.UpdateFirmware));
                 this.threadFirmware.Start();
                 // The bar is reset after the thread starts; the timer is what moves it forward.
-                this.pbUpdate.Value = (int)(0);
+                this.pbUpdate.Value = 0;
                 this.timerFirmwareUpdate.Start();
             } else
             {
@@ -522,13 +522,13 @@ namespace Lightgun
                     // Byte 1 is the command, byte 3 the character index and byte 5 the character.
                     byte[] data = new byte[7];
                     
-                    data[0] = System.Convert.ToByte(0xAA); 
-                    data[1] = System.Convert.ToByte(0x00);
-                    data[2] = System.Convert.ToByte(0x00);
-                    data[3] = System.Convert.ToByte(0x00);
-                    data[4] = System.Convert.ToByte(0x00);
-                    data[5] = System.Convert.ToByte(0x00);
-                    data[6] = System.Convert.ToByte(0xBB);
+                    data[0] = 0xAA; 
+                    data[1] = 0x00;
+                    data[2] = 0x00;
+                    data[3] = 0x00;
+                    data[4] = 0x00;
+                    data[5] = 0x00;
+                    data[6] = 0xBB;
 
                     String cameraname = this.ManualTargetCamera;
                     MessageBox.Show(cameraname);
@@ -540,9 +540,9 @@ namespace Lightgun
                         cameraname += " ";
                     }
 
-                    char[] charsToChange = cameraname.ToCharArray();
+                    char[] nameChars = cameraname.ToCharArray();
                     
-                    data[1] = System.Convert.ToByte(0x67); 
+                    data[1] = 0x67; 
 
                     // One packet goes out per character. The 50 ms gap between packets paces the
                     // writes to the gun.
@@ -550,10 +550,10 @@ namespace Lightgun
                     {
                         for (int index = 0; index < 15; index++)
                         {
-                            data[3] = System.Convert.ToByte(index);
-                            data[5] = System.Convert.ToByte(charsToChange[index]);
+                            data[3] = (byte)index;
+                            data[5] = System.Convert.ToByte(nameChars[index]);
 
-                            this.ComPort.Write(data, 0, 7);// write data into port
+                            this.ComPort.Write(data, 0, data.Length);// write data into port
 
                             Thread.Sleep(50);
 
@@ -942,10 +942,10 @@ namespace Lightgun
             // 256/81 + 1 is (16/9)^2 + 1, so the height is diagonal / sqrt(1 + (16/9)^2), the
             // height of a 16:9 screen. For example, 50 gives 2500 / 4.1605 = 600.9, and
             // sqrt(600.9) = 24.51.
-            Double double_ratio_43 = 256;
-            double_ratio_43 /= 81;
-            double_ratio_43 += 1;
-            double_diagonal_sqrd /= double_ratio_43;
+            Double double_divisor_169 = 256;
+            double_divisor_169 /= 81;
+            double_divisor_169 += 1;
+            double_diagonal_sqrd /= double_divisor_169;
             double_diagonal_sqrd = Math.Sqrt(double_diagonal_sqrd);
 
             // The height is rounded to 2 decimals with banker's rounding before it is written
@@ -965,8 +965,8 @@ namespace Lightgun
                 // SerialName holds the gun name and the port separated by a space. The first token
                 // is the name and the second is the port, so a name containing a space would shift
                 // the port.
-                this.txtSelectedLightgun.Text = ((SerialLorlevik)this.lstCom.SelectedItem).SerialName.Split(new char[] { (char)(' ') })[0];
-                this.SelectedLightgunComPort = ((SerialLorlevik)this.lstCom.SelectedItem).SerialName.Split(new char[] { (char)(' ') })[1];
+                this.txtSelectedLightgun.Text = ((SerialLorlevik)this.lstCom.SelectedItem).SerialName.Split(new char[] { ' ' })[0];
+                this.SelectedLightgunComPort = ((SerialLorlevik)this.lstCom.SelectedItem).SerialName.Split(new char[] { ' ' })[1];
             }
         }
 
@@ -982,7 +982,7 @@ namespace Lightgun
         private void tabAlignment_Enter(object sender, EventArgs e)
         {
             // Focus moves to the X alignment box when the alignment tab is entered.
-            this.ActiveControl = (Control)this.txtAlignX;
+            this.ActiveControl = this.txtAlignX;
         }
 
         private void btnRefreshCameraList_Click(object sender, EventArgs e)
@@ -1000,8 +1000,8 @@ namespace Lightgun
             try
             {
                 Double XOff = Convert.ToDouble(this.txtXOffset.Text);
-                Double XOffBoarder = Convert.ToDouble(this.txtXOffsetBorder.Text);
-                this.txtOffSetXTotal.Text = (XOff + XOffBoarder).ToString();
+                Double XOffBorder = Convert.ToDouble(this.txtXOffsetBorder.Text);
+                this.txtOffSetXTotal.Text = (XOff + XOffBorder).ToString();
             }
             catch
             {
@@ -1016,8 +1016,8 @@ namespace Lightgun
             try
             {
                 Double XRatio = Convert.ToDouble(this.txtXRatio.Text);
-                Double XRatioBoarder = Convert.ToDouble(this.txtXRatioBorder.Text);
-                this.txtRatioXTotal.Text = (XRatio * XRatioBoarder).ToString();
+                Double XRatioBorder = Convert.ToDouble(this.txtXRatioBorder.Text);
+                this.txtRatioXTotal.Text = (XRatio * XRatioBorder).ToString();
             }
             catch
             {
@@ -1032,9 +1032,9 @@ namespace Lightgun
             try
             {
                 Double YOff = Convert.ToDouble(this.txtYOffset.Text);
-                Double YOffBoarder = Convert.ToDouble(this.txtYOffsetBorder.Text);
+                Double YOffBorder = Convert.ToDouble(this.txtYOffsetBorder.Text);
                 Double YSightOff = Convert.ToDouble(this.txtYSightOffset.Text);
-                this.txtOffsetYTotal.Text = (YOff + YOffBoarder - YSightOff).ToString();
+                this.txtOffsetYTotal.Text = (YOff + YOffBorder - YSightOff).ToString();
             }
             catch
             {
@@ -1046,8 +1046,8 @@ namespace Lightgun
             try
             {
                 Double YRatio = Convert.ToDouble(this.txtYRatio.Text);
-                Double YRatioBoarder = Convert.ToDouble(this.txtYRatioBorder.Text);
-                this.txtRatioYTotal.Text = (YRatio * YRatioBoarder).ToString();
+                Double YRatioBorder = Convert.ToDouble(this.txtYRatioBorder.Text);
+                this.txtRatioYTotal.Text = (YRatio * YRatioBorder).ToString();
             }
             catch
             {
@@ -1063,8 +1063,8 @@ namespace Lightgun
             try
             {
                 Double XOff = Convert.ToDouble(this.txtXOffset.Text);
-                Double XOffBoarder = Convert.ToDouble(this.txtXOffsetBorder.Text);
-                this.txtOffSetXTotal.Text = (XOff + XOffBoarder).ToString();
+                Double XOffBorder = Convert.ToDouble(this.txtXOffsetBorder.Text);
+                this.txtOffSetXTotal.Text = (XOff + XOffBorder).ToString();
             }
             catch
             {
@@ -1076,8 +1076,8 @@ namespace Lightgun
             try
             {
                 Double XRatio = Convert.ToDouble(this.txtXRatio.Text);
-                Double XRatioBoarder = Convert.ToDouble(this.txtXRatioBorder.Text);
-                this.txtRatioXTotal.Text = (XRatio * XRatioBoarder).ToString();
+                Double XRatioBorder = Convert.ToDouble(this.txtXRatioBorder.Text);
+                this.txtRatioXTotal.Text = (XRatio * XRatioBorder).ToString();
             }
             catch
             {
@@ -1092,9 +1092,9 @@ namespace Lightgun
             try
             {
                 Double YOff = Convert.ToDouble(this.txtYOffset.Text);
-                Double YOffBoarder = Convert.ToDouble(this.txtYOffsetBorder.Text);
+                Double YOffBorder = Convert.ToDouble(this.txtYOffsetBorder.Text);
                 Double YSightOff = Convert.ToDouble(this.txtYSightOffset.Text);
-                this.txtOffsetYTotal.Text = (YOff + YOffBoarder - YSightOff).ToString();
+                this.txtOffsetYTotal.Text = (YOff + YOffBorder - YSightOff).ToString();
             }
             catch
             {
@@ -1106,8 +1106,8 @@ namespace Lightgun
             try
             {
                 Double YRatio = Convert.ToDouble(this.txtYRatio.Text);
-                Double YRatioBoarder = Convert.ToDouble(this.txtYRatioBorder.Text);
-                this.txtRatioYTotal.Text = (YRatio * YRatioBoarder).ToString();
+                Double YRatioBorder = Convert.ToDouble(this.txtYRatioBorder.Text);
+                this.txtRatioYTotal.Text = (YRatio * YRatioBorder).ToString();
             }
             catch
             {

@@ -21,11 +21,11 @@ namespace Lightgun
 
         private void btnTestAuto_Click(object sender, EventArgs e)
         {
-            string temp = camera1Combo.SelectedItem.ToString();
+            string cameraName = camera1Combo.SelectedItem.ToString();
             // Reads the last character of the selected camera name. Names ending in a, A, B, C, D
             // or E get exposure -9; every other name gets -7. Both values are sent with the Auto
             // flag.
-            if (temp.Substring(temp.Length - 1, 1) != "a" && temp.Substring(temp.Length - 1, 1) != "A" && temp.Substring(temp.Length - 1, 1) != "B" && temp.Substring(temp.Length - 1, 1) != "C" && temp.Substring(temp.Length - 1, 1) != "D" && temp.Substring(temp.Length - 1, 1) != "E")
+            if (cameraName.Substring(cameraName.Length - 1, 1) != "a" && cameraName.Substring(cameraName.Length - 1, 1) != "A" && cameraName.Substring(cameraName.Length - 1, 1) != "B" && cameraName.Substring(cameraName.Length - 1, 1) != "C" && cameraName.Substring(cameraName.Length - 1, 1) != "D" && cameraName.Substring(cameraName.Length - 1, 1) != "E")
             {
                 videoSource1.SetCameraProperty(CameraControlProperty.Exposure, -7, CameraControlFlags.Auto);
             }
@@ -46,10 +46,10 @@ namespace Lightgun
             // <name>", and btnFlashArduino_Click splits on the first space to recover the port
             // name.
             var searcher = new ManagementObjectSearcher("Select DeviceID,PNPDeviceID from WIN32_SerialPort where PNPDeviceID like '%USB%'");
-            foreach (var devide in searcher.Get())
+            foreach (var device in searcher.Get())
             {
-                string deviceId = (string)devide.GetPropertyValue("DeviceID");
-                string pnpDeviceId = (string)devide.GetPropertyValue("PNPDeviceID");
+                string deviceId = (string)device.GetPropertyValue("DeviceID");
+                string pnpDeviceId = (string)device.GetPropertyValue("PNPDeviceID");
 
                 // The Micro and the Leonardo each appear under two product IDs. Both IDs map to
                 // the same label, so either variant is listed.
@@ -420,13 +420,13 @@ namespace Lightgun
                 // Waits 100 ms for the pedal to answer before reading. The read below only looks
                 // at bytes already buffered, so a slower reply would be missed.
                 Thread.Sleep(100);
-                int temp = 0;
+                int pedalKey = 0;
                 // Drains everything that arrived after the 100 ms wait and keeps only the last
                 // character, so any earlier bytes in the buffer are dropped. If nothing arrived,
-                // temp stays 0.
+                // pedalKey stays 0.
                 while (PedalComPort.BytesToRead > 0)
                 {
-                    temp = PedalComPort.ReadByte();
+                    pedalKey = PedalComPort.ReadByte();
                 }
 
                 int index = 0;
@@ -434,7 +434,7 @@ namespace Lightgun
                 // pedal reported. If no entry matches, cbButton keeps its current selection.
                 foreach (var item in PedalButtons)
                 {
-                    if (item.ButtonValue == temp)
+                    if (item.ButtonValue == pedalKey)
                     {
                         cbButton.SelectedIndex = index;
                     }
@@ -445,14 +445,14 @@ namespace Lightgun
                 // wait-and-drain pattern as the key query above.
                 PedalComPort.Write("9");
                 Thread.Sleep(100);
-                int temp2 = 0;
+                int uniqueId = 0;
                 while (PedalComPort.BytesToRead > 0)
                 {
-                    temp2 = PedalComPort.ReadByte();
+                    uniqueId = PedalComPort.ReadByte();
                 }
                 // The pedal's reply to "9" is used directly as a list position, so it must fall
                 // within 0 to 9, the ten entries that FillPedalDropDownBox puts in cbUniqueID.
-                cbUniqueID.SelectedIndex = temp2;
+                cbUniqueID.SelectedIndex = uniqueId;
 
 
 
@@ -510,7 +510,7 @@ namespace Lightgun
             byte[] buffer = new byte[2];
             buffer[0] = 53;
             buffer[1] = (byte)pedalvalue;
-            PedalComPort.Write(buffer, 0, 2);
+            PedalComPort.Write(buffer, 0, buffer.Length);
             MessageBox.Show("Pedal action updated to '" + ((ButtonAssignment)cbButton.SelectedItem).ButtonName + "'");
         }
 
@@ -523,7 +523,7 @@ namespace Lightgun
             byte[] buffer = new byte[2];
             buffer[0] = 56;
             buffer[1] = (byte)uniqueid;
-            PedalComPort.Write(buffer, 0, 2);
+            PedalComPort.Write(buffer, 0, buffer.Length);
             MessageBox.Show("Pedal Unique ID updated to '" + uniqueid.ToString() + "'");
         }
 
@@ -659,10 +659,10 @@ namespace Lightgun
             lstPedals.Items.Clear();
 
             var searcher = new ManagementObjectSearcher("Select DeviceID,PNPDeviceID from WIN32_SerialPort where PNPDeviceID like '%USB%'");
-            foreach (var devide in searcher.Get())
+            foreach (var device in searcher.Get())
             {
-                string deviceId = (string)devide.GetPropertyValue("DeviceID");
-                string pnpDeviceId = (string)devide.GetPropertyValue("PNPDeviceID");
+                string deviceId = (string)device.GetPropertyValue("DeviceID");
+                string pnpDeviceId = (string)device.GetPropertyValue("PNPDeviceID");
 
                 // Lists only serial ports whose PNP ID carries this USB vendor/product pair. Ports
                 // are listed by DeviceID alone, which is the form btnConnect_Click opens.
@@ -745,14 +745,14 @@ namespace Lightgun
 
                     //Enable Joystick Device
                     byte[] buffer = new byte[7];
-                    buffer[0] = Convert.ToByte(170);
-                    buffer[1] = Convert.ToByte(184);
-                    buffer[2] = Convert.ToByte(1);
-                    buffer[3] = Convert.ToByte(0);
-                    buffer[4] = Convert.ToByte(0);
-                    buffer[5] = Convert.ToByte(0);
-                    buffer[6] = Convert.ToByte(187);
-                    ComPort.Write(buffer, 0, 7);
+                    buffer[0] = 170;
+                    buffer[1] = 184;
+                    buffer[2] = 1;
+                    buffer[3] = 0;
+                    buffer[4] = 0;
+                    buffer[5] = 0;
+                    buffer[6] = 187;
+                    ComPort.Write(buffer, 0, buffer.Length);
 
                     // Gives the board 100 ms to take the frame before the port is closed.
                     Thread.Sleep(100);
@@ -804,14 +804,14 @@ namespace Lightgun
 
                     //Disable Joystick Device
                     byte[] buffer = new byte[7];
-                    buffer[0] = Convert.ToByte(170);
-                    buffer[1] = Convert.ToByte(184);
-                    buffer[2] = Convert.ToByte(0);
-                    buffer[3] = Convert.ToByte(0);
-                    buffer[4] = Convert.ToByte(0);
-                    buffer[5] = Convert.ToByte(0);
-                    buffer[6] = Convert.ToByte(187);
-                    ComPort.Write(buffer, 0, 7);
+                    buffer[0] = 170;
+                    buffer[1] = 184;
+                    buffer[2] = 0;
+                    buffer[3] = 0;
+                    buffer[4] = 0;
+                    buffer[5] = 0;
+                    buffer[6] = 187;
+                    ComPort.Write(buffer, 0, buffer.Length);
 
                     Thread.Sleep(100);
 

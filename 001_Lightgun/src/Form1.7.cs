@@ -275,7 +275,7 @@ namespace Lightgun
                             // Each packet is 7 bytes, framed by 170 at the start and 187 at the
                             // end. Byte 1 is the command, byte 3 is the character index, and byte
                             // 5 is the character.
-                            byte[] buf = new byte[7] { Convert.ToByte(170), Convert.ToByte(0), Convert.ToByte(0), Convert.ToByte(0), Convert.ToByte(0), Convert.ToByte(0), Convert.ToByte(187) };
+                            byte[] buf = new byte[7] { 170, 0, 0, 0, 0, 0, 187 };
 
                             string strCameraID = cbCameraList.SelectedItem.ToString();
                             // The name is padded with spaces to exactly 15 characters. Longer
@@ -283,16 +283,16 @@ namespace Lightgun
                             // sent.
                             while (strCameraID.Length < 15)
                                 strCameraID = strCameraID + " ";
-                            char[] cArr = strCameraID.ToCharArray();
+                            char[] cameraIdChars = strCameraID.ToCharArray();
 
-                            buf[1] = Convert.ToByte(103);
+                            buf[1] = 103;
                             for (int x = 0; x < 15; x++)
                             {
                                 buf[3] = Convert.ToByte(x);//index 
                                 // Convert.ToByte throws for a character above 255, which aborts
                                 // the write partway and leads to the catch below.
-                                buf[5] = Convert.ToByte(cArr[x]);//value to write
-                                ComPort.Write(buf, 0, 7);
+                                buf[5] = Convert.ToByte(cameraIdChars[x]);//value to write
+                                ComPort.Write(buf, 0, buf.Length);
                                 // There is a 50 ms pause after each character packet, so all 15
                                 // packets take about 0.75 seconds.
                                 Thread.Sleep(50);
@@ -395,67 +395,67 @@ namespace Lightgun
         private void btnSetWhiteBal_Click_1(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerA and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    info.SetWhiteBal();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.SetWhiteBal();
             }
         }
 
         private void btnSetHue_Click_1(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
 
                 //if owner is playerA and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    info.SetHue();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.SetHue();
             }
         }
 
         private void btnSetSaturation_Click_1(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerA and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    info.SetSaturation();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.SetSaturation();
             }
         }
 
         private void btnGetWhiteBal_Click_1(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerA and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    info.GetWhiteBal();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.GetWhiteBal();
             }
         }
 
         private void btnGetHue_Click_1(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerA and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    info.GetHue();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.GetHue();
             }
         }
 
         private void btnGetSaturation_Click_1(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerA and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    info.GetSaturation();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.GetSaturation();
             }
         }
 
@@ -465,56 +465,56 @@ namespace Lightgun
         private void btnSetWhiteBalB_Click(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerB and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                    info.SetWhiteBal();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                    lightgun.SetWhiteBal();
             }
         }
 
         private void btnSetHueB_Click(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
 
                 //if owner is playerB and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                    info.SetHue();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                    lightgun.SetHue();
             }
         }
 
         private void btnSetSaturationB_Click(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerB and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                    info.SetSaturation();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                    lightgun.SetSaturation();
             }
         }
 
         private void btnGetWhiteBalB_Click(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerB and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                    info.GetWhiteBal();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                    lightgun.GetWhiteBal();
             }
         }
 
         private void btnGetHueB_Click(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerB and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                    info.GetHue();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                    lightgun.GetHue();
             }
 
         }
@@ -522,11 +522,11 @@ namespace Lightgun
         private void btnGetSaturationB_Click(object sender, EventArgs e)
         {
             //get the lightgun so we can get the owner
-            foreach (LorlevikLightgun info in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
                 //if owner is playerB and it's the specific action, update
-                if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                    info.GetSaturation();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                    lightgun.GetSaturation();
             }
         }
 
@@ -692,7 +692,7 @@ namespace Lightgun
                                         try
                                         {
                                             stream.Write(output, 0, output.Length);
-                                            stream.WriteByte((byte)13);
+                                            stream.WriteByte(13);
                                         }
                                         catch (IOException)
                                         {
@@ -734,13 +734,13 @@ namespace Lightgun
             // both guns null.
             if (strQuery.Length > 1 && (strQuery.Substring(1, 1) == "A" || strQuery.Substring(1, 1) == "B"))
             {
-                foreach (LorlevikLightgun info in listLightguns)
+                foreach (LorlevikLightgun lightgun in listLightguns)
                 {
-                    if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                        lgA = info;
+                    if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                        lgA = lightgun;
 
-                    if (info.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
-                        lgB = info;
+                    if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunB)
+                        lgB = lightgun;
                 }
             }
 

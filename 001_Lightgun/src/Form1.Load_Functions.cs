@@ -205,7 +205,7 @@ namespace Lightgun
             if (ProfileConfig.AppSettings.Settings["GangstaMode"].Value == "3")
                 radGangstaOff.Checked = true;
 
-            // The server starts while loading, after the port at 152 has been loaded into the
+            // The server starts while loading, after its port (txtTcpPort) has been loaded into the
             // form, unless it is running already (a profile loaded again).
             if ((chkAutoStartServer.Checked || ForceStartTcpServer) && server == null)
             {
@@ -213,7 +213,7 @@ namespace Lightgun
             }
 
             // This only enables the timer. The connection itself is left to the timer's handler,
-            // after the port at 153 has been loaded.
+            // after its port (txtPortMame) has been loaded.
             if (chkAutoConnectMame.Checked || ForceStartMameServer)
             {
                 timerMame.Enabled = true;
@@ -272,7 +272,7 @@ namespace Lightgun
             txtRecoilStrengthLightgunB.Text = ProfileConfig.AppSettings.Settings["RecoilStrengthLightgunB"].Value;
             // The recoil strength slider is the only slider given a fallback. If the saved value
             // is missing, unparsable or outside the TrackBar's Minimum..Maximum range, the slider
-            // is set to 10 instead of aborting the load. The sliders read at 228-230 have no such
+            // is set to 10 instead of aborting the load. The sliders read below have no such
             // guard and throw on a bad value.
             try { trkRecoilStrength.Value = Convert.ToInt16(ProfileConfig.AppSettings.Settings["trkRecoilStrength"].Value); } catch { trkRecoilStrength.Value = 10; }
             // Both radios are read from separate keys. Both can end up checked, or both unchecked,

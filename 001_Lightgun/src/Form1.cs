@@ -25,8 +25,6 @@ namespace Lightgun
         {
             // The output mask is half-size: each output pixel (i, j) covers the 2x2 source block
             // at rows 2i, 2i+1 and columns 2j, 2j+1.
-            int w = bitmapData.Width / 2;
-            int h = bitmapData.Height / 2;
             // The leading "0" lets an empty box parse as zero instead of throwing; Convert.ToInt16
             // still throws on non-numeric text or values past 32767.
             int Red = Convert.ToInt16("0" + txtColorPrimaryR.Text);
@@ -58,8 +56,6 @@ namespace Lightgun
             int zHeight = (bitmapData.Height / 5);
             int half_zWidth = zWidth / 2;
             int half_zHeight = zHeight / 2;
-            DateTime In = DateTime.Now;
-            DateTime Out;
 
             // Three bytes per pixel, stored B, G, R, so the byte at index + 2 is red and index
             // itself is blue.
@@ -77,15 +73,15 @@ namespace Lightgun
             int Stride = bitmapData.Stride;
             // Scans only the grid's horizontal boundary rows (zHeight, 2*zHeight, ...), never
             // every row.
-            for (int verticalLogic = yStartScan; verticalLogic < 5 * zHeight; verticalLogic += zHeight)
+            for (int y = yStartScan; y < 5 * zHeight; y += zHeight)
             {
-                byte* data = ptrFirstPixel + verticalLogic * Stride;
-                for (int loop = 1; loop < 5 * zWidth; ++loop)
+                byte* data = ptrFirstPixel + y * Stride;
+                for (int x = 1; x < 5 * zWidth; ++x)
                 {
-                    int index = loop * width_bytes_offset;
+                    int index = x * width_bytes_offset;
                     int indexGreen = index + 1;
-                    int indexBlue = index + 2;
-                    byte R = data[indexBlue];
+                    int indexRed = index + 2;
+                    byte R = data[indexRed];
                     byte G = data[indexGreen];
                     byte B = data[index];
 
@@ -102,43 +98,42 @@ namespace Lightgun
                     {
                         continue;
                     }
-                    double dbl = Convert.ToDouble(loop);
-                    double dbl2 = Convert.ToDouble(verticalLogic);
-                    // Integer division by 5 happens before the double division, so this floors to
-                    // the same cell index as zWidth.
-                    dbl = dbl / (bitmapData.Width / 5);
-                    dbl2 = dbl2 / (bitmapData.Height / 5);
+                    double dbl = x;
+                    double dbl2 = y;
+                    // Flooring gives the index of the cell the pixel lies in.
+                    dbl = dbl / zWidth;
+                    dbl2 = dbl2 / zHeight;
                     dbl = Math.Floor(dbl);
                     dbl2 = Math.Floor(dbl2);
 
-                    int tmp_W = Convert.ToInt16(dbl);
-                    int tmp_H = Convert.ToInt16(dbl2);
-                    // A hit on a boundary row lies on the edge between cell row tmp_H - 1 and
-                    // tmp_H, so both cells are marked.
-                    ScanArea[tmp_W, tmp_H] = true;
-                    ScanArea[tmp_W, tmp_H - 1] = true;
+                    int cellX = Convert.ToInt16(dbl);
+                    int cellY = Convert.ToInt16(dbl2);
+                    // A hit on a boundary row lies on the edge between cell row cellY - 1 and
+                    // cellY, so both cells are marked.
+                    ScanArea[cellX, cellY] = true;
+                    ScanArea[cellX, cellY - 1] = true;
 
                     // After a hit the rest of that cell along this row is skipped; the loop's
-                    // ++loop then moves one pixel past the next cell edge.
-                    loop = (tmp_W + 1) * zWidth;
-                    if (loop >= bitmapData.Width)
+                    // ++x then moves one pixel past the next cell edge.
+                    x = (cellX + 1) * zWidth;
+                    if (x >= bitmapData.Width)
                         break;
                 }
             }
             /*-------------------------------------------------------------------------------------------------------*/
             /*                                           Horizontal-logic                                            */
             /*-------------------------------------------------------------------------------------------------------*/
-            for (int verticalLogic = 1; verticalLogic < 5 * zHeight; ++verticalLogic)
+            for (int y = 1; y < 5 * zHeight; ++y)
             {
-                byte* data = ptrFirstPixel + verticalLogic * Stride;
+                byte* data = ptrFirstPixel + y * Stride;
                 // Checks only the vertical grid boundary columns (zWidth, 2*zWidth, ...) on every
                 // row.
-                for (int loop = zWidth; loop < 5 * zWidth; )
+                for (int x = zWidth; x < 5 * zWidth; )
                 {
-                    int index = loop * width_bytes_offset;
+                    int index = x * width_bytes_offset;
                     int indexGreen = index + 1;
-                    int indexBlue = index + 2;
-                    byte R = data[indexBlue];
+                    int indexRed = index + 2;
+                    byte R = data[indexRed];
                     byte G = data[indexGreen];
                     byte B = data[index];
 
@@ -147,43 +142,42 @@ namespace Lightgun
                     int cBlue = Blue - B;
                     if ((B <= BlueMax) && (G <= GreenMax) && (R <= RedMax))
                     {
-                        loop += zWidth;
+                        x += zWidth;
                         continue;
                     }
                     if ((cRed * cRed + cGreen * cGreen + cBlue * cBlue) > FilterR2)
                     {
-                        loop += zWidth;
+                        x += zWidth;
                         continue;
                     }
-                    double dbl = Convert.ToDouble(loop);
-                    double dbl2 = Convert.ToDouble(verticalLogic);
+                    double dbl = x;
+                    double dbl2 = y;
                     dbl = dbl / zWidth;
                     dbl2 = dbl2 / (zHeight);
                     dbl = Math.Floor(dbl);
                     dbl2 = Math.Floor(dbl2);
 
-                    int tmp_W = Convert.ToInt16(dbl);
-                    int tmp_H = Convert.ToInt16(dbl2);
+                    int cellX = Convert.ToInt16(dbl);
+                    int cellY = Convert.ToInt16(dbl2);
 
-                    ScanArea[tmp_W, tmp_H] = true;
+                    ScanArea[cellX, cellY] = true;
                     // A hit on a boundary column marks the cells on both sides of it.
-                    ScanArea[tmp_W - 1, tmp_H] = true;
-                    loop += zWidth;
+                    ScanArea[cellX - 1, cellY] = true;
+                    x += zWidth;
                 }
             }
-            Out = DateTime.Now;
             int width_bytes_offset_final = 3;
 
             ptrFirstPixel = (byte*)bitmapData.Scan0;
             byte* ptrSecondPixel = (byte*)greyBMdata.Scan0;
-            int resiltantStride = greyBMdata.Stride;
+            int resultStride = greyBMdata.Stride;
             // Mask pixels are only ever set to 255 here; pixels not written keep whatever the
             // caller's buffer already held.
             for (int i = 0; i < greyBMdata.Height; ++i)
             {
                 byte* firstLine = ptrFirstPixel + ((2 * i) * (Stride));
                 byte* secondLine = ptrFirstPixel + ((2 * i + 1) * (Stride));
-                byte* resultImage = ptrSecondPixel + i * resiltantStride;
+                byte* resultImage = ptrSecondPixel + i * resultStride;
                 for (int j = 0; j < greyBMdata.Width; ++j)
                 {
                     // Half-size output uses half-size cells, so j / half_zWidth gives the same
@@ -199,8 +193,8 @@ namespace Lightgun
                     // First of the four block samples: top-left at source column 2j.
                     int index = j * 2 * width_bytes_offset_final;
                     int indexGreen = index + 1;
-                    int indexBlue = index + 2;
-                    byte R = firstLine[indexBlue];
+                    int indexRed = index + 2;
+                    byte R = firstLine[indexRed];
                     byte G = firstLine[indexGreen];
                     byte B = firstLine[index];
 
@@ -228,8 +222,8 @@ namespace Lightgun
                     // Top-right sample at source column 2j + 1.
                     index = (j * 2 + 1) * width_bytes_offset_final;
                     indexGreen = index + 1;
-                    indexBlue = index + 2;
-                    R = firstLine[indexBlue];
+                    indexRed = index + 2;
+                    R = firstLine[indexRed];
                     G = firstLine[indexGreen];
                     B = firstLine[index];
 
@@ -255,8 +249,8 @@ namespace Lightgun
                     // Bottom-left sample on the second source row.
                     index = j * 2 * width_bytes_offset_final;
                     indexGreen = index + 1;
-                    indexBlue = index + 2;
-                    R = secondLine[indexBlue];
+                    indexRed = index + 2;
+                    R = secondLine[indexRed];
                     G = secondLine[indexGreen];
                     B = secondLine[index];
 
@@ -282,8 +276,8 @@ namespace Lightgun
                     // Bottom-right sample; the last chance to light this output pixel.
                     index = (j * 2 + 1) * width_bytes_offset_final;
                     indexGreen = index + 1;
-                    indexBlue = index + 2;
-                    R = secondLine[indexBlue];
+                    indexRed = index + 2;
+                    R = secondLine[indexRed];
                     G = secondLine[indexGreen];
                     B = secondLine[index];
 
@@ -303,10 +297,6 @@ namespace Lightgun
                     resultImage[j] = byte.MaxValue;
                 }
             }
-            DateTime Done = DateTime.Now;
-            // Elapsed times for the border scan and for the mask pass.
-            String donneIn = Out.Subtract(In).ToString();
-            string donneOut = Done.Subtract(Out).ToString();
         }
         #endregion
     }

@@ -182,10 +182,10 @@ namespace Lightgun
         {
             // Only guns owned by LightgunA are acted on. If no gun in the list has that owner,
             // nothing happens, and every match gets the call.
-            foreach (LorlevikLightgun t_light in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
-                if (t_light.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                    t_light.LaunchCameraControls();
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                    lightgun.LaunchCameraControls();
             }
         }
 
@@ -205,52 +205,52 @@ namespace Lightgun
         {
             // The box shows the contrast of the last LightgunA gun in the list. If there is none,
             // the box keeps its old text.
-            foreach (LorlevikLightgun t_light in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
-                if (t_light.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
                 {
-                    t_light.GetCameraContrast();
-                    this.txtCameraContrast.Text = t_light.stringCameraContrast;
+                    lightgun.GetCameraContrast();
+                    this.txtCameraContrast.Text = lightgun.stringCameraContrast;
                 }
             }
         }
 
         private void btnSetCameraContrast_Click(System.Object sender, System.EventArgs e)
         {
-            foreach (LorlevikLightgun t_light in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
-                if (t_light.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
                 {
                     // The text is handed to the gun as a string, and any parsing happens inside
                     // the gun object.
-                    t_light.stringCameraContrast = this.txtCameraContrast.Text;
-                    t_light.SetCameraContrast();
+                    lightgun.stringCameraContrast = this.txtCameraContrast.Text;
+                    lightgun.SetCameraContrast();
                 }
             }
         }
 
         private void btnGetCameraBrightness_Click(System.Object sender, System.EventArgs e)
         {
-            foreach (LorlevikLightgun t_light in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
-                if (t_light.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
                 {
-                    t_light.GetCameraBrightness();
+                    lightgun.GetCameraBrightness();
                     // The same last-match rule applies as for contrast: the brightness of the last
                     // LightgunA gun in the list is shown.
-                    this.txtCameraBrightness.Text = t_light.stringCameraBrightness;
+                    this.txtCameraBrightness.Text = lightgun.stringCameraBrightness;
                 }
             }
         }
 
         private void btnSetCameraBrightness_Click(System.Object sender, System.EventArgs e)
         {
-            foreach (LorlevikLightgun t_light in listLightguns)
+            foreach (LorlevikLightgun lightgun in listLightguns)
             {
-                if (t_light.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
+                if (lightgun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
                 {
-                    t_light.stringCameraBrightness = txtCameraBrightness.Text;
-                    t_light.SetCameraBrightness();
+                    lightgun.stringCameraBrightness = txtCameraBrightness.Text;
+                    lightgun.SetCameraBrightness();
                 }
             }
         }

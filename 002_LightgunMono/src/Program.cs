@@ -103,7 +103,7 @@ namespace LightgunMono
         private static int ColourSearchRed;
         private static int ColourSearchGreen;
         private static int ColourSearchBlue;
-        private static int FilterRadiousSquared;
+        private static int FilterRadiusSquared;
         private static int intMinRgbBrightness;
         private static Queue<int> FrameRateQueue = new Queue<int>();
         private static int intConsoleOutputVerbose0to2;
@@ -223,26 +223,26 @@ namespace LightgunMono
                 // A path containing ACM is used as given, with no check that the device exists.
                 if (strSerialPortWrite.Contains("ACM"))
                 {
-                    //INV1 - just use the /dev/ttyACM* path given unvalidated
+                    //Just use the /dev/ttyACM* path given unvalidated
                     //This is for if it takes too long for the Lightgun to enumerate for 
                     //this process to see it properly.
                     //ie: it's on the end of a USB extension cable 
                 }
                 else
                 {
-                    //INV2(R1) - try to find the lightgun if this is number being provided
+                    //Try to find the lightgun if a number is provided
                     //This should make sure that if 1 Lightgun is connect to a USB hub that is on
                     ///dev/ttyACM0 or /dev/ttyACM1 for example it will remain true for that hub, 
                     //even if it is unplugged and plugged back in.
 
                     //Also for if Lightguns get reordered in the system.
                     //Finally if they dont get enumerated very quickly.
-                    int SerialNumber = 0;
+                    int TargetIndex = 0;
                     try
                     {
                         // A numeric setting is the lightgun's position among matching ACM devices,
                         // counted from 0.
-                        SerialNumber = System.Convert.ToInt32(strSerialPortWrite);
+                        TargetIndex = System.Convert.ToInt32(strSerialPortWrite);
                     }
                     catch
                     {
@@ -253,8 +253,8 @@ namespace LightgunMono
                     //Read the config to find the ID of the lightgun we are looking for
                     //This should be an Integer from 0 to n, corresponding to the number
                     //on the order in which the Lightguns are plugged in
-                    Console.WriteLine("Target Lightgun Index " + SerialNumber);
-                    bool gotit = false;
+                    Console.WriteLine("Target Lightgun Index " + TargetIndex);
+                    bool foundLightgun = false;
                     // Scans ttyACM0-19 in order and counts only matching devices. The Nth match is
                     // used. Gaps in numbering and other ACM devices do not shift the count.
                     for (int i = 0; i < 20; i++)
@@ -263,12 +263,12 @@ namespace LightgunMono
                         {
                             if (CheckIfSerialIsLorlevikLightgun(i))
                             {
-                                if (LightgunCount == SerialNumber)
+                                if (LightgunCount == TargetIndex)
                                 {
                                     strSerialPortWrite = "/dev/ttyACM" + i;
                                     Console.WriteLine("Found Lightgun at /dev/ttyACM" + i);
                                     i = 20;
-                                    gotit = true;
+                                    foundLightgun = true;
                                 }
                                 else
                                 {
@@ -277,7 +277,7 @@ namespace LightgunMono
                             }
                         }
                     }
-                    if (!gotit)
+                    if (!foundLightgun)
                     {
                         Console.WriteLine("Couldn't find a lightgun at the target order.");
                         throw new Exception("Couldn't find a lightgun at the target order");
@@ -303,7 +303,7 @@ namespace LightgunMono
             Console.WriteLine("");
         }
 
-        private static bool CheckIfSerialIsLorlevikLightgun(int SerialNumber)
+        private static bool CheckIfSerialIsLorlevikLightgun(int AcmNumber)
         {
 
             //grep PRODUCT= /sys/class/tty/ttyACM0/device/uevent
@@ -311,7 +311,7 @@ namespace LightgunMono
             ProcessStartInfo Info = new ProcessStartInfo();
             Info.FileName = "grep";
             Info.UseShellExecute = false;
-            Info.Arguments = "PRODUCT= /sys/class/tty/ttyACM" + SerialNumber + "/device/uevent";
+            Info.Arguments = "PRODUCT= /sys/class/tty/ttyACM" + AcmNumber + "/device/uevent";
             Info.RedirectStandardOutput = true;
             Process Prcs = Process.Start(Info);
             String output = Prcs.StandardOutput.ReadToEnd();
@@ -326,9 +326,8 @@ namespace LightgunMono
             return gotit;
         }
 
-        private static bool CheckIfSerialDeviceExists(int SerialNumber)
+        private static bool CheckIfSerialDeviceExists(int AcmNumber)
         {
-            bool gotit = false;
             ProcessStartInfo Info = new ProcessStartInfo();
             Info.FileName = "ls";
             Info.UseShellExecute = false;
@@ -339,26 +338,25 @@ namespace LightgunMono
 
             Prcs.WaitForExit();
             Prcs.Close();
-            return output.Contains("ttyACM" + SerialNumber);
+            return output.Contains("ttyACM" + AcmNumber);
         }
         private static int CountNumberOfSerialDevices()
         {
-            bool gotit = false;
             ProcessStartInfo Info = new ProcessStartInfo();
             Info.FileName = "grep";
             Info.UseShellExecute = false;
             Info.Arguments = "PRODUCT= /sys/class/tty/ttyACM*/device/uevent";
             Info.RedirectStandardOutput = true;
             Process Prcs = Process.Start(Info);
-            int SerialNumber = 0;
+            int DeviceCount = 0;
             if (!Prcs.StandardOutput.EndOfStream)
             {
                 String output = Prcs.StandardOutput.ReadLine();
-                SerialNumber++;
+                DeviceCount++;
             }
             Prcs.WaitForExit();
             Prcs.Close();
-            return SerialNumber;
+            return DeviceCount;
         }
         private static void CheckForLorlevikLightgun()
         {
@@ -601,7 +599,7 @@ namespace LightgunMono
 
             // The squared radius lets the filters compare squared distances without taking a
             // square root.
-            FilterRadiousSquared = System.Convert.ToInt32(FilterRadius * FilterRadius);
+            FilterRadiusSquared = FilterRadius * FilterRadius;
             intConsoleOutputVerbose0to2 = System.Convert.ToInt16(ConfigurationManager.AppSettings["ConsoleOutputVerbose0to2"]);
 
             // The verbosity is clamped to 1, so the branches that check for values above 1 do not
@@ -636,7 +634,7 @@ namespace LightgunMono
             if (AutoRecoilDelayBetweenPulses < 0) AutoRecoilDelayBetweenPulses = 0;
 
             EnableCalibration = (ConfigurationManager.AppSettings["EnableCalibration"] == "1");
-            AutoSaveCalibrationInLightgun = (ConfigurationManager.AppSettings["AutoSaveCalibrationInLightgun"] == "1"); ;
+            AutoSaveCalibrationInLightgun = (ConfigurationManager.AppSettings["AutoSaveCalibrationInLightgun"] == "1");
             TestMode = (ConfigurationManager.AppSettings["Test"] == "1");
 
             if (ConfigurationManager.AppSettings["PS2FlashDelay"] != null)
@@ -647,25 +645,25 @@ namespace LightgunMono
         private static void SetupLightgunSettings()
         {
             byte[] data = new byte[7];
-            data[0] = Convert.ToByte(170);
-            data[1] = Convert.ToByte(0);
-            data[2] = Convert.ToByte(0);
-            data[3] = Convert.ToByte(0);
-            data[4] = Convert.ToByte(0);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[0] = 170;
+            data[1] = 0;
+            data[2] = 0;
+            data[3] = 0;
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 187;
             //Light Gun Mode
 
             if (boolOffscreenReload)
             {
                 // Byte 1 selects the off-screen reload mode on the gun: 54 when enabled, 55 when
                 // not.
-                data[1] = Convert.ToByte(54);
+                data[1] = 54;
                 Serial_tty.Write(data, 0, 7);
             }
             else
             {
-                data[1] = Convert.ToByte(55);
+                data[1] = 55;
                 Serial_tty.Write(data, 0, 7);
             }
             // With no video device configured, the gun is asked for its camera's name. It returns
@@ -679,12 +677,12 @@ namespace LightgunMono
                     Serial_tty.ReadByte();
                     Thread.Sleep(10);
                 }
-                data[1] = Convert.ToByte(102);
+                data[1] = 102;
                 Serial_tty.Write(data, 0, 7);
                 Thread.Sleep(50);
                 if (Serial_tty.BytesToRead > 14)
                 {
-                    for (int i = 0; i < 15; i++)
+                    for (int i = 0; i < cameraName.Length; i++)
                     {
                         cameraName[i] = Convert.ToChar(Serial_tty.ReadByte());
                     }
@@ -713,15 +711,15 @@ namespace LightgunMono
             if (EnableCalibration)
             {
                 // Byte 2 is 1 or 0 to turn calibration on the gun on or off.
-                data[1] = Convert.ToByte(180);
-                data[2] = Convert.ToByte(1);
+                data[1] = 180;
+                data[2] = 1;
                 Serial_tty.Write(data, 0, 7);
 
             }
             else
             {
-                data[1] = Convert.ToByte(180);
-                data[2] = Convert.ToByte(0);
+                data[1] = 180;
+                data[2] = 0;
                 Serial_tty.Write(data, 0, 7);
             }
             // A blank config value means the gun's stored calibration is used.
@@ -736,7 +734,7 @@ namespace LightgunMono
                 {
                     Serial_tty.ReadByte();
                 }
-                data[1] = Convert.ToByte(104);
+                data[1] = 104;
                 Serial_tty.Write(data, 0, 7);
                 int X1 = 0;
                 int X2 = 0;
@@ -747,8 +745,8 @@ namespace LightgunMono
                 // This is the inverse of the save encoding. For example, 37*256+203 = 9675, minus
                 // 10000 is -325, divided by 100 is -3.25. If no bytes arrive, the result is -100,
                 // which falls outside ±99 and is reset to 0.
-                double TotalValue = (int)X1 * 256;
-                TotalValue += (int)(X2);
+                double TotalValue = X1 * 256;
+                TotalValue += X2;
                 TotalValue -= 10000;
                 if (TotalValue != 0) TotalValue /= 100;
                 if (TotalValue > 99) TotalValue = 0;
@@ -768,7 +766,7 @@ namespace LightgunMono
                 {
                     Serial_tty.ReadByte();
                 }
-                data[1] = Convert.ToByte(105);
+                data[1] = 105;
                 Serial_tty.Write(data, 0, 7);
                 int Y1 = 0;
                 int Y2 = 0;
@@ -777,8 +775,8 @@ namespace LightgunMono
                 Thread.Sleep(50);
                 if (Serial_tty.BytesToRead > 0) Y2 = Serial_tty.ReadByte();
                 // Same decoding as X, using command 105.
-                double TotalValue = (int)Y1 * 256;
-                TotalValue += (int)(Y2);
+                double TotalValue = Y1 * 256;
+                TotalValue += Y2;
                 TotalValue -= 10000;
                 if (TotalValue != 0) TotalValue /= 100;
                 if (TotalValue > 99) TotalValue = 0;
@@ -790,23 +788,23 @@ namespace LightgunMono
 
             // The firmware reply is read without checking BytesToRead, so it blocks until the
             // port's read timeout.
-            data[1] = Convert.ToByte(101);
+            data[1] = 101;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(50);
-            int v = Serial_tty.ReadByte();
-            int v2 = Serial_tty.ReadByte();
-            Console.WriteLine("Lightgun Firmware: v" + v + "." + v2);
+            int major = Serial_tty.ReadByte();
+            int minor = Serial_tty.ReadByte();
+            Console.WriteLine("Lightgun Firmware: v" + major + "." + minor);
             // Byte 1 is 50 when a secondary port is configured and 51 otherwise.
             if (strSerialPortSecondary != "")
             {
                 //Default is to ignore the serial data
-                data[1] = Convert.ToByte(50);
+                data[1] = 50;
                 Serial_tty.Write(data, 0, 7);
                 Console.WriteLine("Sending serial data to: " + strSerialPortSecondary);
             }
             else
             {
-                data[1] = Convert.ToByte(51);
+                data[1] = 51;
                 Serial_tty.Write(data, 0, 7);
             }
         }
@@ -1006,33 +1004,33 @@ namespace LightgunMono
             }
             else
             {
-                bool gotit = false;
-                String dn="";
+                bool foundCamera = false;
+                String deviceNumber="";
                 for (int i=0;i<10;i++)
                 {
                     // /dev/video0-9 is searched for a device whose v4l2 info contains the camera
                     // name, and the first hit is used.
                     if (CheckForCameraName(i.ToString(), LightgunCameraName))
                     {
-                        dn = i.ToString();
-                        gotit = true;
-                        Console.WriteLine("Found Camera " + LightgunCameraName + " on /dev/video" + dn);
+                        deviceNumber = i.ToString();
+                        foundCamera = true;
+                        Console.WriteLine("Found Camera " + LightgunCameraName + " on /dev/video" + deviceNumber);
                         i = 10;
                     }
                 }
-                if (!gotit)
+                if (!foundCamera)
                 {
                     Console.WriteLine("Could not find Lorlevik Lightgun Camera Device.");
                     Console.WriteLine("Camera ID maybe incorrectly set, please see CameraBoardSwap.pdf in the Lorlevik software zip.");
                     throw new Exception("Please connect Lorlevik Lightgun. E765");
                 }
-                strVideoDevice = "/dev/video" + dn;
+                strVideoDevice = "/dev/video" + deviceNumber;
                 CheckForLorlevikLightgun2();
                 CheckForLorlevikLightgun4();
                 CameraInterface.StartCamera(ref mb, strVideoDevice, intCameraResX, intCameraResY, strCameraVideoEncodingMjpegOrYUYV);
             }
             CameraSettings();
-            bm = new Bitmap((int)System.Convert.ToInt16(intCameraResX), (int)System.Convert.ToInt16(intCameraResY), PixelFormat.Format24bppRgb);
+            bm = new Bitmap(System.Convert.ToInt16(intCameraResX), System.Convert.ToInt16(intCameraResY), PixelFormat.Format24bppRgb);
             bmData = bm.LockBits(new Rectangle(0, 0, bm.Width, bm.Height), ImageLockMode.ReadWrite, bm.PixelFormat);
             if (intConsoleOutputVerbose0to2 > 1) Console.WriteLine("About to start processing video frames.");
 
@@ -1048,43 +1046,43 @@ namespace LightgunMono
                 // Grab the actual frame
                 DateTime dtStartOfFrame = DateTime.Now;
                 int errCount = 0;
-                bool notgotit = true;
+                bool noFrame = true;
 
-                videoframeBuffer memoryStream;
+                videoframeBuffer frame;
                 // Mode 1 is used only for frames that will be processed. Skipped frames are
                 // fetched with mode 0.
                 if (DecompressJpegInC && SkipNextFrame < 1)
                 {
-                    memoryStream = CameraInterface.GetFrame(mb,1);
+                    frame = CameraInterface.GetFrame(mb,1);
                 }
                 else
                 {
-                    memoryStream = CameraInterface.GetFrame(mb, 0);
+                    frame = CameraInterface.GetFrame(mb, 0);
                 }
                 
 
-                if (memoryStream.Size > 0)
+                if (frame.Size > 0)
                 {
-                    notgotit = false;
+                    noFrame = false;
                 }
                 else
                 {
                     errCount++;
 
                 }
-                while (notgotit == true)
+                while (noFrame == true)
                 {
                     if (DecompressJpegInC && SkipNextFrame < 1)
                     {
-                        memoryStream = CameraInterface.GetFrame(mb, 1);
+                        frame = CameraInterface.GetFrame(mb, 1);
                     }
                     else
                     {
-                        memoryStream = CameraInterface.GetFrame(mb, 0);
+                        frame = CameraInterface.GetFrame(mb, 0);
                     }
-                    if (memoryStream.Size > 0)
+                    if (frame.Size > 0)
                     {
-                        notgotit = false;
+                        noFrame = false;
                     }
                     else
                     {
@@ -1116,7 +1114,7 @@ namespace LightgunMono
                         // The locked bitmap's Scan0 is pointed at the camera's buffer, so the
                         // frame is read in place without a copy. bm and bmData are only valid
                         // while that buffer is.
-                        bmData.Scan0 = memoryStream.Data;
+                        bmData.Scan0 = frame.Data;
                         if (boolSaveEachFrameToFile)
                         {
                             // Saving needs the bits unlocked, so they are unlocked and then locked
@@ -1130,11 +1128,11 @@ namespace LightgunMono
                     else
                     {
                         // This section takes an age.
-                        byte[] TestByteArray = new byte[memoryStream.Size];
-                        Marshal.Copy(memoryStream.Data, TestByteArray, 0, memoryStream.Size);
-                        using (MemoryStream test = new MemoryStream(TestByteArray))
+                        byte[] frameBytes = new byte[frame.Size];
+                        Marshal.Copy(frame.Data, frameBytes, 0, frame.Size);
+                        using (MemoryStream frameStream = new MemoryStream(frameBytes))
                         {
-                            bm = new Bitmap(test);
+                            bm = new Bitmap(frameStream);
                             if (boolSaveEachFrameToFile) bm.Save("raw.bmp");
                         }
 
@@ -1332,13 +1330,13 @@ namespace LightgunMono
                     if (AutoSaveCalibrationInLightgun)
                     {
                         byte[] data = new byte[7];
-                        data[0] = Convert.ToByte(170);
-                        data[1] = Convert.ToByte(0);
-                        data[2] = Convert.ToByte(0);
-                        data[3] = Convert.ToByte(0);
-                        data[4] = Convert.ToByte(0);
-                        data[5] = Convert.ToByte(0);
-                        data[6] = Convert.ToByte(187);
+                        data[0] = 170;
+                        data[1] = 0;
+                        data[2] = 0;
+                        data[3] = 0;
+                        data[4] = 0;
+                        data[5] = 0;
+                        data[6] = 187;
                         double X = dblCalibrateX;
                         double Y = dblCalibrateY;
                         X *= 100;
@@ -1350,7 +1348,7 @@ namespace LightgunMono
                         Y += 10000;
 
                         //Save Calibration X
-                        data[1] = Convert.ToByte(106);
+                        data[1] = 106;
                         data[2] = Convert.ToByte(Math.Floor(X / 256));
                         data[3] = Convert.ToByte(X % 256);
                         Serial_tty.Write(data, 0, 7);
@@ -1358,7 +1356,7 @@ namespace LightgunMono
                         if (Serial_tty.BytesToRead > 0) Serial_tty.ReadByte(); //Ditch response
 
                         //Save Calibration Y
-                        data[1] = Convert.ToByte(107);
+                        data[1] = 107;
                         data[2] = Convert.ToByte(Math.Floor(Y / 256));
                         data[3] = Convert.ToByte(Y % 256);
                         Serial_tty.Write(data, 0, 7);
@@ -1376,8 +1374,8 @@ namespace LightgunMono
             if (intAlgorithm == 1)
             {
 
-                int TopLeftX = bm.Width;
-                int TopLeftY = bm.Height;
+                int AreaWidth = bm.Width;
+                int AreaHeight = bm.Height;
                 int StartX = 0;
                 int StartY = 0;
                 // The grey image is half size in each direction. Each grey pixel stands for a 2x2
@@ -1386,23 +1384,23 @@ namespace LightgunMono
                 int GreyHeight = bm.Height / 2;
                 int LastGreyX = 0;
                 int LastGreyY = 0;
-                Rectangle bmArea = new Rectangle(StartX, StartY, TopLeftX, TopLeftY);
+                Rectangle bmArea = new Rectangle(StartX, StartY, AreaWidth, AreaHeight);
                 if (boolReduceWindow && GotNewLastReadings)
                 {
                     // The stored window is in half-resolution units. It is doubled to address the
                     // full-size bitmap, while the grey image keeps the half size.
-                    TopLeftX = LastWidthFound * 2;
-                    TopLeftY = LastHeightFound * 2;
+                    AreaWidth = LastWidthFound * 2;
+                    AreaHeight = LastHeightFound * 2;
                     StartX = LastLeftSideFound * 2;
                     StartY = LastTopSideFound * 2;
-                    bmArea = new Rectangle(StartX, StartY, TopLeftX, TopLeftY);
+                    bmArea = new Rectangle(StartX, StartY, AreaWidth, AreaHeight);
                     GreyWidth = LastWidthFound;
                     GreyHeight = LastHeightFound;
                     LastGreyX = LastLeftSideFound;
                     LastGreyY = LastTopSideFound;
                 }
                 //Convert the image to an indexed image where all reds that we're looking for or set to 255, everything else black
-                if (!DecompressJpegInC) bmData = bm.LockBits(new Rectangle(StartX, StartY, TopLeftX, TopLeftY), ImageLockMode.ReadOnly, bm.PixelFormat);
+                if (!DecompressJpegInC) bmData = bm.LockBits(new Rectangle(StartX, StartY, AreaWidth, AreaHeight), ImageLockMode.ReadOnly, bm.PixelFormat);
                 if (!DecompressJpegInC) bmArea = new Rectangle(0, 0, bmData.Width, bmData.Height);
                 if (intConsoleOutputVerbose0to2 > 1) Console.WriteLine("Locked Image1-" + (dtStart - DateTime.Now).Milliseconds);
                 greyBM = new Bitmap(GreyWidth, GreyHeight, PixelFormat.Format8bppIndexed);
@@ -1468,7 +1466,6 @@ namespace LightgunMono
                 // largest is kept.
                 if (shapeChecker.IsConvexPolygon(edgePoints, out corners))
                 {
-                    PolygonSubType subType = shapeChecker.CheckPolygonSubType(corners);
                     if (corners.Count == 4)
                     {
                         bool subProceed = true;
@@ -1599,10 +1596,8 @@ namespace LightgunMono
                     }
                     objBitmap.Save("edges.bmp");
                 }
-                double ScreenCentreCameraX = CameraWidth / 2;
-                double ScreenCentreCameraY = CameraHeight / 2;
-                ScreenCentreCameraX = (CameraWidth / 2) + ((dblCalibrateX / 100) * CameraWidth * intCameraIsUpsideDown);
-                ScreenCentreCameraY = (CameraHeight / 2) + ((dblCalibrateY / 100) * CameraHeight * intCameraIsUpsideDown);
+                double ScreenCentreCameraX = (CameraWidth / 2) + ((dblCalibrateX / 100) * CameraWidth * intCameraIsUpsideDown);
+                double ScreenCentreCameraY = (CameraHeight / 2) + ((dblCalibrateY / 100) * CameraHeight * intCameraIsUpsideDown);
                 if (boolReduceWindow && GotNewLastReadings)
                 {
                     for (int c = 0; c < corners.Count; c++)
@@ -1623,8 +1618,8 @@ namespace LightgunMono
                     }
                     // The same aim point, computed at full resolution because the corners were
                     // just doubled. The frame centre is now CameraWidth rather than CameraWidth/2.
-                    ScreenCentreCameraX = (double)CameraWidth + (((double)dblCalibrateX / 100) * ((double)CameraWidth*2) * intCameraIsUpsideDown);
-                    ScreenCentreCameraY = (double)CameraHeight + ((((double)dblCalibrateY / 100) * ((double)CameraHeight*2)) * intCameraIsUpsideDown);
+                    ScreenCentreCameraX = CameraWidth + ((dblCalibrateX / 100) * (CameraWidth*2) * intCameraIsUpsideDown);
+                    ScreenCentreCameraY = CameraHeight + (((dblCalibrateY / 100) * (CameraHeight*2)) * intCameraIsUpsideDown);
                     AForge.IntPoint TlTop = new AForge.IntPoint(corners[0].X, corners[0].Y);
                     AForge.IntPoint TrTop = new AForge.IntPoint(corners[0].X, corners[0].Y);
                     AForge.IntPoint BlBot = new AForge.IntPoint(corners[0].X, corners[0].Y);
@@ -1841,7 +1836,7 @@ namespace LightgunMono
                     NewCentreX = CentreXY[0];
                     NewCentreY = CentreXY[1];
                     //Figure out adjustment to new calibration
-                    double[] CentreofBulletHitImageXY = new double[2];
+                    double[] CentreofBulletHitImageXY;
 
 
                     if (!boolCameraIsUpsideDown)
@@ -1861,15 +1856,15 @@ namespace LightgunMono
                         // The new calibration is the percentage offset of the gunsight-adjusted
                         // quad centre from the frame centre. For example, a centre 16 px right of
                         // 160 on a width of 320 gives 5.
-                        NewCalibrationX = -1 * (((double)(CameraWidth / 2) - CentreofBulletHitImageXY[0]) / ((double)CameraWidth)) * 100;
-                        NewCalibrationY = -1 * (((double)(CameraHeight / 2) - CentreofBulletHitImageXY[1]) / ((double)CameraHeight)) * 100;
+                        NewCalibrationX = -1 * (((CameraWidth / 2) - CentreofBulletHitImageXY[0]) / CameraWidth) * 100;
+                        NewCalibrationY = -1 * (((CameraHeight / 2) - CentreofBulletHitImageXY[1]) / CameraHeight) * 100;
                     }
                     else
                     {
                         // Full-resolution form, used after the corners were doubled. The centre is
                         // CameraWidth and the span is CameraWidth*2.
-                        NewCalibrationX = -1 * (((double)(CameraWidth ) - CentreofBulletHitImageXY[0]) / ((double)CameraWidth*2)) * 100;
-                        NewCalibrationY = -1 * (((double)(CameraHeight ) - CentreofBulletHitImageXY[1]) / ((double)CameraHeight*2)) * 100;
+                        NewCalibrationX = -1 * ((CameraWidth - CentreofBulletHitImageXY[0]) / (CameraWidth*2)) * 100;
+                        NewCalibrationY = -1 * ((CameraHeight - CentreofBulletHitImageXY[1]) / (CameraHeight*2)) * 100;
                     }
                 }
 
@@ -1884,8 +1879,8 @@ namespace LightgunMono
                 {
                     LastLeftSideFound = CameraWidth;
                     LastTopSideFound = CameraHeight;
-                    int LastWidthMax = 0;
-                    int LastHeightMax = 0;
+                    int RightMost = 0;
+                    int BottomMost = 0;
                     if (boolAnalyseCorners)
                     {
                         for (int c = 0; c < corners.Count; c++)
@@ -1901,19 +1896,17 @@ namespace LightgunMono
                     {
                         if (corners[c].X < LastLeftSideFound) LastLeftSideFound = corners[c].X;
                         if (corners[c].Y < LastTopSideFound) LastTopSideFound = corners[c].Y;
-                        if (corners[c].X > LastWidthMax) LastWidthMax = corners[c].X;
-                        if (corners[c].Y > LastHeightMax) LastHeightMax = corners[c].Y;
+                        if (corners[c].X > RightMost) RightMost = corners[c].X;
+                        if (corners[c].Y > BottomMost) BottomMost = corners[c].Y;
                     }
                     if (intConsoleOutputVerbose0to2 > 2) System.Console.WriteLine("OriginalLastX:"+LastLeftSideFound);
-                    LastWidthFound = LastWidthMax - LastLeftSideFound;
-                    LastHeightFound = LastHeightMax - LastTopSideFound;
+                    LastWidthFound = RightMost - LastLeftSideFound;
+                    LastHeightFound = BottomMost - LastTopSideFound;
                     // Widens the search window for the next frame by 15% of the found size on each
                     // side. The width grows to 130%. For example, corners spanning 100-300 give
                     // left 70 and width 260, measured at half resolution.
                     LastLeftSideFound = LastLeftSideFound - System.Convert.ToInt16(LastWidthFound * 0.15);
                     LastTopSideFound = LastTopSideFound - System.Convert.ToInt16(LastHeightFound * 0.15);
-                    int OLastWidthFound = LastWidthFound;
-                    int OLastHeightFound = LastHeightFound;
                     LastWidthFound = System.Convert.ToInt16(LastWidthFound * 1.3);
                     LastHeightFound = System.Convert.ToInt16(LastHeightFound * 1.3);
                     if (LastLeftSideFound < 0) LastLeftSideFound = 0;
@@ -2025,13 +2018,13 @@ namespace LightgunMono
             byte* ptr = (byte*)bmData.Scan0;
             int PixelSize = 3;
             int convStride = bmData.Stride;
-            byte* currentLinePointer = (byte*)ptr + (int)(PixelY) * convStride;
+            byte* currentLinePointer = ptr + PixelY * convStride;
             byte* pixel = currentLinePointer + PixelX * PixelSize;
             int colorsRR = ColourSearchRed - pixel[2];
             int colorsGG = ColourSearchGreen - pixel[1];
             int colorsBB = ColourSearchBlue - pixel[0];
             if ((pixel[0] > intMinBrightnessB || pixel[1] > intMinBrightnessG || pixel[2] > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
             {
                 //Pixel is within closest colour match
                 return true;
@@ -2057,13 +2050,13 @@ namespace LightgunMono
             // Same 2x2 block test as FilterImage2, but over the whole frame with no window offset.
             for (int line = 0; line < greyBMdata.Height; line++)
             {
-                byte* currentLinePointer = (byte*)ptr + ((int)(line * 2) * stride);
-                byte* currentLinePointer2 = (byte*)ptr + (((int)(line * 2 + 1)) * stride);
-                byte* grayCurrentLinePointer = (byte*)grayPtr + (int)(line) * grayStride;
+                byte* currentLinePointer = ptr + (line * 2 * stride);
+                byte* currentLinePointer2 = ptr + ((line * 2 + 1) * stride);
+                byte* grayCurrentLinePointer = grayPtr + line * grayStride;
 
                 for (int col = 0; col < greyBMdata.Width; col++)
                 {
-                    int index = (int)((col * 2) * PixelSize);
+                    int index = col * 2 * PixelSize;
                     int colS = index + 1;
                     int colT = index + 2;
                     byte Red = currentLinePointer[colT];
@@ -2073,13 +2066,13 @@ namespace LightgunMono
                     int colorsGG = ColourSearchGreen - Green;
                     int colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
                         continue;
                     }
-                    index = (int)((col * 2 + 1) * PixelSize);
+                    index = (col * 2 + 1) * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer[colT];
@@ -2089,13 +2082,13 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
                         continue;
                     }
-                    index = (int)((col * 2) * PixelSize);
+                    index = col * 2 * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer2[colT];
@@ -2105,13 +2098,13 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
                         continue;
                     }
-                    index = (int)((col * 2 + 1) * PixelSize);
+                    index = (col * 2 + 1) * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer2[colT];
@@ -2121,7 +2114,7 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
@@ -2145,9 +2138,9 @@ namespace LightgunMono
             {
                 // Rows are offset by the window's top-left corner. The window is in
                 // full-resolution pixels, at 3 bytes each.
-                byte* currentLinePointer = (byte*)ptr + ((int)(line * 2) * stride)+(bmArea.Left*3)+(bmArea.Top*stride);
-                byte* currentLinePointer2 = (byte*)ptr + (((int)(line * 2 + 1)) * stride + (bmArea.Left * 3) + (bmArea.Top * stride));
-                byte* grayCurrentLinePointer = (byte*)grayPtr + (int)(line) * grayStride;
+                byte* currentLinePointer = ptr + (line * 2 * stride) + (bmArea.Left * PixelSize) + (bmArea.Top * stride);
+                byte* currentLinePointer2 = ptr + ((line * 2 + 1) * stride + (bmArea.Left * PixelSize) + (bmArea.Top * stride));
+                byte* grayCurrentLinePointer = grayPtr + line * grayStride;
                 int index = 0;
                 int colS;
                 int colT;
@@ -2162,7 +2155,7 @@ namespace LightgunMono
                     // A grey pixel is set to 255 if any of its 4 source pixels matches. Bytes are
                     // in B,G,R order. A pixel matches when one channel is above 64 and it lies
                     // within FilterRadius of the target colour.
-                    index = (int)((col * 2) * PixelSize);
+                    index = col * 2 * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer[colT];
@@ -2172,13 +2165,13 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
                         continue;
                     }
-                    index = (int)((col * 2 + 1) * PixelSize);
+                    index = (col * 2 + 1) * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer[colT];
@@ -2188,13 +2181,13 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
                         continue;
                     }
-                    index = (int)((col * 2) * PixelSize);
+                    index = col * 2 * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer2[colT];
@@ -2204,13 +2197,13 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
                         continue;
                     }
-                    index = (int)((col * 2 + 1) * PixelSize);
+                    index = (col * 2 + 1) * PixelSize;
                     colS = index + 1;
                     colT = index + 2;
                     Red = currentLinePointer2[colT];
@@ -2220,7 +2213,7 @@ namespace LightgunMono
                     colorsGG = ColourSearchGreen - Green;
                     colorsBB = ColourSearchBlue - Blue;
                     if ((Blue > intMinBrightnessB || Green > intMinBrightnessG || Red > intMinBrightnessR) &&
-                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiousSquared)
+                    (colorsRR * colorsRR + colorsGG * colorsGG + colorsBB * colorsBB) <= FilterRadiusSquared)
                     {
                         //Pixel is within closest colour match
                         grayCurrentLinePointer[col] = 255;
@@ -2272,7 +2265,7 @@ namespace LightgunMono
 
             // Mirrors the rotation chosen by GetXYPercentagesMatrix through GangstaActive. It must
             // be called after that method in the same frame for the order to match.
-            if (CheckDistanceBetweenTwoPoints(TlTop, TrTop) > CheckDistanceBetweenTwoPoints(TlTop, BlBot) || GangstaActive == 0)
+            if (DistanceBetweenTwoPoints(TlTop, TrTop) > DistanceBetweenTwoPoints(TlTop, BlBot) || GangstaActive == 0)
             {
                 newlst.Add(TlTop);
                 newlst.Add(TrTop);
@@ -2298,7 +2291,7 @@ namespace LightgunMono
             }
 
 
-            double[] CentreXY = new double[2];
+            double[] CentreXY;
             // Maps the offset point from the unit quad into camera pixels. The result is the point
             // on the image that corresponds to the screen centre plus the offset.
             CentreXY = QuadrilateralTransformation.TransformSinglePoint(newlst, OffsetX, OffsetY, CamWidth / 2, CamHeight / 2, CamWidth, CamHeight);
@@ -2354,7 +2347,7 @@ namespace LightgunMono
             // An empty setting or "0" always uses the normal order. Otherwise the normal order is
             // still used while the quad is wider than it is tall. A taller quad means the screen
             // is seen sideways, and the corners are rotated by a quarter turn.
-            if (CheckDistanceBetweenTwoPoints(TlTop, TrTop) > CheckDistanceBetweenTwoPoints(TlTop, BlBot) || strGangstaSetting == "0" || strGangstaSetting == "")
+            if (DistanceBetweenTwoPoints(TlTop, TrTop) > DistanceBetweenTwoPoints(TlTop, BlBot) || strGangstaSetting == "0" || strGangstaSetting == "")
             {
                 newlst.Add(TlTop);
                 newlst.Add(TrTop);
@@ -2445,7 +2438,7 @@ namespace LightgunMono
             return CentreXY;
         }
 
-        public static double CheckDistanceBetweenTwoPoints(AForge.IntPoint PointA, AForge.IntPoint PointB)
+        public static double DistanceBetweenTwoPoints(AForge.IntPoint PointA, AForge.IntPoint PointB)
         {
             double TotalDistance = ((PointA.X - PointB.X) * (PointA.X - PointB.X)) + ((PointA.Y - PointB.Y) * (PointA.Y - PointB.Y));
             TotalDistance = Math.Sqrt(TotalDistance);
@@ -2462,10 +2455,6 @@ namespace LightgunMono
             {
 
                 //Apply offsets/Ratios to enable more refined settings
-                bool OffScreen = false;
-                if (ShotRatioX < 0) OffScreen = true;
-                if (ShotRatioX > 100) OffScreen = true;
-
                 ShotRatioX *= dblXRatio;
                 ShotRatioX += dblXOffset;
 
@@ -2494,12 +2483,12 @@ namespace LightgunMono
 
                 // The 0-100 percentage becomes a 15-bit value for the gun. For example, 50% gives
                 // 16383.5, which Convert.ToInt32 rounds to even, so 16384.
-                X = Convert.ToInt32((ShotRatioX / Convert.ToDouble(100)) * Convert.ToDouble(32767));
-                Y = Convert.ToInt32((ShotRatioY / Convert.ToDouble(100)) * Convert.ToDouble(32767));
+                X = Convert.ToInt32((ShotRatioX / 100) * 32767);
+                Y = Convert.ToInt32((ShotRatioY / 100) * 32767);
                 // The same percentage is scaled to 0-255 for the secondary port. For example, 50%
                 // gives 127.5, which rounds to even, so 128.
-                X2 = Convert.ToInt32((ShotRatioX / Convert.ToDouble(100)) * Convert.ToDouble(255));
-                Y2 = Convert.ToInt32((ShotRatioY / Convert.ToDouble(100)) * Convert.ToDouble(255));
+                X2 = Convert.ToInt32((ShotRatioX / 100) * 255);
+                Y2 = Convert.ToInt32((ShotRatioY / 100) * 255);
 
 
 
@@ -2541,23 +2530,23 @@ namespace LightgunMono
             // discarded, so only the first message per frame is acted on.
             if (Serial_tty.BytesToRead > 0) //for calibration as well
             {
-                int iDit = Serial_tty.ReadByte();
-                if (iDit == 200) //Entering calibration mode
+                int status = Serial_tty.ReadByte();
+                if (status == 200) //Entering calibration mode
                 {
                     Console.WriteLine("Entered Calibration Mode");
                     boolInCalibrationMode = true;
                 }
-                if (iDit == 201) //Saving a new calibration co-ordinatesd
+                if (status == 201) //Saving a new calibration co-ordinates
                 {
                     Console.WriteLine("Calibration Set");
                     boolPerformCalibration = true;
                 }
-                if (iDit == 201 || iDit == 202) //Saving a new calibration co-ordinatesd
+                if (status == 201 || status == 202) //Saving a new calibration co-ordinates
                 {
                     Console.WriteLine("Exit Calibration");
                     boolInCalibrationMode = false;
                 }
-                if (iDit == 254) //Buttons received
+                if (status == 254) //Buttons received
                 {
                     // The three trailing bytes are read only if more than two have already
                     // arrived. Otherwise the button states keep their previous values and the
@@ -2583,24 +2572,24 @@ namespace LightgunMono
                 {
                     // The range of the values is between 0 and 255 for 8 bits
                     byte[] SecondaryData = new byte[6];
-                    SecondaryData[0] = Convert.ToByte(222);
+                    SecondaryData[0] = 222;
                     SecondaryData[1] = Convert.ToByte(X2);
                     SecondaryData[2] = Convert.ToByte(Y2);
                     SecondaryData[3] = Convert.ToByte(ButtonState1);
                     SecondaryData[4] = Convert.ToByte(ButtonState2);
-                    SecondaryData[5] = Convert.ToByte(223);
+                    SecondaryData[5] = 223;
 
                     if (boolInCalibrationMode)
                     {
-                        SecondaryData[1] = Convert.ToByte(128);
-                        SecondaryData[2] = Convert.ToByte(128);
+                        SecondaryData[1] = 128;
+                        SecondaryData[2] = 128;
                     }
 
                     //Emulate off-screen reload on PS2 when holding DOWN + ButtonState1 on PS1
                     if ((((LastButtonState1 & (1 << 0)) != 0) && ((ButtonState1 & (1 << 0)) == 0) && ((ButtonState2 & (1 << 1)) != 0)))
                     {
-                        SecondaryData[1] = Convert.ToByte(0);
-                        SecondaryData[2] = Convert.ToByte(0);
+                        SecondaryData[1] = 0;
+                        SecondaryData[2] = 0;
                     }
 
                     Serial_tty_secondary.Write(SecondaryData, 0, 6);
@@ -2636,7 +2625,7 @@ namespace LightgunMono
                 }
                 else
                 {
-                    SdlInterface.UpdatePlayer1(Convert.ToUInt16(16384), Convert.ToUInt16(16384));
+                    SdlInterface.UpdatePlayer1(16384, 16384);
                 }
             
                 SdlInterface.UpdateSDL();
@@ -2662,220 +2651,220 @@ namespace LightgunMono
         private static void SwitchOffRecoil()
         {
             byte[] data = new byte[7];
-            data[0] = Convert.ToByte(170);
-            data[1] = Convert.ToByte(161);
-            data[2] = Convert.ToByte(0);
-            data[3] = Convert.ToByte(0);
-            data[4] = Convert.ToByte(0);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[0] = 170;
+            data[1] = 161;
+            data[2] = 0;
+            data[3] = 0;
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
         }
         private static void AssignRecoil()
         {
             byte[] data = new byte[7];
-            data[0] = Convert.ToByte(170);
-            data[1] = Convert.ToByte(162);
+            data[0] = 170;
+            data[1] = 162;
             // Convert.ToByte parses the decimal string. The clamp to 0-200 keeps this from
             // overflowing.
             data[2] = Convert.ToByte(AutoRecoilStrength.ToString());
             data[3] = Convert.ToByte(AutoRecoilStartDelay.ToString());
             data[4] = Convert.ToByte(AutoRecoilStrength.ToString());
             data[5] = Convert.ToByte(AutoRecoilDelayBetweenPulses.ToString());
-            data[6] = Convert.ToByte(187);
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
             //EnableRecoil and LinkToFeedback
-            data[1] = Convert.ToByte(161);
+            data[1] = 161;
             data[2] = Convert.ToByte((EnableRecoil && IAgreeRecoilTerms) ? 1 : 0);
-            data[3] = Convert.ToByte(0);
-            data[4] = Convert.ToByte(0);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[3] = 0;
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
             //Recoil power
-            data[1] = Convert.ToByte(167);
+            data[1] = 167;
             data[2] = Convert.ToByte(RecoilStrength);
-            data[3] = Convert.ToByte(0);
-            data[4] = Convert.ToByte(0);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[3] = 0;
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
             //Trigger Recoil or Normal or Repeat
-            data[1] = Convert.ToByte(163);
+            data[1] = 163;
             data[2] = Convert.ToByte(TriggerRecoilNormalOrRepeat ? 1 : 0);
-            data[3] = Convert.ToByte(0);
-            data[4] = Convert.ToByte(0);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[3] = 0;
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
             //Recoil Inputs
-            data[1] = Convert.ToByte(164);
+            data[1] = 164;
             data[2] = Convert.ToByte(RecoilTrigger ? 1 : 0);
             data[3] = Convert.ToByte(RecoilTriggerOffscreen ? 1 : 0);
             data[4] = Convert.ToByte(RecoilPumpActionOnEvent ? 1 : 0);
             data[5] = Convert.ToByte(RecoilPumpActionOffEvent ? 1 : 0);
-            data[6] = Convert.ToByte(187);
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
             //Solenoid Assignments
-            data[1] = Convert.ToByte(165);
+            data[1] = 165;
             data[2] = Convert.ToByte(RecoilFrontLeft ? 1 : 0);
             data[3] = Convert.ToByte(RecoilBackLeft ? 1 : 0);
             data[4] = Convert.ToByte(RecoilFrontRight ? 1 : 0);
             data[5] = Convert.ToByte(RecoilBackRight ? 1 : 0);
-            data[6] = Convert.ToByte(187);
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
 
             //Solenoids strengths
-            data[1] = Convert.ToByte(171);
-            data[2] = Convert.ToByte(4);
-            data[3] = Convert.ToByte(4);
-            data[4] = Convert.ToByte(4);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[1] = 171;
+            data[2] = 4;
+            data[3] = 4;
+            data[4] = 4;
+            data[5] = 0;
+            data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);
         }
         private static void AssignButtons()
         {
             byte[] data = new byte[7];
-            data[0] = Convert.ToByte(170);
-            data[1] = Convert.ToByte(0);
-            data[2] = Convert.ToByte(0);
-            data[3] = Convert.ToByte(0);
-            data[4] = Convert.ToByte(0);
-            data[5] = Convert.ToByte(0);
-            data[6] = Convert.ToByte(187);
+            data[0] = 170;
+            data[1] = 0;
+            data[2] = 0;
+            data[3] = 0;
+            data[4] = 0;
+            data[5] = 0;
+            data[6] = 187;
             //Trigger
-            data[1] = Convert.ToByte(60);
-            data[3] = Convert.ToByte(100);
+            data[1] = 60;
+            data[3] = 100;
             // The config value is a position in the Buttons list, not a key code. Index 1 is
             // MouseLeft. Reordering SetUpButtonMapping changes what existing configs mean.
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonTrigger"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
             //Actions
-            data[3] = Convert.ToByte(101);
+            data[3] = 101;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonFrontLeft"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(102);
+            data[3] = 102;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonRearLeft"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(103);
+            data[3] = 103;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonFrontRight"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(104);
+            data[3] = 104;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonRearRight"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(105);
+            data[3] = 105;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonUp"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(106);
+            data[3] = 106;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonDown"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(107);
+            data[3] = 107;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonLeft"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(108);
+            data[3] = 108;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonRight"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(109);
+            data[3] = 109;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonPumpAction"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(110);
+            data[3] = 110;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonTriggerOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(111);
+            data[3] = 111;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonFrontLeftOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(112);
+            data[3] = 112;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonRearLeftOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(113);
+            data[3] = 113;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonFrontRightOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(114);
+            data[3] = 114;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonRearRightOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(115);
+            data[3] = 115;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonUpOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(116);
+            data[3] = 116;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonDownOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(117);
+            data[3] = 117;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonLeftOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(118);
+            data[3] = 118;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonRightOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(119);
+            data[3] = 119;
             data[5] = Convert.ToByte(Buttons[System.Convert.ToInt16(ConfigurationManager.AppSettings["ButtonPumpActionOffscreen"])].ButtonValue);
             Serial_tty.Write(data, 0, 7);
             //Mod Switches
-            data[3] = Convert.ToByte(120);
+            data[3] = 120;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["TriggerMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(121);
+            data[3] = 121;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["FrontLeftMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(122);
+            data[3] = 122;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["RearLeftMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(123);
+            data[3] = 123;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["FrontRightMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(124);
+            data[3] = 124;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["RearRightMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(125);
+            data[3] = 125;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["UpMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(126);
+            data[3] = 126;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["DownMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(127);
+            data[3] = 127;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["LeftMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(128);
+            data[3] = 128;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["RightMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(129);
+            data[3] = 129;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["PumpActionMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(130);
+            data[3] = 130;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["TriggerOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(131);
+            data[3] = 131;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["FrontLeftOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(132);
+            data[3] = 132;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["RearLeftOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(133);
+            data[3] = 133;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["FrontRightOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(134);
+            data[3] = 134;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["RearRightOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(135);
+            data[3] = 135;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["UpOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(136);
+            data[3] = 136;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["DownOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(137);
+            data[3] = 137;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["LeftOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(138);
+            data[3] = 138;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["RightOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
-            data[3] = Convert.ToByte(139);
+            data[3] = 139;
             data[5] = Convert.ToByte(Convert.ToInt16(ConfigurationManager.AppSettings["PumpActionOffscreenMod"]));
             Serial_tty.Write(data, 0, 7);
         }

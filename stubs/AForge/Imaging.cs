@@ -1,5 +1,5 @@
 // Stand-in replacement for the imaging part of AForge.NET (not served by any registry here).
-// Own code written from the callers in 001_Lightgun and 002_LightgunMono, with only the members they use:
+// Own code written from the callers in Lightgun and LightgunMono, with only the members they use:
 // blob labelling of an 8bpp mask, the convex-quadrilateral check, and the forward/inverse mapping
 // between a screen quadrilateral seen by the camera and the unit square (as percentages).
 using System;
@@ -127,7 +127,7 @@ namespace AForge.Imaging
 
 namespace AForge.Imaging.Filters
 {
-    public class EuclideanColorFiltering // 002: constructed and configured, never applied
+    public class EuclideanColorFiltering // LightgunMono: constructed and configured, never applied
     {
         public AForge.Imaging.RGB CenterColor { get; set; }
         public short Radius { get; set; }

@@ -54,7 +54,7 @@ namespace Lightgun.Tests
                     SelectOnlyGun(app, "LorlevikLightgun-Black/Gray");
                     app.Ui(f => RunningForm.Call(f, "UpdateLightgun", false, null));
                     Assert.True(app.WaitUntil(() => app.Ui(f => f.lblResult.Text) == "Complete", 10000));
-                    Assert.True(gun.WaitForFrame(fr => fr[1] == 1 && fr[5] == 5, 1000));
+                    Assert.True(gun.WaitForFrame(frame => frame[1] == 1 && frame[5] == 5, 1000));
 
                     gun.Dispose();
                     app.Ui(f => RunningForm.Call(f, "UpdateLightgun", false, null));

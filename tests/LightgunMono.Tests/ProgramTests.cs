@@ -1,5 +1,5 @@
 // LightgunMono behind its hardware checks: the tests call Program's private statics, as MainThread
-// joins them, against the serial-device and camera stand-ins. Settings come from 002's App.config
+// joins them, against the serial-device and camera stand-ins. Settings come from LightgunMono's App.config
 // (the test project's LightgunMono.Tests.dll.config). Statics are shared: the tests run one by one.
 using System;
 using System.Collections.Generic;
@@ -20,11 +20,11 @@ using Xunit;
 public class ProgramTests : IDisposable
 {
     static readonly Assembly Exe = typeof(CameraInterface).Assembly;
-    static readonly Type P = Exe.GetType("LightgunMono.Program");
+    static readonly Type ProgramType = Exe.GetType("LightgunMono.Program");
     const BindingFlags Statics = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
-    static object Get(string name) { return P.GetField(name, Statics).GetValue(null); }
-    static void Set(string name, object value) { P.GetField(name, Statics).SetValue(null, value); }
-    static void Call(string name) { P.GetMethod(name, Statics).Invoke(null, null); }
+    static object Get(string name) { return ProgramType.GetField(name, Statics).GetValue(null); }
+    static void Set(string name, object value) { ProgramType.GetField(name, Statics).SetValue(null, value); }
+    static void Call(string name) { ProgramType.GetMethod(name, Statics).Invoke(null, null); }
 
     readonly string dir = Path.Combine(Path.GetTempPath(), "monotests-" + Guid.NewGuid());
     readonly StandInDevice gun = new StandInDevice("Blue", 60);
