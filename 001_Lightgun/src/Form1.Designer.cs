@@ -1,510 +1,1686 @@
-using System;
-using System.Collections.Generic;
-using System.Configuration;
-using System.IO;
-using System.Windows.Forms;
-
 namespace Lightgun
 {
     partial class Form1
     {
-        private void FillButtonComboBoxes()
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
         {
-            List<ButtonAssignment> mouse_Keyboard = new List<ButtonAssignment>();
-            mouse_Keyboard.Add(new ButtonAssignment("None", 0));
-            mouse_Keyboard.Add(new ButtonAssignment("MouseLeft", 255));
-            mouse_Keyboard.Add(new ButtonAssignment("MouseMiddle", 254));
-            mouse_Keyboard.Add(new ButtonAssignment("MouseRight", 253));
-            mouse_Keyboard.Add(new ButtonAssignment("Pause Movement", 252));
-            mouse_Keyboard.Add(new ButtonAssignment("Turbo Fire MouseLeft", 251));
-            mouse_Keyboard.Add(new ButtonAssignment("Turbo Fire/Reload MouseLeft/Right", 250));
-            mouse_Keyboard.Add(new ButtonAssignment("Border On/Off (Alt B)", 249));
-            for (int i = 48; i <= 57; i++)
+            if (disposing && (components != null))
             {
-                mouse_Keyboard.Add(new ButtonAssignment(((char)i).ToString(), i));
+                components.Dispose();
             }
-            for (int i = 97; i <= 122; i++)
-            {
-                mouse_Keyboard.Add(new ButtonAssignment(((char)i).ToString(), i));
-            }
-            for (int i = 65; i <= 90; i++)
-            {
-                mouse_Keyboard.Add(new ButtonAssignment(((char)i).ToString(), i));
-            }
-            mouse_Keyboard.Add(new ButtonAssignment("Return", 176));
-            mouse_Keyboard.Add(new ButtonAssignment("Space", 32));
-            mouse_Keyboard.Add(new ButtonAssignment("Escape", 177));
-            mouse_Keyboard.Add(new ButtonAssignment("Tab", 179));
-            mouse_Keyboard.Add(new ButtonAssignment("Up", 218));
-            mouse_Keyboard.Add(new ButtonAssignment("Down", 217));
-            mouse_Keyboard.Add(new ButtonAssignment("Left", 216));
-            mouse_Keyboard.Add(new ButtonAssignment("Right", 215));
-            mouse_Keyboard.Add(new ButtonAssignment("+", 43));
-            mouse_Keyboard.Add(new ButtonAssignment(",", 44));
-            mouse_Keyboard.Add(new ButtonAssignment("-", 45));
-            mouse_Keyboard.Add(new ButtonAssignment(".", 46));
-            for (int i = 194; i <= 205; i++)
-            {
-                mouse_Keyboard.Add(new ButtonAssignment("F" + (i - 193), i));
-            }
-            List<ButtonAssignment> joystick = new List<ButtonAssignment>();
-            // Move joystick buttons into list 
-            joystick.Add(new ButtonAssignment("Joystick Button 1", 1));
-            joystick.Add(new ButtonAssignment("Joystick Button 2", 2));
-            joystick.Add(new ButtonAssignment("Joystick Button 3", 3));
-            joystick.Add(new ButtonAssignment("Joystick Button 4", 4));
-            joystick.Add(new ButtonAssignment("Joystick Button 5", 5));
-            joystick.Add(new ButtonAssignment("Joystick Button 6", 6));
-            joystick.Add(new ButtonAssignment("Joystick Button 7", 7));
-            joystick.Add(new ButtonAssignment("Joystick Button 8", 8));
-            joystick.Add(new ButtonAssignment("Joystick Button 9", 9));
-            joystick.Add(new ButtonAssignment("Joystick Button 10", 10));
-            joystick.Add(new ButtonAssignment("Joystick Button 11", 11));
-            joystick.Add(new ButtonAssignment("Joystick Button 12", 12));
-            joystick.Add(new ButtonAssignment("Joystick Button 13", 13));
-            joystick.Add(new ButtonAssignment("Joystick Button 14", 14));
-            joystick.Add(new ButtonAssignment("Joystick Button 15", 15));
-            joystick.Add(new ButtonAssignment("Joystick Button 16", 16));
-            joystick.Add(new ButtonAssignment("Joystick Button 17", 17));
-            joystick.Add(new ButtonAssignment("Joystick Button 18", 18));
-            joystick.Add(new ButtonAssignment("Joystick Button 19", 19));
-            joystick.Add(new ButtonAssignment("Joystick Button 20", 20));
-            joystick.Add(new ButtonAssignment("MouseFour", 248));
-            joystick.Add(new ButtonAssignment("MouseFive", 247));
-
-            // Fill command combo boxes for A
-            cbButtonTrigger.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonTrigger.Items.AddRange(joystick.ToArray());
-            cbButtonTrigger.SelectedIndex = 1;
-            cbButtonFrontLeft.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontLeft.Items.AddRange(joystick.ToArray());
-            cbButtonFrontLeft.SelectedIndex = 3;
-            cbButtonRearLeft.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearLeft.Items.AddRange(joystick.ToArray());
-            cbButtonRearLeft.SelectedIndex = 2;
-            cbButtonFrontRight.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontRight.Items.AddRange(joystick.ToArray());
-            cbButtonFrontRight.SelectedIndex = 4;
-            cbButtonRearRight.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearRight.Items.AddRange(joystick.ToArray());
-            cbButtonRearRight.SelectedIndex = 5;
-            cbButtonLeft.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonLeft.Items.AddRange(joystick.ToArray());
-            cbButtonLeft.SelectedIndex = 3;
-            cbButtonRight.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRight.Items.AddRange(joystick.ToArray());
-            cbButtonRight.SelectedIndex = 3;
-            cbButtonUp.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonUp.Items.AddRange(joystick.ToArray());
-            cbButtonUp.SelectedIndex = 3;
-            cbButtonDown.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonDown.Items.AddRange(joystick.ToArray());
-            cbButtonDown.SelectedIndex = 3;
-            cbButtonPumpAction.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonPumpAction.Items.AddRange(joystick.ToArray());
-            cbButtonPumpAction.SelectedIndex = 3;
-            cbButtonPedal.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonPedal.Items.AddRange(joystick.ToArray());
-            cbButtonPedal.SelectedIndex = 3;
-            cbTriggerMod.SelectedIndex = 0;
-            cbPumpActionMod.SelectedIndex = 0;
-            cbFrontLeftMod.SelectedIndex = 0;
-            cbFrontRightMod.SelectedIndex = 0;
-            cbRearLeftMod.SelectedIndex = 0;
-            cbRearRightMod.SelectedIndex = 0;
-            cbUpMod.SelectedIndex = 0;
-            cbDownMod.SelectedIndex = 0;
-            cbRightMod.SelectedIndex = 0;
-            cbLeftMod.SelectedIndex = 0;
-
-            // Offscreen
-
-            cbButtonTriggerOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonTriggerOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonTriggerOffscreen.SelectedIndex = 3;
-            cbButtonFrontLeftOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontLeftOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonFrontLeftOffscreen.SelectedIndex = 0;
-            cbButtonRearLeftOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearLeftOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonRearLeftOffscreen.SelectedIndex = 0;
-            cbButtonFrontRightOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontRightOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonFrontRightOffscreen.SelectedIndex = 0;
-            cbButtonRearRightOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearRightOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonRearRightOffscreen.SelectedIndex = 0;
-            cbButtonLeftOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonLeftOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonLeftOffscreen.SelectedIndex = 0;
-            cbButtonRightOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRightOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonRightOffscreen.SelectedIndex = 0;
-            cbButtonUpOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonUpOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonUpOffscreen.SelectedIndex = 0;
-            cbButtonDownOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonDownOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonDownOffscreen.SelectedIndex = 0;
-            cbButtonPumpActionOffscreen.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonPumpActionOffscreen.Items.AddRange(joystick.ToArray());
-            cbButtonPumpActionOffscreen.SelectedIndex = 0;
-            cbTriggerOffscreenMod.SelectedIndex = 0;
-            cbPumpActionOffscreenMod.SelectedIndex = 0;
-            cbFrontLeftOffscreenMod.SelectedIndex = 0;
-            cbFrontRightOffscreenMod.SelectedIndex = 0;
-            cbRearLeftOffscreenMod.SelectedIndex = 0;
-            cbRearRightOffscreenMod.SelectedIndex = 0;
-            cbUpOffscreenMod.SelectedIndex = 0;
-            cbDownOffscreenMod.SelectedIndex = 0;
-            cbRightOffscreenMod.SelectedIndex = 0;
-            cbLeftOffscreenMod.SelectedIndex = 0;
-
-            // Fill command combo boxes for B
-            cbButtonTriggerB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonTriggerB.Items.AddRange(joystick.ToArray());
-            cbButtonTriggerB.SelectedIndex = 1;
-            cbButtonFrontLeftB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontLeftB.Items.AddRange(joystick.ToArray());
-            cbButtonFrontLeftB.SelectedIndex = 3;
-            cbButtonRearLeftB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearLeftB.Items.AddRange(joystick.ToArray());
-            cbButtonRearLeftB.SelectedIndex = 2;
-            cbButtonFrontRightB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontRightB.Items.AddRange(joystick.ToArray());
-            cbButtonFrontRightB.SelectedIndex = 4;
-            cbButtonRearRightB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearRightB.Items.AddRange(joystick.ToArray());
-            cbButtonRearRightB.SelectedIndex = 5;
-            cbButtonLeftB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonLeftB.Items.AddRange(joystick.ToArray());
-            cbButtonLeftB.SelectedIndex = 3;
-            cbButtonRightB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRightB.Items.AddRange(joystick.ToArray());
-            cbButtonRightB.SelectedIndex = 3;
-            cbButtonUpB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonUpB.Items.AddRange(joystick.ToArray());
-            cbButtonUpB.SelectedIndex = 3;
-            cbButtonDownB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonDownB.Items.AddRange(joystick.ToArray());
-            cbButtonDownB.SelectedIndex = 3;
-            cbButtonPumpActionB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonPumpActionB.Items.AddRange(joystick.ToArray());
-            cbButtonPumpActionB.SelectedIndex = 3;
-            cbButtonPedalB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonPedalB.Items.AddRange(joystick.ToArray());
-            cbButtonPedalB.SelectedIndex = 3;
-            cbTriggerModB.SelectedIndex = 0;
-            cbPumpActionModB.SelectedIndex = 0;
-            cbFrontLeftModB.SelectedIndex = 0;
-            cbFrontRightModB.SelectedIndex = 0;
-            cbRearLeftModB.SelectedIndex = 0;
-            cbRearRightModB.SelectedIndex = 0;
-            cbUpModB.SelectedIndex = 0;
-            cbDownModB.SelectedIndex = 0;
-            cbRightModB.SelectedIndex = 0;
-            cbLeftModB.SelectedIndex = 0;
-
-            // Offscreen
-
-            cbButtonTriggerOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonTriggerOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonTriggerOffscreenB.SelectedIndex = 3;
-            cbButtonFrontLeftOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontLeftOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonFrontLeftOffscreenB.SelectedIndex = 0;
-            cbButtonRearLeftOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearLeftOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonRearLeftOffscreenB.SelectedIndex = 0;
-            cbButtonFrontRightOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonFrontRightOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonFrontRightOffscreenB.SelectedIndex = 0;
-            cbButtonRearRightOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRearRightOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonRearRightOffscreenB.SelectedIndex = 0;
-            cbButtonLeftOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonLeftOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonLeftOffscreenB.SelectedIndex = 0;
-            cbButtonRightOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonRightOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonRightOffscreenB.SelectedIndex = 0;
-            cbButtonUpOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonUpOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonUpOffscreenB.SelectedIndex = 0;
-            cbButtonDownOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonDownOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonDownOffscreenB.SelectedIndex = 0;
-            cbButtonPumpActionOffscreenB.Items.AddRange(mouse_Keyboard.ToArray());
-            cbButtonPumpActionOffscreenB.Items.AddRange(joystick.ToArray());
-            cbButtonPumpActionOffscreenB.SelectedIndex = 0;
-            cbTriggerOffscreenModB.SelectedIndex = 0;
-            cbPumpActionOffscreenModB.SelectedIndex = 0;
-            cbFrontLeftOffscreenModB.SelectedIndex = 0;
-            cbFrontRightOffscreenModB.SelectedIndex = 0;
-            cbRearLeftOffscreenModB.SelectedIndex = 0;
-            cbRearRightOffscreenModB.SelectedIndex = 0;
-            cbUpOffscreenModB.SelectedIndex = 0;
-            cbDownOffscreenModB.SelectedIndex = 0;
-            cbRightOffscreenModB.SelectedIndex = 0;
-            cbLeftOffscreenModB.SelectedIndex = 0;
-
-            List<ButtonAssignment> keys = new List<ButtonAssignment>();
-            keys.Add(new ButtonAssignment("None", 0));
-            for (int i = 65; i <= 90; i++)
-            {
-                keys.Add(new ButtonAssignment(((char)i).ToString().ToLower(), i));
-            }
-            for (int i = 48; i <= 57; i++)
-            {
-                keys.Add(new ButtonAssignment(((char)i).ToString(), i));
-            }
-
-            // Border key
-            cbBorderKey.Items.AddRange(keys.ToArray());
-            cbBorderKey.SelectedIndex = 2;
-
-            List<ButtonAssignment> borderkeymods = new List<ButtonAssignment>();
-            borderkeymods.Add(new ButtonAssignment("No Modifier", 0x0000));
-            borderkeymods.Add(new ButtonAssignment("Alt", 0x0001));
-            borderkeymods.Add(new ButtonAssignment("Control", 0x0002));
-            borderkeymods.Add(new ButtonAssignment("Shift", 0x0004));
-            cbBorderKeyMod.Items.AddRange(borderkeymods.ToArray());
-            cbBorderKeyMod.SelectedIndex = 1;
+            base.Dispose(disposing);
         }
 
-        private void btnSaveButtonAssignments_Click(object sender, EventArgs e)
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Constructs every control, suspends the layout of the containers that
+        /// InitializeComponentPart7 resumes, then runs the seven layout parts in order.
+        /// </summary>
+        private void InitializeComponent()
         {
-            System.Configuration.Configuration config = ProfileConfig;
-            config.AppSettings.Settings["cbButtonTrigger"].Value = cbButtonTrigger.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonPumpAction"].Value = cbButtonPumpAction.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonFrontLeft"].Value = cbButtonFrontLeft.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonRearLeft"].Value = cbButtonRearLeft.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonFrontRight"].Value = cbButtonFrontRight.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonRearRight"].Value = cbButtonRearRight.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonUp"].Value = cbButtonUp.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonDown"].Value = cbButtonDown.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonLeft"].Value = cbButtonLeft.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonRight"].Value = cbButtonRight.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonPedal"].Value = cbButtonPedal.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbTriggerMod"].Value = cbTriggerMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbPumpActionMod"].Value = cbPumpActionMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbFrontLeftMod"].Value = cbFrontLeftMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbRearLeftMod"].Value = cbRearLeftMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbFrontRightMod"].Value = cbFrontRightMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbRearRightMod"].Value = cbRearRightMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbUpMod"].Value = cbUpMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbDownMod"].Value = cbDownMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbLeftMod"].Value = cbLeftMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbRightMod"].Value = cbRightMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonTriggerOffscreen"].Value = cbButtonTriggerOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonPumpActionOffscreen"].Value = cbButtonPumpActionOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonFrontLeftOffscreen"].Value = cbButtonFrontLeftOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonRearLeftOffscreen"].Value = cbButtonRearLeftOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonFrontRightOffscreen"].Value = cbButtonFrontRightOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonRearRightOffscreen"].Value = cbButtonRearRightOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonUpOffscreen"].Value = cbButtonUpOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonDownOffscreen"].Value = cbButtonDownOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonLeftOffscreen"].Value = cbButtonLeftOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbButtonRightOffscreen"].Value = cbButtonRightOffscreen.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbTriggerOffscreenMod"].Value = cbTriggerOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbPumpActionOffscreenMod"].Value = cbPumpActionOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbFrontLeftOffscreenMod"].Value = cbFrontLeftOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbRearLeftOffscreenMod"].Value = cbRearLeftOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbFrontRightOffscreenMod"].Value = cbFrontRightOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbRearRightOffscreenMod"].Value = cbRearRightOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbUpOffscreenMod"].Value = cbUpOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbDownOffscreenMod"].Value = cbDownOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbLeftOffscreenMod"].Value = cbLeftOffscreenMod.SelectedIndex.ToString();
-            config.AppSettings.Settings["cbRightOffscreenMod"].Value = cbRightOffscreenMod.SelectedIndex.ToString();
-
-            config.Save(ConfigurationSaveMode.Modified);
-
-            MessageBox.Show("PlayerA Button Assignments Saved");
-            if (btnStop2.Enabled == true)
-            {
-                foreach (LorlevikLightgun gun in listLightguns)
-                {
-                    if (gun.boolLightgunKilled == false)
-                    {
-                        if (gun.lightgunOwner == LorlevikLightgun.Owner.LightgunA)
-                        {
-                            gun.UpdateButtons();
-                        }
-                    }
-                }
-            }
-
+            this.components = new System.ComponentModel.Container();
+            this.tabMain = new System.Windows.Forms.TabControl();
+            this.tabHome = new System.Windows.Forms.TabPage();
+            this.tabAdvanced = new System.Windows.Forms.TabPage();
+            this.tabBorder = new System.Windows.Forms.TabPage();
+            this.tabButtons = new System.Windows.Forms.TabPage();
+            this.tabButtons2 = new System.Windows.Forms.TabPage();
+            this.tabRecoil = new System.Windows.Forms.TabPage();
+            this.tabRecoilOutputs = new System.Windows.Forms.TabPage();
+            this.tabAlignment = new System.Windows.Forms.TabPage();
+            this.tabConfig = new System.Windows.Forms.TabPage();
+            this.tabSelectLightgun = new System.Windows.Forms.TabPage();
+            this.tabPedal = new System.Windows.Forms.TabPage();
+            this.tabMisc = new System.Windows.Forms.TabPage();
+            this.btnStop = new System.Windows.Forms.Button();
+            this.btnStart = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
+            this.rchLicense = new System.Windows.Forms.RichTextBox();
+            this.chkLicense = new System.Windows.Forms.CheckBox();
+            this.lnkLicense = new System.Windows.Forms.LinkLabel();
+            this.btnSetWhiteBalB = new System.Windows.Forms.Button();
+            this.btnGetWhiteBalB = new System.Windows.Forms.Button();
+            this.btnSetHueB = new System.Windows.Forms.Button();
+            this.btnGetHueB = new System.Windows.Forms.Button();
+            this.btnSetSaturationB = new System.Windows.Forms.Button();
+            this.btnGetSaturationB = new System.Windows.Forms.Button();
+            this.btnSetWhiteBal = new System.Windows.Forms.Button();
+            this.btnGetWhiteBal = new System.Windows.Forms.Button();
+            this.btnSetHue = new System.Windows.Forms.Button();
+            this.btnGetHue = new System.Windows.Forms.Button();
+            this.btnSetSaturation = new System.Windows.Forms.Button();
+            this.btnGetSaturation = new System.Windows.Forms.Button();
+            this.txtWhiteBalB = new System.Windows.Forms.TextBox();
+            this.labWhiteBalB = new System.Windows.Forms.Label();
+            this.txtHueB = new System.Windows.Forms.TextBox();
+            this.labHueB = new System.Windows.Forms.Label();
+            this.txtSaturationB = new System.Windows.Forms.TextBox();
+            this.labSatB = new System.Windows.Forms.Label();
+            this.txtWhiteBal = new System.Windows.Forms.TextBox();
+            this.labWhiteBal = new System.Windows.Forms.Label();
+            this.txtHue = new System.Windows.Forms.TextBox();
+            this.labHue = new System.Windows.Forms.Label();
+            this.txtSaturation = new System.Windows.Forms.TextBox();
+            this.labSat = new System.Windows.Forms.Label();
+            this.button8 = new System.Windows.Forms.Button();
+            this.button7 = new System.Windows.Forms.Button();
+            this.button6 = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.chkToggleRecoil = new System.Windows.Forms.CheckBox();
+            this.chkEnableJoystick = new System.Windows.Forms.CheckBox();
+            this.lblCamTypeB = new System.Windows.Forms.Label();
+            this.lblCamTypeA = new System.Windows.Forms.Label();
+            this.lblLicense1 = new System.Windows.Forms.Label();
+            this.lblLicense2 = new System.Windows.Forms.Label();
+            this.btnCameraControls2 = new System.Windows.Forms.Button();
+            this.lblLightgunB = new System.Windows.Forms.Label();
+            this.lblLightgunA = new System.Windows.Forms.Label();
+            this.pnlLightgunBStatus = new System.Windows.Forms.Panel();
+            this.pnlLightgunAStatus = new System.Windows.Forms.Panel();
+            this.label53 = new System.Windows.Forms.Label();
+            this.txtFilterRadius = new System.Windows.Forms.TextBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.txtSleepPeriod = new System.Windows.Forms.TextBox();
+            this.btnCalibrationHelp = new System.Windows.Forms.Button();
+            this.chkEnableCalibration = new System.Windows.Forms.CheckBox();
+            this.chkMinimizeToTray = new System.Windows.Forms.CheckBox();
+            this.chkStartInTray = new System.Windows.Forms.CheckBox();
+            this.label105 = new System.Windows.Forms.Label();
+            this.chkSleepEnabled = new System.Windows.Forms.CheckBox();
+            this.chkOnlyMatchWherePointing = new System.Windows.Forms.CheckBox();
+            this.label157 = new System.Windows.Forms.Label();
+            this.chkSameCamSettings = new System.Windows.Forms.CheckBox();
+            this.btnSetCameraContrastB = new System.Windows.Forms.Button();
+            this.btnGetCameraContrastB = new System.Windows.Forms.Button();
+            this.txtCameraContrastB = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.btnSetCameraBrightnessB = new System.Windows.Forms.Button();
+            this.btnGetCameraBrightnessB = new System.Windows.Forms.Button();
+            this.txtCameraBrightnessB = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.btnSetCameraExposureB = new System.Windows.Forms.Button();
+            this.btnGetCameraExposureB = new System.Windows.Forms.Button();
+            this.txtExposureB = new System.Windows.Forms.TextBox();
+            this.label156 = new System.Windows.Forms.Label();
+            this.label167 = new System.Windows.Forms.Label();
+            this.label166 = new System.Windows.Forms.Label();
+            this.label163 = new System.Windows.Forms.Label();
+            this.pbShapeProcessedA = new System.Windows.Forms.PictureBox();
+            this.pbShapeProcessedB = new System.Windows.Forms.PictureBox();
+            this.lblLastFrameB = new System.Windows.Forms.Label();
+            this.label165 = new System.Windows.Forms.Label();
+            this.label162 = new System.Windows.Forms.Label();
+            this.comboLightgunBType = new System.Windows.Forms.ComboBox();
+            this.pbShapeRawA = new System.Windows.Forms.PictureBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.comboLightgunAType = new System.Windows.Forms.ComboBox();
+            this.label155 = new System.Windows.Forms.Label();
+            this.chkNewOffscreen = new System.Windows.Forms.CheckBox();
+            this.lblSleeping2 = new System.Windows.Forms.Label();
+            this.lblLastFrameA = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.chkShowRawVideo = new System.Windows.Forms.CheckBox();
+            this.chkShowRectangle = new System.Windows.Forms.CheckBox();
+            this.btnSetCameraContrast = new System.Windows.Forms.Button();
+            this.btnGetCameraContrast = new System.Windows.Forms.Button();
+            this.txtCameraContrast = new System.Windows.Forms.TextBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.btnSetCameraBrightness = new System.Windows.Forms.Button();
+            this.btnGetCameraBrightness = new System.Windows.Forms.Button();
+            this.txtCameraBrightness = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.btnCameraControls = new System.Windows.Forms.Button();
+            this.btnSaveConfigSettings = new System.Windows.Forms.Button();
+            this.btnSetExposure = new System.Windows.Forms.Button();
+            this.btnGetExposure = new System.Windows.Forms.Button();
+            this.txtExposure = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.chkShowVideo = new System.Windows.Forms.CheckBox();
+            this.pbShapeRawB = new System.Windows.Forms.PictureBox();
+            this.camera1FpsLabel = new System.Windows.Forms.Label();
+            this.radGangstaOff = new System.Windows.Forms.RadioButton();
+            this.radGangstaAuto = new System.Windows.Forms.RadioButton();
+            this.radGangstaLeft = new System.Windows.Forms.RadioButton();
+            this.radGangstaRight = new System.Windows.Forms.RadioButton();
+            this.txtSelectMonitorForBorder = new System.Windows.Forms.TextBox();
+            this.label122 = new System.Windows.Forms.Label();
+            this.chkForce43Border = new System.Windows.Forms.CheckBox();
+            this.chkCycle43Border = new System.Windows.Forms.CheckBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.chkAutoAdjustAlignmentBorder = new System.Windows.Forms.CheckBox();
+            this.btnUpdateBorderHotKey = new System.Windows.Forms.Button();
+            this.cbBorderKeyMod = new System.Windows.Forms.ComboBox();
+            this.cbBorderKey = new System.Windows.Forms.ComboBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.chkMednafenBorder = new System.Windows.Forms.CheckBox();
+            this.chkLookForColour = new System.Windows.Forms.CheckBox();
+            this.chk43Border = new System.Windows.Forms.CheckBox();
+            this.btnSaveBorderSettings = new System.Windows.Forms.Button();
+            this.chkShowBorderImage = new System.Windows.Forms.CheckBox();
+            this.txtSecondaryBorderWidth = new System.Windows.Forms.TextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.txtPrimaryBorderWidth = new System.Windows.Forms.TextBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.btnShowColorPickerSecondary = new System.Windows.Forms.Button();
+            this.txtColorSecondaryB = new System.Windows.Forms.TextBox();
+            this.txtColorSecondaryG = new System.Windows.Forms.TextBox();
+            this.txtColorSecondaryR = new System.Windows.Forms.TextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.chkEnableSecondaryBorder = new System.Windows.Forms.CheckBox();
+            this.btnShowColorPickerPrimary = new System.Windows.Forms.Button();
+            this.txtColorPrimaryB = new System.Windows.Forms.TextBox();
+            this.txtColorPrimaryG = new System.Windows.Forms.TextBox();
+            this.txtColorPrimaryR = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.chkShowPrimaryBorder = new System.Windows.Forms.CheckBox();
+            this.chkHideTaskbar = new System.Windows.Forms.CheckBox();
+            this.btnShowBorder = new System.Windows.Forms.Button();
+            this.txtBorderLocation = new System.Windows.Forms.TextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.btnAdjust = new System.Windows.Forms.Button();
+            this.txtProcess = new System.Windows.Forms.TextBox();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.cbProcess = new System.Windows.Forms.ComboBox();
+            this.txtBorderOffset = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.cbButtonPedal = new System.Windows.Forms.ComboBox();
+            this.label206 = new System.Windows.Forms.Label();
+            this.btnDefaultJoystickControls = new System.Windows.Forms.Button();
+            this.btnDefaultMouseControls = new System.Windows.Forms.Button();
+            this.label196 = new System.Windows.Forms.Label();
+            this.cbPumpActionJoystick = new System.Windows.Forms.ComboBox();
+            this.cbFrontLeftJoystick = new System.Windows.Forms.ComboBox();
+            this.cbRearLeftJoystick = new System.Windows.Forms.ComboBox();
+            this.cbFrontRightJoystick = new System.Windows.Forms.ComboBox();
+            this.cbRearRightJoystick = new System.Windows.Forms.ComboBox();
+            this.cbLeftJoystick = new System.Windows.Forms.ComboBox();
+            this.cbRightJoystick = new System.Windows.Forms.ComboBox();
+            this.cbUpJoystick = new System.Windows.Forms.ComboBox();
+            this.comboBox9 = new System.Windows.Forms.ComboBox();
+            this.cbTriggerJoystick = new System.Windows.Forms.ComboBox();
+            this.label192 = new System.Windows.Forms.Label();
+            this.label186 = new System.Windows.Forms.Label();
+            this.label136 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.cbPumpActionOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbFrontLeftOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbRearLeftOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbFrontRightOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbRearRightOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbLeftOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbRightOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbUpOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbDownOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.label68 = new System.Windows.Forms.Label();
+            this.cbTriggerOffscreenMod = new System.Windows.Forms.ComboBox();
+            this.cbButtonPumpActionOffscreen = new System.Windows.Forms.ComboBox();
+            this.label69 = new System.Windows.Forms.Label();
+            this.cbButtonDownOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonUpOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonRightOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonLeftOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearRightOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontRightOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearLeftOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontLeftOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbButtonTriggerOffscreen = new System.Windows.Forms.ComboBox();
+            this.cbPumpActionMod = new System.Windows.Forms.ComboBox();
+            this.cbFrontLeftMod = new System.Windows.Forms.ComboBox();
+            this.cbRearLeftMod = new System.Windows.Forms.ComboBox();
+            this.cbFrontRightMod = new System.Windows.Forms.ComboBox();
+            this.cbRearRightMod = new System.Windows.Forms.ComboBox();
+            this.cbLeftMod = new System.Windows.Forms.ComboBox();
+            this.cbRightMod = new System.Windows.Forms.ComboBox();
+            this.cbUpMod = new System.Windows.Forms.ComboBox();
+            this.cbDownMod = new System.Windows.Forms.ComboBox();
+            this.label67 = new System.Windows.Forms.Label();
+            this.cbTriggerMod = new System.Windows.Forms.ComboBox();
+            this.cbButtonPumpAction = new System.Windows.Forms.ComboBox();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.cbButtonDown = new System.Windows.Forms.ComboBox();
+            this.cbButtonUp = new System.Windows.Forms.ComboBox();
+            this.cbButtonRight = new System.Windows.Forms.ComboBox();
+            this.cbButtonLeft = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearRight = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontRight = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearLeft = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontLeft = new System.Windows.Forms.ComboBox();
+            this.btnSaveButtonAssignments = new System.Windows.Forms.Button();
+            this.cbButtonTrigger = new System.Windows.Forms.ComboBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.cbButtonPedalB = new System.Windows.Forms.ComboBox();
+            this.label211 = new System.Windows.Forms.Label();
+            this.DefaultJoystickControlsB = new System.Windows.Forms.Button();
+            this.btnDefaultMouseControlsB = new System.Windows.Forms.Button();
+            this.label193 = new System.Windows.Forms.Label();
+            this.label185 = new System.Windows.Forms.Label();
+            this.label168 = new System.Windows.Forms.Label();
+            this.label169 = new System.Windows.Forms.Label();
+            this.label170 = new System.Windows.Forms.Label();
+            this.cbPumpActionOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbFrontLeftOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbRearLeftOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbFrontRightOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbRearRightOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbLeftOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbRightOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbUpOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbDownOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.label171 = new System.Windows.Forms.Label();
+            this.cbTriggerOffscreenModB = new System.Windows.Forms.ComboBox();
+            this.cbButtonPumpActionOffscreenB = new System.Windows.Forms.ComboBox();
+            this.label172 = new System.Windows.Forms.Label();
+            this.cbButtonDownOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonUpOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonRightOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonLeftOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearRightOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontRightOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearLeftOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontLeftOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbButtonTriggerOffscreenB = new System.Windows.Forms.ComboBox();
+            this.cbPumpActionModB = new System.Windows.Forms.ComboBox();
+            this.cbFrontLeftModB = new System.Windows.Forms.ComboBox();
+            this.cbRearLeftModB = new System.Windows.Forms.ComboBox();
+            this.cbFrontRightModB = new System.Windows.Forms.ComboBox();
+            this.cbRearRightModB = new System.Windows.Forms.ComboBox();
+            this.cbLeftModB = new System.Windows.Forms.ComboBox();
+            this.cbRightModB = new System.Windows.Forms.ComboBox();
+            this.cbUpModB = new System.Windows.Forms.ComboBox();
+            this.cbDownModB = new System.Windows.Forms.ComboBox();
+            this.label173 = new System.Windows.Forms.Label();
+            this.cbTriggerModB = new System.Windows.Forms.ComboBox();
+            this.cbButtonPumpActionB = new System.Windows.Forms.ComboBox();
+            this.label174 = new System.Windows.Forms.Label();
+            this.label175 = new System.Windows.Forms.Label();
+            this.cbButtonDownB = new System.Windows.Forms.ComboBox();
+            this.cbButtonUpB = new System.Windows.Forms.ComboBox();
+            this.cbButtonRightB = new System.Windows.Forms.ComboBox();
+            this.cbButtonLeftB = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearRightB = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontRightB = new System.Windows.Forms.ComboBox();
+            this.cbButtonRearLeftB = new System.Windows.Forms.ComboBox();
+            this.cbButtonFrontLeftB = new System.Windows.Forms.ComboBox();
+            this.btnSaveButtonAssignmentsB = new System.Windows.Forms.Button();
+            this.cbButtonTriggerB = new System.Windows.Forms.ComboBox();
+            this.label176 = new System.Windows.Forms.Label();
+            this.label177 = new System.Windows.Forms.Label();
+            this.label178 = new System.Windows.Forms.Label();
+            this.label179 = new System.Windows.Forms.Label();
+            this.label180 = new System.Windows.Forms.Label();
+            this.label181 = new System.Windows.Forms.Label();
+            this.label182 = new System.Windows.Forms.Label();
+            this.label183 = new System.Windows.Forms.Label();
+            this.label184 = new System.Windows.Forms.Label();
+            this.txtRecoilStrengthLightgunB = new System.Windows.Forms.TextBox();
+            this.label111 = new System.Windows.Forms.Label();
+            this.label187 = new System.Windows.Forms.Label();
+            this.chkRecoilAlternative = new System.Windows.Forms.CheckBox();
+            this.label128 = new System.Windows.Forms.Label();
+            this.label127 = new System.Windows.Forms.Label();
+            this.label126 = new System.Windows.Forms.Label();
+            this.trkDelayBetweenPulses = new System.Windows.Forms.TrackBar();
+            this.btnRecoilPresetAutomaticDefault = new System.Windows.Forms.Button();
+            this.rchRecoil = new System.Windows.Forms.RichTextBox();
+            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.chkRecoilTerms = new System.Windows.Forms.CheckBox();
+            this.label141 = new System.Windows.Forms.Label();
+            this.label140 = new System.Windows.Forms.Label();
+            this.label139 = new System.Windows.Forms.Label();
+            this.label138 = new System.Windows.Forms.Label();
+            this.label137 = new System.Windows.Forms.Label();
+            this.trkStartDelay = new System.Windows.Forms.TrackBar();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.label135 = new System.Windows.Forms.Label();
+            this.txtRecoilCustom = new System.Windows.Forms.TextBox();
+            this.label134 = new System.Windows.Forms.Label();
+            this.radEfficientMax = new System.Windows.Forms.RadioButton();
+            this.radEfficient = new System.Windows.Forms.RadioButton();
+            this.radCustom = new System.Windows.Forms.RadioButton();
+            this.btnRecoilPresetSingleShotAlternative = new System.Windows.Forms.Button();
+            this.btnRecoilPresetAutomaticFast = new System.Windows.Forms.Button();
+            this.btnRecoilPresetAutomaticStrong = new System.Windows.Forms.Button();
+            this.btnRecoilPresetMixed = new System.Windows.Forms.Button();
+            this.label133 = new System.Windows.Forms.Label();
+            this.btnRecoilPresetSingleShot = new System.Windows.Forms.Button();
+            this.btnRecoilRepeatStop = new System.Windows.Forms.Button();
+            this.btnRecoilRepeatStart = new System.Windows.Forms.Button();
+            this.btnRecoilTest = new System.Windows.Forms.Button();
+            this.label132 = new System.Windows.Forms.Label();
+            this.label131 = new System.Windows.Forms.Label();
+            this.trkRecoilSlider = new System.Windows.Forms.TrackBar();
+            this.label130 = new System.Windows.Forms.Label();
+            this.trkRecoilStrength = new System.Windows.Forms.TrackBar();
+            this.label125 = new System.Windows.Forms.Label();
+            this.chkRecoilBackRight = new System.Windows.Forms.CheckBox();
+            this.chkRecoilFrontRight = new System.Windows.Forms.CheckBox();
+            this.chkRecoilBackLeft = new System.Windows.Forms.CheckBox();
+            this.chkRecoilFrontLeft = new System.Windows.Forms.CheckBox();
+            this.chkRecoilPumpActionOffEvent = new System.Windows.Forms.CheckBox();
+            this.chkRecoilPumpActionOnEvent = new System.Windows.Forms.CheckBox();
+            this.chkRecoilTriggerOffscreen = new System.Windows.Forms.CheckBox();
+            this.chkRecoilTrigger = new System.Windows.Forms.CheckBox();
+            this.btnRecoilSave = new System.Windows.Forms.Button();
+            this.chkEnableRecoil = new System.Windows.Forms.CheckBox();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label124 = new System.Windows.Forms.Label();
+            this.radTriggerRecoilNormal = new System.Windows.Forms.RadioButton();
+            this.radTriggerRecoilRepeat = new System.Windows.Forms.RadioButton();
+            this.label194 = new System.Windows.Forms.Label();
+            this.txtTcpResponse = new System.Windows.Forms.TextBox();
+            this.btnTestQuery = new System.Windows.Forms.Button();
+            this.label200 = new System.Windows.Forms.Label();
+            this.label199 = new System.Windows.Forms.Label();
+            this.label198 = new System.Windows.Forms.Label();
+            this.label197 = new System.Windows.Forms.Label();
+            this.label102 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.btnRecoilOutputsSave = new System.Windows.Forms.Button();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label54 = new System.Windows.Forms.Label();
+            this.chkAutoStartServer = new System.Windows.Forms.CheckBox();
+            this.txtTcpPort = new System.Windows.Forms.TextBox();
+            this.txtTcpMessageToSend = new System.Windows.Forms.TextBox();
+            this.btnSendTcpMessage = new System.Windows.Forms.Button();
+            this.btnStopRumbleServer = new System.Windows.Forms.Button();
+            this.btnStartRumbleServer = new System.Windows.Forms.Button();
+            this.txtMameGame = new System.Windows.Forms.TextBox();
+            this.chkShowAllMame = new System.Windows.Forms.CheckBox();
+            this.chkShowRelevantMame = new System.Windows.Forms.CheckBox();
+            this.button12 = new System.Windows.Forms.Button();
+            this.chkAutoConnectMame = new System.Windows.Forms.CheckBox();
+            this.txtPortMame = new System.Windows.Forms.TextBox();
+            this.btnStartClientMame = new System.Windows.Forms.Button();
+            this.txtOutput = new System.Windows.Forms.TextBox();
+            this.label217 = new System.Windows.Forms.Label();
+            this.btnResetAlignment = new System.Windows.Forms.Button();
+            this.txtAlignY = new System.Windows.Forms.TextBox();
+            this.txtAlignX = new System.Windows.Forms.TextBox();
+            this.label219 = new System.Windows.Forms.Label();
+            this.label218 = new System.Windows.Forms.Label();
+            this.pbTarget = new System.Windows.Forms.PictureBox();
+            this.pbAlignRight = new System.Windows.Forms.PictureBox();
+            this.pbAlignLeft = new System.Windows.Forms.PictureBox();
+            this.pbAlignDown = new System.Windows.Forms.PictureBox();
+            this.pbAlignUp = new System.Windows.Forms.PictureBox();
+            this.pbAlignRightFine = new System.Windows.Forms.PictureBox();
+            this.pbAlignLeftFine = new System.Windows.Forms.PictureBox();
+            this.pbAlignDownFine = new System.Windows.Forms.PictureBox();
+            this.pbAlignUpFine = new System.Windows.Forms.PictureBox();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.btnSaveOffsetSettings = new System.Windows.Forms.Button();
+            this.label224 = new System.Windows.Forms.Label();
+            this.txtTvHeight = new System.Windows.Forms.TextBox();
+            this.radCm = new System.Windows.Forms.RadioButton();
+            this.radInches = new System.Windows.Forms.RadioButton();
+            this.label223 = new System.Windows.Forms.Label();
+            this.txtTvDiag = new System.Windows.Forms.TextBox();
+            this.label222 = new System.Windows.Forms.Label();
+            this.txtYSightOffset = new System.Windows.Forms.TextBox();
+            this.lblSightOffsetEnabled = new System.Windows.Forms.Label();
+            this.chkEnableSightOffset = new System.Windows.Forms.CheckBox();
+            this.txtRatioYTotal = new System.Windows.Forms.TextBox();
+            this.txtOffsetYTotal = new System.Windows.Forms.TextBox();
+            this.txtRatioXTotal = new System.Windows.Forms.TextBox();
+            this.txtOffSetXTotal = new System.Windows.Forms.TextBox();
+            this.label221 = new System.Windows.Forms.Label();
+            this.txtYRatioBorder = new System.Windows.Forms.TextBox();
+            this.txtYOffsetBorder = new System.Windows.Forms.TextBox();
+            this.txtXRatioBorder = new System.Windows.Forms.TextBox();
+            this.txtXOffsetBorder = new System.Windows.Forms.TextBox();
+            this.label220 = new System.Windows.Forms.Label();
+            this.btnConfigReset = new System.Windows.Forms.Button();
+            this.btnConfigWii = new System.Windows.Forms.Button();
+            this.btnDuckHuntConfig = new System.Windows.Forms.Button();
+            this.btnConfigAspectRatio = new System.Windows.Forms.Button();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtYOffset = new System.Windows.Forms.TextBox();
+            this.txtYRatio = new System.Windows.Forms.TextBox();
+            this.txtXOffset = new System.Windows.Forms.TextBox();
+            this.txtXRatio = new System.Windows.Forms.TextBox();
+            this.btnCustomAlignment6 = new System.Windows.Forms.Button();
+            this.txtYRatio6 = new System.Windows.Forms.TextBox();
+            this.txtOffsetY6 = new System.Windows.Forms.TextBox();
+            this.txtXRatio6 = new System.Windows.Forms.TextBox();
+            this.txtOffsetX6 = new System.Windows.Forms.TextBox();
+            this.txtAlignmentDescription6 = new System.Windows.Forms.TextBox();
+            this.btnCustomAlignment5 = new System.Windows.Forms.Button();
+            this.txtYRatio5 = new System.Windows.Forms.TextBox();
+            this.txtOffsetY5 = new System.Windows.Forms.TextBox();
+            this.txtXRatio5 = new System.Windows.Forms.TextBox();
+            this.txtOffsetX5 = new System.Windows.Forms.TextBox();
+            this.txtAlignmentDescription5 = new System.Windows.Forms.TextBox();
+            this.btnCustomAlignment4 = new System.Windows.Forms.Button();
+            this.txtYRatio4 = new System.Windows.Forms.TextBox();
+            this.txtOffsetY4 = new System.Windows.Forms.TextBox();
+            this.txtXRatio4 = new System.Windows.Forms.TextBox();
+            this.txtOffsetX4 = new System.Windows.Forms.TextBox();
+            this.txtAlignmentDescription4 = new System.Windows.Forms.TextBox();
+            this.btnCustomAlignment3 = new System.Windows.Forms.Button();
+            this.txtYRatio3 = new System.Windows.Forms.TextBox();
+            this.txtOffsetY3 = new System.Windows.Forms.TextBox();
+            this.txtXRatio3 = new System.Windows.Forms.TextBox();
+            this.txtOffsetX3 = new System.Windows.Forms.TextBox();
+            this.txtAlignmentDescription3 = new System.Windows.Forms.TextBox();
+            this.btnCustomAlignment2 = new System.Windows.Forms.Button();
+            this.txtYRatio2 = new System.Windows.Forms.TextBox();
+            this.txtOffsetY2 = new System.Windows.Forms.TextBox();
+            this.txtXRatio2 = new System.Windows.Forms.TextBox();
+            this.txtOffsetX2 = new System.Windows.Forms.TextBox();
+            this.txtAlignmentDescription2 = new System.Windows.Forms.TextBox();
+            this.btnCustomAlignment1 = new System.Windows.Forms.Button();
+            this.txtYRatio1 = new System.Windows.Forms.TextBox();
+            this.txtOffsetY1 = new System.Windows.Forms.TextBox();
+            this.txtXRatio1 = new System.Windows.Forms.TextBox();
+            this.txtOffsetX1 = new System.Windows.Forms.TextBox();
+            this.txtAlignmentDescription1 = new System.Windows.Forms.TextBox();
+            this.label229 = new System.Windows.Forms.Label();
+            this.label228 = new System.Windows.Forms.Label();
+            this.label227 = new System.Windows.Forms.Label();
+            this.label226 = new System.Windows.Forms.Label();
+            this.label225 = new System.Windows.Forms.Label();
+            this.cbCameraList = new System.Windows.Forms.ComboBox();
+            this.btnRefreshCamList = new System.Windows.Forms.Button();
+            this.button11 = new System.Windows.Forms.Button();
+            this.btnUpdateCameraID = new System.Windows.Forms.Button();
+            this.button10 = new System.Windows.Forms.Button();
+            this.radShotgunP2 = new System.Windows.Forms.RadioButton();
+            this.radShotgunP1 = new System.Windows.Forms.RadioButton();
+            this.button9 = new System.Windows.Forms.Button();
+            this.btnDisableJoystickDevice = new System.Windows.Forms.Button();
+            this.btnEnableJoystickDevice = new System.Windows.Forms.Button();
+            this.label160 = new System.Windows.Forms.Label();
+            this.radDefault = new System.Windows.Forms.RadioButton();
+            this.radPlayer2 = new System.Windows.Forms.RadioButton();
+            this.radRed = new System.Windows.Forms.RadioButton();
+            this.radBlue = new System.Windows.Forms.RadioButton();
+            this.radBlack = new System.Windows.Forms.RadioButton();
+            this.btnFlashArduino = new System.Windows.Forms.Button();
+            this.btnRefreshArduino = new System.Windows.Forms.Button();
+            this.label159 = new System.Windows.Forms.Label();
+            this.lstArduino = new System.Windows.Forms.ListBox();
+            this.radGuncon2 = new System.Windows.Forms.RadioButton();
+            this.radGuncon45NTSC = new System.Windows.Forms.RadioButton();
+            this.radGuncon45PAL = new System.Windows.Forms.RadioButton();
+            this.label158 = new System.Windows.Forms.Label();
+            this.chkOldFirmware = new System.Windows.Forms.CheckBox();
+            this.label154 = new System.Windows.Forms.Label();
+            this.label153 = new System.Windows.Forms.Label();
+            this.label152 = new System.Windows.Forms.Label();
+            this.label151 = new System.Windows.Forms.Label();
+            this.button1 = new System.Windows.Forms.Button();
+            this.label144 = new System.Windows.Forms.Label();
+            this.label143 = new System.Windows.Forms.Label();
+            this.txtSelectedLightgun = new System.Windows.Forms.TextBox();
+            this.label142 = new System.Windows.Forms.Label();
+            this.btnSelectLightgun = new System.Windows.Forms.Button();
+            this.label129 = new System.Windows.Forms.Label();
+            this.label119 = new System.Windows.Forms.Label();
+            this.label118 = new System.Windows.Forms.Label();
+            this.label104 = new System.Windows.Forms.Label();
+            this.label103 = new System.Windows.Forms.Label();
+            this.lblResult = new System.Windows.Forms.Label();
+            this.pbUpdate = new System.Windows.Forms.ProgressBar();
+            this.btnUpdate = new System.Windows.Forms.Button();
+            this.btnSaveLightgun = new System.Windows.Forms.Button();
+            this.btnGetLightgunInfo = new System.Windows.Forms.Button();
+            this.txtLightgunInfo = new System.Windows.Forms.TextBox();
+            this.btnRefreshLightgun = new System.Windows.Forms.Button();
+            this.lstCom = new System.Windows.Forms.ListBox();
+            this.label216 = new System.Windows.Forms.Label();
+            this.label215 = new System.Windows.Forms.Label();
+            this.label214 = new System.Windows.Forms.Label();
+            this.label213 = new System.Windows.Forms.Label();
+            this.label212 = new System.Windows.Forms.Label();
+            this.chkEnablePedalB = new System.Windows.Forms.CheckBox();
+            this.label205 = new System.Windows.Forms.Label();
+            this.cbPedalIDB = new System.Windows.Forms.ComboBox();
+            this.label201 = new System.Windows.Forms.Label();
+            this.btnSavePedal = new System.Windows.Forms.Button();
+            this.label202 = new System.Windows.Forms.Label();
+            this.label203 = new System.Windows.Forms.Label();
+            this.label204 = new System.Windows.Forms.Label();
+            this.cbPedalID = new System.Windows.Forms.ComboBox();
+            this.chkEnablePedal = new System.Windows.Forms.CheckBox();
+            this.label195 = new System.Windows.Forms.Label();
+            this.label150 = new System.Windows.Forms.Label();
+            this.label164 = new System.Windows.Forms.Label();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.btnDisconnect = new System.Windows.Forms.Button();
+            this.button4 = new System.Windows.Forms.Button();
+            this.btnRefreshPedalList = new System.Windows.Forms.Button();
+            this.label188 = new System.Windows.Forms.Label();
+            this.btnConnect = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
+            this.lstPedals = new System.Windows.Forms.ListBox();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label189 = new System.Windows.Forms.Label();
+            this.label190 = new System.Windows.Forms.Label();
+            this.cbButton = new System.Windows.Forms.ComboBox();
+            this.btnUpdateUniqueID = new System.Windows.Forms.Button();
+            this.btnUpdateKey = new System.Windows.Forms.Button();
+            this.label191 = new System.Windows.Forms.Label();
+            this.cbUniqueID = new System.Windows.Forms.ComboBox();
+            this.label210 = new System.Windows.Forms.Label();
+            this.label209 = new System.Windows.Forms.Label();
+            this.cbProfileCopyTo = new System.Windows.Forms.ComboBox();
+            this.label208 = new System.Windows.Forms.Label();
+            this.lblProfile = new System.Windows.Forms.Label();
+            this.btnSelectProfile = new System.Windows.Forms.Button();
+            this.btnCopyProfile = new System.Windows.Forms.Button();
+            this.label207 = new System.Windows.Forms.Label();
+            this.cbProfile = new System.Windows.Forms.ComboBox();
+            this.label117 = new System.Windows.Forms.Label();
+            this.btnProfileDefault = new System.Windows.Forms.Button();
+            this.btnProfileBlueBorder = new System.Windows.Forms.Button();
+            this.btnProfileBigBorder = new System.Windows.Forms.Button();
+            this.btnProfileBrightSunlight = new System.Windows.Forms.Button();
+            this.btnProfileSuperThinNoOuter = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.btnProfileSuperThinWithOuter = new System.Windows.Forms.Button();
+            this.btnProfileDimTV = new System.Windows.Forms.Button();
+            this.btnProfileDaytime = new System.Windows.Forms.Button();
+            this.btnProfileEvening = new System.Windows.Forms.Button();
+            this.chkAutosaveCalibrationOnLightgun = new System.Windows.Forms.CheckBox();
+            this.chkAutosaveCalibration = new System.Windows.Forms.CheckBox();
+            this.chkHideBorder = new System.Windows.Forms.CheckBox();
+            this.chkAutoStart = new System.Windows.Forms.CheckBox();
+            this.btnTestOnOff = new System.Windows.Forms.Button();
+            this.btnTestManual = new System.Windows.Forms.Button();
+            this.btnTestAuto = new System.Windows.Forms.Button();
+            this.label161 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.btnRefreshCameraList = new System.Windows.Forms.Button();
+            this.chkReadCalibration = new System.Windows.Forms.CheckBox();
+            this.btnBurnCamera = new System.Windows.Forms.Button();
+            this.btnReadCal = new System.Windows.Forms.Button();
+            this.label83 = new System.Windows.Forms.Label();
+            this.chkAutoDetect = new System.Windows.Forms.CheckBox();
+            this.btnBurnCal = new System.Windows.Forms.Button();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.txtAdjustY = new System.Windows.Forms.TextBox();
+            this.txtAdjustX = new System.Windows.Forms.TextBox();
+            this.camera1Combo = new System.Windows.Forms.ComboBox();
+            this.label101 = new System.Windows.Forms.Label();
+            this.btnSetCameraZoom = new System.Windows.Forms.Button();
+            this.btnGetCameraZoom = new System.Windows.Forms.Button();
+            this.txtCameraZoom = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txtJitter = new System.Windows.Forms.TextBox();
+            this.chkAntiJitter = new System.Windows.Forms.CheckBox();
+            this.chkCloseMode = new System.Windows.Forms.CheckBox();
+            this.cbRes = new System.Windows.Forms.ComboBox();
+            this.videoSourcePlayer1 = new AForge.Controls.VideoSourcePlayer();
+            this.chkEdgeClickReload = new System.Windows.Forms.CheckBox();
+            this.label112 = new System.Windows.Forms.Label();
+            this.label146 = new System.Windows.Forms.Label();
+            this.label145 = new System.Windows.Forms.Label();
+            this.label113 = new System.Windows.Forms.Label();
+            this.chk3Dtracking = new System.Windows.Forms.CheckBox();
+            this.lblPercent = new System.Windows.Forms.Label();
+            this.lblAngle = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.chkFlipImage = new System.Windows.Forms.CheckBox();
+            this.lblSpeed2 = new System.Windows.Forms.Label();
+            this.lblCount = new System.Windows.Forms.Label();
+            this.lblSpeed = new System.Windows.Forms.Label();
+            this.lblCorner = new System.Windows.Forms.Label();
+            this.txtRes = new System.Windows.Forms.TextBox();
+            this.label100 = new System.Windows.Forms.Label();
+            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.label76 = new System.Windows.Forms.Label();
+            this.txtSerialResponse = new System.Windows.Forms.TextBox();
+            this.label75 = new System.Windows.Forms.Label();
+            this.btnSendSerial = new System.Windows.Forms.Button();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.txtCustomSerial4 = new System.Windows.Forms.TextBox();
+            this.txtCustomSerial5 = new System.Windows.Forms.TextBox();
+            this.txtCustomSerial2 = new System.Windows.Forms.TextBox();
+            this.txtCustomSerial3 = new System.Windows.Forms.TextBox();
+            this.txtCustomSerial1 = new System.Windows.Forms.TextBox();
+            this.label72 = new System.Windows.Forms.Label();
+            this.chkEdgeReload = new System.Windows.Forms.CheckBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.txtBrightnessAdjust = new System.Windows.Forms.TextBox();
+            this.pbRaw = new System.Windows.Forms.PictureBox();
+            this.btnSaveLicenceKey = new System.Windows.Forms.Button();
+            this.txtCombinedHash = new System.Windows.Forms.TextBox();
+            this.txtLicenceKey = new System.Windows.Forms.TextBox();
+            this.btnCheckSignature = new System.Windows.Forms.Button();
+            this.btnGenerateSignature = new System.Windows.Forms.Button();
+            this.btnGenerateKeys = new System.Windows.Forms.Button();
+            this.txtValid = new System.Windows.Forms.TextBox();
+            this.txtSignature = new System.Windows.Forms.TextBox();
+            this.txtPrivateKey = new System.Windows.Forms.TextBox();
+            this.txtPublicKey = new System.Windows.Forms.TextBox();
+            this.btnSetCameraSharpness = new System.Windows.Forms.Button();
+            this.btnGetCameraSharpness = new System.Windows.Forms.Button();
+            this.txtCameraSharpness = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.chkOffscreenReload = new System.Windows.Forms.CheckBox();
+            this.chkSerialOnlyMovOnFire = new System.Windows.Forms.CheckBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.chkOutputSerial = new System.Windows.Forms.CheckBox();
+            this.txtFingerprint = new System.Windows.Forms.TextBox();
+            this.btnGetFingerprint = new System.Windows.Forms.Button();
+            this.chkGreyScale = new System.Windows.Forms.CheckBox();
+            this.lblRatio = new System.Windows.Forms.Label();
+            this.chkDuckHunt = new System.Windows.Forms.CheckBox();
+            this.txtTick = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txtBlueTo = new System.Windows.Forms.TextBox();
+            this.txtBlueFrom = new System.Windows.Forms.TextBox();
+            this.txtGreenTo = new System.Windows.Forms.TextBox();
+            this.txtGreenFrom = new System.Windows.Forms.TextBox();
+            this.txtRedTo = new System.Windows.Forms.TextBox();
+            this.txtRedFrom = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.lblX = new System.Windows.Forms.Label();
+            this.btnSnesFire = new System.Windows.Forms.Button();
+            this.chkSnesMoveOnFire = new System.Windows.Forms.CheckBox();
+            this.txtSnesCom = new System.Windows.Forms.TextBox();
+            this.btnStartSnesMini = new System.Windows.Forms.Button();
+            this.chkSnesMini = new System.Windows.Forms.CheckBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txtValuesToAverage = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.txtStartScreenWidth = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtTvPixelWidth = new System.Windows.Forms.TextBox();
+            this.chkShowRatio = new System.Windows.Forms.CheckBox();
+            this.lblMaxScreenWidth = new System.Windows.Forms.Label();
+            this.lblScreenWidth = new System.Windows.Forms.Label();
+            this.lblAngle2 = new System.Windows.Forms.Label();
+            this.timer = new System.Windows.Forms.Timer(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.fdUpdate = new System.Windows.Forms.OpenFileDialog();
+            this.timerCheckForLightguns = new System.Windows.Forms.Timer(this.components);
+            this.btnStart2 = new System.Windows.Forms.Button();
+            this.btnStop2 = new System.Windows.Forms.Button();
+            this.lblSleeping1 = new System.Windows.Forms.Label();
+            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.timerFirmwareUpdate = new System.Windows.Forms.Timer(this.components);
+            this.timerMame = new System.Windows.Forms.Timer(this.components);
+            this.tabMain.SuspendLayout();
+            this.tabHome.SuspendLayout();
+            this.tabAdvanced.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pbShapeProcessedA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbShapeProcessedB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbShapeRawA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbShapeRawB)).BeginInit();
+            this.tabBorder.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.tabButtons.SuspendLayout();
+            this.tabButtons2.SuspendLayout();
+            this.tabRecoil.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trkDelayBetweenPulses)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trkStartDelay)).BeginInit();
+            this.panel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trkRecoilSlider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trkRecoilStrength)).BeginInit();
+            this.tabRecoilOutputs.SuspendLayout();
+            this.tabAlignment.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignDownFine)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignLeftFine)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignRightFine)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignUpFine)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignRight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignLeft)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbAlignUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbTarget)).BeginInit();
+            this.tabConfig.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.tabSelectLightgun.SuspendLayout();
+            this.tabPedal.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.tabMisc.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pbRaw)).BeginInit();
+            this.SuspendLayout();
+            this.InitializeComponentPart1();
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
         }
 
-        #region Licence Key
-        private void btnGenerateKeys_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Lays out the tab control, its twelve pages, the Home tab and the head of the Main tab's
+        /// control list, which InitializeComponentPart2 continues.
+        /// </summary>
+        private void InitializeComponentPart1()
         {
+            // 
+            // tabMain
+            // 
+            this.tabMain.Controls.Add(this.tabHome);
+            this.tabMain.Controls.Add(this.tabAdvanced);
+            this.tabMain.Controls.Add(this.tabBorder);
+            this.tabMain.Controls.Add(this.tabButtons);
+            this.tabMain.Controls.Add(this.tabButtons2);
+            this.tabMain.Controls.Add(this.tabRecoil);
+            this.tabMain.Controls.Add(this.tabRecoilOutputs);
+            this.tabMain.Controls.Add(this.tabAlignment);
+            this.tabMain.Controls.Add(this.tabConfig);
+            this.tabMain.Controls.Add(this.tabSelectLightgun);
+            this.tabMain.Controls.Add(this.tabPedal);
+            this.tabMain.Controls.Add(this.tabMisc);
+            this.tabMain.Location = new System.Drawing.Point(0, 0);
+            this.tabMain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.tabMain.Name = "tabMain";
+            this.tabMain.SelectedIndex = 0;
+            this.tabMain.Size = new System.Drawing.Size(1301, 720);
+            this.tabMain.TabIndex = 0;
+            // 
+            // tabHome
+            // 
+            this.tabHome.Controls.Add(this.btnStop);
+            this.tabHome.Controls.Add(this.btnStart);
+            this.tabHome.Controls.Add(this.btnExit);
+            this.tabHome.Controls.Add(this.rchLicense);
+            this.tabHome.Controls.Add(this.chkLicense);
+            this.tabHome.Controls.Add(this.lnkLicense);
+            this.tabHome.Location = new System.Drawing.Point(4, 25);
+            this.tabHome.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.tabHome.Name = "tabHome";
+            this.tabHome.Padding = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.tabHome.Size = new System.Drawing.Size(1293, 691);
+            this.tabHome.TabIndex = 12;
+            this.tabHome.Text = "Home";
+            this.tabHome.UseVisualStyleBackColor = true;
+            this.tabHome.Resize += new System.EventHandler(this.tabHome_Resize);
+            // 
+            // btnStop
+            // 
+            this.btnStop.Enabled = false;
+            this.btnStop.Location = new System.Drawing.Point(290, 610);
+            this.btnStop.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(123, 28);
+            this.btnStop.TabIndex = 5;
+            this.btnStop.Text = "Stop";
+            this.btnStop.UseVisualStyleBackColor = true;
+            this.btnStop.Visible = false;
+            // 
+            // btnStart
+            // 
+            this.btnStart.Location = new System.Drawing.Point(160, 610);
+            this.btnStart.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(123, 28);
+            this.btnStart.TabIndex = 4;
+            this.btnStart.Text = "Start";
+            this.btnStart.UseVisualStyleBackColor = true;
+            this.btnStart.Visible = false;
+            // 
+            // btnExit
+            // 
+            this.btnExit.Location = new System.Drawing.Point(28, 610);
+            this.btnExit.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(123, 28);
+            this.btnExit.TabIndex = 3;
+            this.btnExit.Text = "Exit";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // rchLicense
+            // 
+            this.rchLicense.Location = new System.Drawing.Point(28, 108);
+            this.rchLicense.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.rchLicense.Name = "rchLicense";
+            this.rchLicense.ReadOnly = true;
+            this.rchLicense.Size = new System.Drawing.Size(900, 480);
+            this.rchLicense.TabIndex = 2;
+            this.rchLicense.Text = "";
+            this.rchLicense.Visible = false;
+            // 
+            // chkLicense
+            // 
+            this.chkLicense.AutoSize = true;
+            this.chkLicense.Location = new System.Drawing.Point(28, 70);
+            this.chkLicense.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.chkLicense.Name = "chkLicense";
+            this.chkLicense.Size = new System.Drawing.Size(393, 20);
+            this.chkLicense.TabIndex = 1;
+            this.chkLicense.Text = "I accept the terms and conditions of using this software.";
+            this.chkLicense.UseVisualStyleBackColor = true;
+            this.chkLicense.CheckedChanged += new System.EventHandler(this.chkLicense_CheckedChanged);
+            // 
+            // lnkLicense
+            // 
+            this.lnkLicense.AutoSize = true;
+            this.lnkLicense.Location = new System.Drawing.Point(28, 36);
+            this.lnkLicense.Name = "lnkLicense";
+            this.lnkLicense.Size = new System.Drawing.Size(355, 16);
+            this.lnkLicense.TabIndex = 0;
+            this.lnkLicense.TabStop = true;
+            this.lnkLicense.Text = "Click here to read the software terms and conditions";
+            this.lnkLicense.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkLicense_LinkClicked);
+            // 
+            // tabAdvanced
+            // 
+            this.tabAdvanced.Controls.Add(this.btnSetWhiteBalB);
+            this.tabAdvanced.Controls.Add(this.btnGetWhiteBalB);
+            this.tabAdvanced.Controls.Add(this.btnSetHueB);
+            this.tabAdvanced.Controls.Add(this.btnGetHueB);
+            this.tabAdvanced.Controls.Add(this.btnSetSaturationB);
+            this.tabAdvanced.Controls.Add(this.btnGetSaturationB);
+            this.tabAdvanced.Controls.Add(this.btnSetWhiteBal);
+            this.tabAdvanced.Controls.Add(this.btnGetWhiteBal);
+            this.tabAdvanced.Controls.Add(this.btnSetHue);
+            this.tabAdvanced.Controls.Add(this.btnGetHue);
+            this.tabAdvanced.Controls.Add(this.btnSetSaturation);
+            this.tabAdvanced.Controls.Add(this.btnGetSaturation);
+            this.tabAdvanced.Controls.Add(this.txtWhiteBalB);
+            this.tabAdvanced.Controls.Add(this.labWhiteBalB);
+            this.tabAdvanced.Controls.Add(this.txtHueB);
+            this.tabAdvanced.Controls.Add(this.labHueB);
+            this.tabAdvanced.Controls.Add(this.txtSaturationB);
+            this.tabAdvanced.Controls.Add(this.labSatB);
+            this.tabAdvanced.Controls.Add(this.txtWhiteBal);
+            this.tabAdvanced.Controls.Add(this.labWhiteBal);
+            this.tabAdvanced.Controls.Add(this.txtHue);
+            this.tabAdvanced.Controls.Add(this.labHue);
+            this.tabAdvanced.Controls.Add(this.txtSaturation);
+            this.tabAdvanced.Controls.Add(this.labSat);
+            this.tabAdvanced.Controls.Add(this.button8);
+            this.tabAdvanced.Controls.Add(this.button7);
+            this.tabAdvanced.Controls.Add(this.button6);
+            this.tabAdvanced.Controls.Add(this.button3);
+            this.tabAdvanced.Controls.Add(this.chkToggleRecoil);
+            this.tabAdvanced.Controls.Add(this.chkEnableJoystick);
+            this.tabAdvanced.Controls.Add(this.lblCamTypeB);
+            this.tabAdvanced.Controls.Add(this.lblCamTypeA);
+            this.tabAdvanced.Controls.Add(this.lblLicense1);
+            this.tabAdvanced.Controls.Add(this.lblLicense2);
+            this.tabAdvanced.Controls.Add(this.btnCameraControls2);
+            this.tabAdvanced.Controls.Add(this.lblLightgunB);
+            this.tabAdvanced.Controls.Add(this.lblLightgunA);
+            this.tabAdvanced.Controls.Add(this.pnlLightgunBStatus);
+            this.tabAdvanced.Controls.Add(this.pnlLightgunAStatus);
+            this.tabAdvanced.Controls.Add(this.label53);
+            this.tabAdvanced.Controls.Add(this.txtFilterRadius);
+            this.tabAdvanced.Controls.Add(this.groupBox1);
+            this.tabAdvanced.Controls.Add(this.txtSleepPeriod);
+            this.tabAdvanced.Controls.Add(this.btnCalibrationHelp);
+            this.tabAdvanced.Controls.Add(this.chkEnableCalibration);
+            this.tabAdvanced.Controls.Add(this.chkMinimizeToTray);
+            this.tabAdvanced.Controls.Add(this.chkStartInTray);
+            this.tabAdvanced.Controls.Add(this.label105);
+            this.tabAdvanced.Controls.Add(this.chkSleepEnabled);
+            this.tabAdvanced.Controls.Add(this.chkOnlyMatchWherePointing);
+            this.tabAdvanced.Controls.Add(this.label157);
+            this.tabAdvanced.Controls.Add(this.chkSameCamSettings);
+            this.tabAdvanced.Controls.Add(this.btnSetCameraContrastB);
+            this.tabAdvanced.Controls.Add(this.btnGetCameraContrastB);
+            this.tabAdvanced.Controls.Add(this.txtCameraContrastB);
+            this.tabAdvanced.Controls.Add(this.label16);
+            this.tabAdvanced.Controls.Add(this.btnSetCameraBrightnessB);
+            this.tabAdvanced.Controls.Add(this.btnGetCameraBrightnessB);
+            this.tabAdvanced.Controls.Add(this.txtCameraBrightnessB);
+            this.tabAdvanced.Controls.Add(this.label18);
+            this.tabAdvanced.Controls.Add(this.btnSetCameraExposureB);
+            this.tabAdvanced.Controls.Add(this.btnGetCameraExposureB);
+            this.tabAdvanced.Controls.Add(this.txtExposureB);
+            this.tabAdvanced.Controls.Add(this.label156);
+            this.tabAdvanced.Controls.Add(this.label167);
+            this.tabAdvanced.Controls.Add(this.label166);
+            this.tabAdvanced.Controls.Add(this.label163);
+            this.tabAdvanced.Controls.Add(this.pbShapeProcessedA);
+            this.tabAdvanced.Controls.Add(this.pbShapeProcessedB);
+            this.tabAdvanced.Controls.Add(this.lblLastFrameB);
+            this.tabAdvanced.Controls.Add(this.label165);
+            this.tabAdvanced.Controls.Add(this.label162);
+            this.tabAdvanced.Controls.Add(this.comboLightgunBType);
+            this.tabAdvanced.Controls.Add(this.pbShapeRawA);
+            this.tabAdvanced.Controls.Add(this.label2);
+            this.tabAdvanced.Controls.Add(this.comboLightgunAType);
+            this.tabAdvanced.Controls.Add(this.label155);
         }
 
-        private void btnGenerateSignature_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnCheckSignature_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnSaveLicenceKey_Click(object sender, EventArgs e)
-        {
-            System.Configuration.Configuration config = ProfileConfig;
-            config.AppSettings.Settings["LicenceKey"].Value = txtLicenceKey.Text;
-            config.Save(ConfigurationSaveMode.Modified);
-        }
         #endregion
-        private void lnkLicense_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            // Load *.rtf file and display
-            rchLicense.Visible = true;
-            var assembly = this.GetType().Assembly;
-            Stream textStreamReader = assembly.GetManifestResourceStream("Lightgun.License.rtf");
-            if (textStreamReader != null)
-            {
-                StreamReader textReader = new StreamReader(textStreamReader);
-                rchLicense.LoadFile(textStreamReader, RichTextBoxStreamType.RichText);
-                textReader.Close();
-            }
-        }
 
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            if (btnStart.Enabled == false)
-            {
-                CloseDown();
-                btnStop.Enabled = false;
-                btnStart.Enabled = true;
-                timer1.Stop();
-                Close();
-            }
-            else
-            {
-                Close();
-            }
-        }
-
-        private void pictureBox1_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        private void btnResetAlignment_Click(object sender, EventArgs e)
-        {
-            txtAdjustX.Text = "0";
-            txtAdjustY.Text = "0";
-            txtAlignX.Text = "0";
-            txtAlignY.Text = "0";
-        }
-
-        private void button1_Click_1(object sender, EventArgs e)
-        {
-            txtXOffset.Text = "02";
-            txtXRatio.Text = "0.97";
-            txtYOffset.Text = "00";
-            txtYRatio.Text = "01";
-        }
-        #region tabCamera
-        private void btnGetHue_Click(object sender, EventArgs e)
-        {
-            GetHue();
-        }
-
-        private void GetHue()
-        {
-            int value;
-            AForge.Video.DirectShow.VideoProcAmpFlags flag;
-            this.videoSource1.GetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.Hue, out value, out flag);
-            txtHue.Text = value.ToString();
-        }
-
-        private void SetHue()
-        {
-            // Text that is empty, not a number or out of range is not sent.
-            short HueSet;
-            if (short.TryParse(txtHue.Text, out HueSet))
-            {
-                this.videoSource1.SetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.Hue, HueSet ,AForge.Video.DirectShow.VideoProcAmpFlags.Manual);
-            }
-        }
-
-        private void btnSetHue_Click(object sender, EventArgs e)
-        {
-            SetHue();
-        }
-
-        private void btnGetSaturation_Click(object sender, EventArgs e)
-        {
-            GetSaturation();
-        }
-
-        private void GetSaturation()
-        {
-            int value;
-            AForge.Video.DirectShow.VideoProcAmpFlags flag;
-            videoSource1.GetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.Saturation, out value, out flag);
-            txtSaturation.Text = value.ToString();
-        }
-
-        private void SetSaturation()
-        {
-            // Text that is empty, not a number or out of range is not sent.
-            short SatSet;
-            if (short.TryParse(txtSaturation.Text, out SatSet))
-            {
-                videoSource1.SetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.Saturation, SatSet, AForge.Video.DirectShow.VideoProcAmpFlags.Manual);
-            }
-        }
-
-        private void btnSetSaturation_Click(object sender, EventArgs e)
-        {
-            SetSaturation();
-        }
-
-        private void btnGetWhiteBal_Click(object sender, EventArgs e)
-        {
-            GetWhiteBal();
-        }
-
-        private void GetWhiteBal()
-        {
-            int value;
-            AForge.Video.DirectShow.VideoProcAmpFlags flag;
-            videoSource1.GetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.WhiteBalance, out value, out flag);
-            txtWhiteBal.Text = value.ToString();
-        }
-
-        private void SetWhiteBal()
-        {
-            // Text that is empty, not a number or out of range is not sent.
-            short WhiteBalSet;
-            if (short.TryParse(txtWhiteBal.Text, out WhiteBalSet))
-            {
-                videoSource1.SetVideoProperty(AForge.Video.DirectShow.VideoProcAmpProperty.WhiteBalance, WhiteBalSet, AForge.Video.DirectShow.VideoProcAmpFlags.Manual);
-            }
-        }
-
-        private void btnSetWhiteBal_Click(object sender, EventArgs e)
-        {
-            SetWhiteBal();
-        }
-
-        private void chkShowRawVideo_CheckedChanged(object sender, EventArgs e)
-        {
-            if (videoSource1 != null && videoSource1.IsRunning)
-            {
-                if (chkShowRawVideo.Checked)
-                {
-                    videoSourcePlayer1.VideoSource = this.videoSource1;
-                }
-                else
-                {
-                    videoSourcePlayer1.VideoSource = null;
-                }
-            }
-        }
-        #endregion
+        public System.Windows.Forms.TabControl tabMain;
+        public System.Windows.Forms.TabPage tabHome;
+        public System.Windows.Forms.TabPage tabAdvanced;
+        public System.Windows.Forms.TabPage tabBorder;
+        public System.Windows.Forms.TabPage tabButtons;
+        public System.Windows.Forms.TabPage tabButtons2;
+        public System.Windows.Forms.TabPage tabRecoil;
+        public System.Windows.Forms.TabPage tabRecoilOutputs;
+        public System.Windows.Forms.TabPage tabAlignment;
+        public System.Windows.Forms.TabPage tabConfig;
+        public System.Windows.Forms.TabPage tabSelectLightgun;
+        public System.Windows.Forms.TabPage tabPedal;
+        public System.Windows.Forms.TabPage tabMisc;
+        public System.Windows.Forms.Button btnStop;
+        public System.Windows.Forms.Button btnStart;
+        public System.Windows.Forms.Button btnExit;
+        public System.Windows.Forms.RichTextBox rchLicense;
+        public System.Windows.Forms.CheckBox chkLicense;
+        public System.Windows.Forms.LinkLabel lnkLicense;
+        public System.Windows.Forms.Button btnSetWhiteBalB;
+        public System.Windows.Forms.Button btnGetWhiteBalB;
+        public System.Windows.Forms.Button btnSetHueB;
+        public System.Windows.Forms.Button btnGetHueB;
+        public System.Windows.Forms.Button btnSetSaturationB;
+        public System.Windows.Forms.Button btnGetSaturationB;
+        public System.Windows.Forms.Button btnSetWhiteBal;
+        public System.Windows.Forms.Button btnGetWhiteBal;
+        public System.Windows.Forms.Button btnSetHue;
+        public System.Windows.Forms.Button btnGetHue;
+        public System.Windows.Forms.Button btnSetSaturation;
+        public System.Windows.Forms.Button btnGetSaturation;
+        public System.Windows.Forms.TextBox txtWhiteBalB;
+        public System.Windows.Forms.Label labWhiteBalB;
+        public System.Windows.Forms.TextBox txtHueB;
+        public System.Windows.Forms.Label labHueB;
+        public System.Windows.Forms.TextBox txtSaturationB;
+        public System.Windows.Forms.Label labSatB;
+        public System.Windows.Forms.TextBox txtWhiteBal;
+        public System.Windows.Forms.Label labWhiteBal;
+        public System.Windows.Forms.TextBox txtHue;
+        public System.Windows.Forms.Label labHue;
+        public System.Windows.Forms.TextBox txtSaturation;
+        public System.Windows.Forms.Label labSat;
+        public System.Windows.Forms.Button button8;
+        public System.Windows.Forms.Button button7;
+        public System.Windows.Forms.Button button6;
+        public System.Windows.Forms.Button button3;
+        public System.Windows.Forms.CheckBox chkToggleRecoil;
+        public System.Windows.Forms.CheckBox chkEnableJoystick;
+        public System.Windows.Forms.Label lblCamTypeB;
+        public System.Windows.Forms.Label lblCamTypeA;
+        public System.Windows.Forms.Label lblLicense1;
+        public System.Windows.Forms.Label lblLicense2;
+        public System.Windows.Forms.Button btnCameraControls2;
+        public System.Windows.Forms.Label lblLightgunB;
+        public System.Windows.Forms.Label lblLightgunA;
+        public System.Windows.Forms.Panel pnlLightgunBStatus;
+        public System.Windows.Forms.Panel pnlLightgunAStatus;
+        public System.Windows.Forms.Label label53;
+        public System.Windows.Forms.TextBox txtFilterRadius;
+        public System.Windows.Forms.GroupBox groupBox1;
+        public System.Windows.Forms.TextBox txtSleepPeriod;
+        public System.Windows.Forms.Button btnCalibrationHelp;
+        public System.Windows.Forms.CheckBox chkEnableCalibration;
+        public System.Windows.Forms.CheckBox chkMinimizeToTray;
+        public System.Windows.Forms.CheckBox chkStartInTray;
+        public System.Windows.Forms.Label label105;
+        public System.Windows.Forms.CheckBox chkSleepEnabled;
+        public System.Windows.Forms.CheckBox chkOnlyMatchWherePointing;
+        public System.Windows.Forms.Label label157;
+        public System.Windows.Forms.CheckBox chkSameCamSettings;
+        public System.Windows.Forms.Button btnSetCameraContrastB;
+        public System.Windows.Forms.Button btnGetCameraContrastB;
+        public System.Windows.Forms.TextBox txtCameraContrastB;
+        public System.Windows.Forms.Label label16;
+        public System.Windows.Forms.Button btnSetCameraBrightnessB;
+        public System.Windows.Forms.Button btnGetCameraBrightnessB;
+        public System.Windows.Forms.TextBox txtCameraBrightnessB;
+        public System.Windows.Forms.Label label18;
+        public System.Windows.Forms.Button btnSetCameraExposureB;
+        public System.Windows.Forms.Button btnGetCameraExposureB;
+        public System.Windows.Forms.TextBox txtExposureB;
+        public System.Windows.Forms.Label label156;
+        public System.Windows.Forms.Label label167;
+        public System.Windows.Forms.Label label166;
+        public System.Windows.Forms.Label label163;
+        public System.Windows.Forms.PictureBox pbShapeProcessedA;
+        public System.Windows.Forms.PictureBox pbShapeProcessedB;
+        public System.Windows.Forms.Label lblLastFrameB;
+        public System.Windows.Forms.Label label165;
+        public System.Windows.Forms.Label label162;
+        public System.Windows.Forms.ComboBox comboLightgunBType;
+        public System.Windows.Forms.PictureBox pbShapeRawA;
+        public System.Windows.Forms.Label label2;
+        public System.Windows.Forms.ComboBox comboLightgunAType;
+        public System.Windows.Forms.Label label155;
+        public System.Windows.Forms.CheckBox chkNewOffscreen;
+        public System.Windows.Forms.Label lblSleeping2;
+        public System.Windows.Forms.Label lblLastFrameA;
+        public System.Windows.Forms.Label label65;
+        public System.Windows.Forms.CheckBox chkShowRawVideo;
+        public System.Windows.Forms.CheckBox chkShowRectangle;
+        public System.Windows.Forms.Button btnSetCameraContrast;
+        public System.Windows.Forms.Button btnGetCameraContrast;
+        public System.Windows.Forms.TextBox txtCameraContrast;
+        public System.Windows.Forms.Label label35;
+        public System.Windows.Forms.Button btnSetCameraBrightness;
+        public System.Windows.Forms.Button btnGetCameraBrightness;
+        public System.Windows.Forms.TextBox txtCameraBrightness;
+        public System.Windows.Forms.Label label33;
+        public System.Windows.Forms.Button btnCameraControls;
+        public System.Windows.Forms.Button btnSaveConfigSettings;
+        public System.Windows.Forms.Button btnSetExposure;
+        public System.Windows.Forms.Button btnGetExposure;
+        public System.Windows.Forms.TextBox txtExposure;
+        public System.Windows.Forms.Label label22;
+        public System.Windows.Forms.Label label17;
+        public System.Windows.Forms.CheckBox chkShowVideo;
+        public System.Windows.Forms.PictureBox pbShapeRawB;
+        public System.Windows.Forms.Label camera1FpsLabel;
+        public System.Windows.Forms.RadioButton radGangstaOff;
+        public System.Windows.Forms.RadioButton radGangstaAuto;
+        public System.Windows.Forms.RadioButton radGangstaLeft;
+        public System.Windows.Forms.RadioButton radGangstaRight;
+        public System.Windows.Forms.TextBox txtSelectMonitorForBorder;
+        public System.Windows.Forms.Label label122;
+        public System.Windows.Forms.CheckBox chkForce43Border;
+        public System.Windows.Forms.CheckBox chkCycle43Border;
+        public System.Windows.Forms.Panel panel1;
+        public System.Windows.Forms.CheckBox chkAutoAdjustAlignmentBorder;
+        public System.Windows.Forms.Button btnUpdateBorderHotKey;
+        public System.Windows.Forms.ComboBox cbBorderKeyMod;
+        public System.Windows.Forms.ComboBox cbBorderKey;
+        public System.Windows.Forms.Label label24;
+        public System.Windows.Forms.CheckBox chkMednafenBorder;
+        public System.Windows.Forms.CheckBox chkLookForColour;
+        public System.Windows.Forms.CheckBox chk43Border;
+        public System.Windows.Forms.Button btnSaveBorderSettings;
+        public System.Windows.Forms.CheckBox chkShowBorderImage;
+        public System.Windows.Forms.TextBox txtSecondaryBorderWidth;
+        public System.Windows.Forms.Label label28;
+        public System.Windows.Forms.TextBox txtPrimaryBorderWidth;
+        public System.Windows.Forms.Label label27;
+        public System.Windows.Forms.Button btnShowColorPickerSecondary;
+        public System.Windows.Forms.TextBox txtColorSecondaryB;
+        public System.Windows.Forms.TextBox txtColorSecondaryG;
+        public System.Windows.Forms.TextBox txtColorSecondaryR;
+        public System.Windows.Forms.Label label26;
+        public System.Windows.Forms.CheckBox chkEnableSecondaryBorder;
+        public System.Windows.Forms.Button btnShowColorPickerPrimary;
+        public System.Windows.Forms.TextBox txtColorPrimaryB;
+        public System.Windows.Forms.TextBox txtColorPrimaryG;
+        public System.Windows.Forms.TextBox txtColorPrimaryR;
+        public System.Windows.Forms.Label label25;
+        public System.Windows.Forms.CheckBox chkShowPrimaryBorder;
+        public System.Windows.Forms.CheckBox chkHideTaskbar;
+        public System.Windows.Forms.Button btnShowBorder;
+        public System.Windows.Forms.TextBox txtBorderLocation;
+        public System.Windows.Forms.Label label29;
+        public System.Windows.Forms.Button btnAdjust;
+        public System.Windows.Forms.TextBox txtProcess;
+        public System.Windows.Forms.Button btnRefresh;
+        public System.Windows.Forms.ComboBox cbProcess;
+        public System.Windows.Forms.TextBox txtBorderOffset;
+        public System.Windows.Forms.Label label23;
+        public System.Windows.Forms.Label label30;
+        public System.Windows.Forms.Label label31;
+        public System.Windows.Forms.ComboBox cbButtonPedal;
+        public System.Windows.Forms.Label label206;
+        public System.Windows.Forms.Button btnDefaultJoystickControls;
+        public System.Windows.Forms.Button btnDefaultMouseControls;
+        public System.Windows.Forms.Label label196;
+        public System.Windows.Forms.ComboBox cbPumpActionJoystick;
+        public System.Windows.Forms.ComboBox cbFrontLeftJoystick;
+        public System.Windows.Forms.ComboBox cbRearLeftJoystick;
+        public System.Windows.Forms.ComboBox cbFrontRightJoystick;
+        public System.Windows.Forms.ComboBox cbRearRightJoystick;
+        public System.Windows.Forms.ComboBox cbLeftJoystick;
+        public System.Windows.Forms.ComboBox cbRightJoystick;
+        public System.Windows.Forms.ComboBox cbUpJoystick;
+        public System.Windows.Forms.ComboBox comboBox9;
+        public System.Windows.Forms.ComboBox cbTriggerJoystick;
+        public System.Windows.Forms.Label label192;
+        public System.Windows.Forms.Label label186;
+        public System.Windows.Forms.Label label136;
+        public System.Windows.Forms.Label label71;
+        public System.Windows.Forms.Label label70;
+        public System.Windows.Forms.ComboBox cbPumpActionOffscreenMod;
+        public System.Windows.Forms.ComboBox cbFrontLeftOffscreenMod;
+        public System.Windows.Forms.ComboBox cbRearLeftOffscreenMod;
+        public System.Windows.Forms.ComboBox cbFrontRightOffscreenMod;
+        public System.Windows.Forms.ComboBox cbRearRightOffscreenMod;
+        public System.Windows.Forms.ComboBox cbLeftOffscreenMod;
+        public System.Windows.Forms.ComboBox cbRightOffscreenMod;
+        public System.Windows.Forms.ComboBox cbUpOffscreenMod;
+        public System.Windows.Forms.ComboBox cbDownOffscreenMod;
+        public System.Windows.Forms.Label label68;
+        public System.Windows.Forms.ComboBox cbTriggerOffscreenMod;
+        public System.Windows.Forms.ComboBox cbButtonPumpActionOffscreen;
+        public System.Windows.Forms.Label label69;
+        public System.Windows.Forms.ComboBox cbButtonDownOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonUpOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonRightOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonLeftOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonRearRightOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonFrontRightOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonRearLeftOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonFrontLeftOffscreen;
+        public System.Windows.Forms.ComboBox cbButtonTriggerOffscreen;
+        public System.Windows.Forms.ComboBox cbPumpActionMod;
+        public System.Windows.Forms.ComboBox cbFrontLeftMod;
+        public System.Windows.Forms.ComboBox cbRearLeftMod;
+        public System.Windows.Forms.ComboBox cbFrontRightMod;
+        public System.Windows.Forms.ComboBox cbRearRightMod;
+        public System.Windows.Forms.ComboBox cbLeftMod;
+        public System.Windows.Forms.ComboBox cbRightMod;
+        public System.Windows.Forms.ComboBox cbUpMod;
+        public System.Windows.Forms.ComboBox cbDownMod;
+        public System.Windows.Forms.Label label67;
+        public System.Windows.Forms.ComboBox cbTriggerMod;
+        public System.Windows.Forms.ComboBox cbButtonPumpAction;
+        public System.Windows.Forms.Label label66;
+        public System.Windows.Forms.Label label47;
+        public System.Windows.Forms.ComboBox cbButtonDown;
+        public System.Windows.Forms.ComboBox cbButtonUp;
+        public System.Windows.Forms.ComboBox cbButtonRight;
+        public System.Windows.Forms.ComboBox cbButtonLeft;
+        public System.Windows.Forms.ComboBox cbButtonRearRight;
+        public System.Windows.Forms.ComboBox cbButtonFrontRight;
+        public System.Windows.Forms.ComboBox cbButtonRearLeft;
+        public System.Windows.Forms.ComboBox cbButtonFrontLeft;
+        public System.Windows.Forms.Button btnSaveButtonAssignments;
+        public System.Windows.Forms.ComboBox cbButtonTrigger;
+        public System.Windows.Forms.Label label46;
+        public System.Windows.Forms.Label label42;
+        public System.Windows.Forms.Label label43;
+        public System.Windows.Forms.Label label44;
+        public System.Windows.Forms.Label label45;
+        public System.Windows.Forms.Label label41;
+        public System.Windows.Forms.Label label40;
+        public System.Windows.Forms.Label label39;
+        public System.Windows.Forms.Label label38;
+        public System.Windows.Forms.ComboBox cbButtonPedalB;
+        public System.Windows.Forms.Label label211;
+        public System.Windows.Forms.Button DefaultJoystickControlsB;
+        public System.Windows.Forms.Button btnDefaultMouseControlsB;
+        public System.Windows.Forms.Label label193;
+        public System.Windows.Forms.Label label185;
+        public System.Windows.Forms.Label label168;
+        public System.Windows.Forms.Label label169;
+        public System.Windows.Forms.Label label170;
+        public System.Windows.Forms.ComboBox cbPumpActionOffscreenModB;
+        public System.Windows.Forms.ComboBox cbFrontLeftOffscreenModB;
+        public System.Windows.Forms.ComboBox cbRearLeftOffscreenModB;
+        public System.Windows.Forms.ComboBox cbFrontRightOffscreenModB;
+        public System.Windows.Forms.ComboBox cbRearRightOffscreenModB;
+        public System.Windows.Forms.ComboBox cbLeftOffscreenModB;
+        public System.Windows.Forms.ComboBox cbRightOffscreenModB;
+        public System.Windows.Forms.ComboBox cbUpOffscreenModB;
+        public System.Windows.Forms.ComboBox cbDownOffscreenModB;
+        public System.Windows.Forms.Label label171;
+        public System.Windows.Forms.ComboBox cbTriggerOffscreenModB;
+        public System.Windows.Forms.ComboBox cbButtonPumpActionOffscreenB;
+        public System.Windows.Forms.Label label172;
+        public System.Windows.Forms.ComboBox cbButtonDownOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonUpOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonRightOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonLeftOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonRearRightOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonFrontRightOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonRearLeftOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonFrontLeftOffscreenB;
+        public System.Windows.Forms.ComboBox cbButtonTriggerOffscreenB;
+        public System.Windows.Forms.ComboBox cbPumpActionModB;
+        public System.Windows.Forms.ComboBox cbFrontLeftModB;
+        public System.Windows.Forms.ComboBox cbRearLeftModB;
+        public System.Windows.Forms.ComboBox cbFrontRightModB;
+        public System.Windows.Forms.ComboBox cbRearRightModB;
+        public System.Windows.Forms.ComboBox cbLeftModB;
+        public System.Windows.Forms.ComboBox cbRightModB;
+        public System.Windows.Forms.ComboBox cbUpModB;
+        public System.Windows.Forms.ComboBox cbDownModB;
+        public System.Windows.Forms.Label label173;
+        public System.Windows.Forms.ComboBox cbTriggerModB;
+        public System.Windows.Forms.ComboBox cbButtonPumpActionB;
+        public System.Windows.Forms.Label label174;
+        public System.Windows.Forms.Label label175;
+        public System.Windows.Forms.ComboBox cbButtonDownB;
+        public System.Windows.Forms.ComboBox cbButtonUpB;
+        public System.Windows.Forms.ComboBox cbButtonRightB;
+        public System.Windows.Forms.ComboBox cbButtonLeftB;
+        public System.Windows.Forms.ComboBox cbButtonRearRightB;
+        public System.Windows.Forms.ComboBox cbButtonFrontRightB;
+        public System.Windows.Forms.ComboBox cbButtonRearLeftB;
+        public System.Windows.Forms.ComboBox cbButtonFrontLeftB;
+        public System.Windows.Forms.Button btnSaveButtonAssignmentsB;
+        public System.Windows.Forms.ComboBox cbButtonTriggerB;
+        public System.Windows.Forms.Label label176;
+        public System.Windows.Forms.Label label177;
+        public System.Windows.Forms.Label label178;
+        public System.Windows.Forms.Label label179;
+        public System.Windows.Forms.Label label180;
+        public System.Windows.Forms.Label label181;
+        public System.Windows.Forms.Label label182;
+        public System.Windows.Forms.Label label183;
+        public System.Windows.Forms.Label label184;
+        public System.Windows.Forms.TextBox txtRecoilStrengthLightgunB;
+        public System.Windows.Forms.Label label111;
+        public System.Windows.Forms.Label label187;
+        public System.Windows.Forms.CheckBox chkRecoilAlternative;
+        public System.Windows.Forms.Label label128;
+        public System.Windows.Forms.Label label127;
+        public System.Windows.Forms.Label label126;
+        public System.Windows.Forms.TrackBar trkDelayBetweenPulses;
+        public System.Windows.Forms.Button btnRecoilPresetAutomaticDefault;
+        public System.Windows.Forms.RichTextBox rchRecoil;
+        public System.Windows.Forms.LinkLabel linkLabel1;
+        public System.Windows.Forms.CheckBox chkRecoilTerms;
+        public System.Windows.Forms.Label label141;
+        public System.Windows.Forms.Label label140;
+        public System.Windows.Forms.Label label139;
+        public System.Windows.Forms.Label label138;
+        public System.Windows.Forms.Label label137;
+        public System.Windows.Forms.TrackBar trkStartDelay;
+        public System.Windows.Forms.Panel panel3;
+        public System.Windows.Forms.Label label135;
+        public System.Windows.Forms.TextBox txtRecoilCustom;
+        public System.Windows.Forms.Label label134;
+        public System.Windows.Forms.RadioButton radEfficientMax;
+        public System.Windows.Forms.RadioButton radEfficient;
+        public System.Windows.Forms.RadioButton radCustom;
+        public System.Windows.Forms.Button btnRecoilPresetSingleShotAlternative;
+        public System.Windows.Forms.Button btnRecoilPresetAutomaticFast;
+        public System.Windows.Forms.Button btnRecoilPresetAutomaticStrong;
+        public System.Windows.Forms.Button btnRecoilPresetMixed;
+        public System.Windows.Forms.Label label133;
+        public System.Windows.Forms.Button btnRecoilPresetSingleShot;
+        public System.Windows.Forms.Button btnRecoilRepeatStop;
+        public System.Windows.Forms.Button btnRecoilRepeatStart;
+        public System.Windows.Forms.Button btnRecoilTest;
+        public System.Windows.Forms.Label label132;
+        public System.Windows.Forms.Label label131;
+        public System.Windows.Forms.TrackBar trkRecoilSlider;
+        public System.Windows.Forms.Label label130;
+        public System.Windows.Forms.TrackBar trkRecoilStrength;
+        public System.Windows.Forms.Label label125;
+        public System.Windows.Forms.CheckBox chkRecoilBackRight;
+        public System.Windows.Forms.CheckBox chkRecoilFrontRight;
+        public System.Windows.Forms.CheckBox chkRecoilBackLeft;
+        public System.Windows.Forms.CheckBox chkRecoilFrontLeft;
+        public System.Windows.Forms.CheckBox chkRecoilPumpActionOffEvent;
+        public System.Windows.Forms.CheckBox chkRecoilPumpActionOnEvent;
+        public System.Windows.Forms.CheckBox chkRecoilTriggerOffscreen;
+        public System.Windows.Forms.CheckBox chkRecoilTrigger;
+        public System.Windows.Forms.Button btnRecoilSave;
+        public System.Windows.Forms.CheckBox chkEnableRecoil;
+        public System.Windows.Forms.Label label123;
+        public System.Windows.Forms.Label label124;
+        public System.Windows.Forms.RadioButton radTriggerRecoilNormal;
+        public System.Windows.Forms.RadioButton radTriggerRecoilRepeat;
+        public System.Windows.Forms.Label label194;
+        public System.Windows.Forms.TextBox txtTcpResponse;
+        public System.Windows.Forms.Button btnTestQuery;
+        public System.Windows.Forms.Label label200;
+        public System.Windows.Forms.Label label199;
+        public System.Windows.Forms.Label label198;
+        public System.Windows.Forms.Label label197;
+        public System.Windows.Forms.Label label102;
+        public System.Windows.Forms.Label label64;
+        public System.Windows.Forms.Button btnRecoilOutputsSave;
+        public System.Windows.Forms.Label label55;
+        public System.Windows.Forms.Label label54;
+        public System.Windows.Forms.CheckBox chkAutoStartServer;
+        public System.Windows.Forms.TextBox txtTcpPort;
+        public System.Windows.Forms.TextBox txtTcpMessageToSend;
+        public System.Windows.Forms.Button btnSendTcpMessage;
+        public System.Windows.Forms.Button btnStopRumbleServer;
+        public System.Windows.Forms.Button btnStartRumbleServer;
+        public System.Windows.Forms.TextBox txtMameGame;
+        public System.Windows.Forms.CheckBox chkShowAllMame;
+        public System.Windows.Forms.CheckBox chkShowRelevantMame;
+        public System.Windows.Forms.Button button12;
+        public System.Windows.Forms.CheckBox chkAutoConnectMame;
+        public System.Windows.Forms.TextBox txtPortMame;
+        public System.Windows.Forms.Button btnStartClientMame;
+        public System.Windows.Forms.TextBox txtOutput;
+        public System.Windows.Forms.Label label217;
+        public System.Windows.Forms.Button btnResetAlignment;
+        public System.Windows.Forms.TextBox txtAlignY;
+        public System.Windows.Forms.TextBox txtAlignX;
+        public System.Windows.Forms.Label label219;
+        public System.Windows.Forms.Label label218;
+        public System.Windows.Forms.PictureBox pbTarget;
+        public System.Windows.Forms.PictureBox pbAlignRight;
+        public System.Windows.Forms.PictureBox pbAlignLeft;
+        public System.Windows.Forms.PictureBox pbAlignDown;
+        public System.Windows.Forms.PictureBox pbAlignUp;
+        public System.Windows.Forms.PictureBox pbAlignRightFine;
+        public System.Windows.Forms.PictureBox pbAlignLeftFine;
+        public System.Windows.Forms.PictureBox pbAlignDownFine;
+        public System.Windows.Forms.PictureBox pbAlignUpFine;
+        public System.Windows.Forms.Panel panel2;
+        public System.Windows.Forms.Button btnSaveOffsetSettings;
+        public System.Windows.Forms.Label label224;
+        public System.Windows.Forms.TextBox txtTvHeight;
+        public System.Windows.Forms.RadioButton radCm;
+        public System.Windows.Forms.RadioButton radInches;
+        public System.Windows.Forms.Label label223;
+        public System.Windows.Forms.TextBox txtTvDiag;
+        public System.Windows.Forms.Label label222;
+        public System.Windows.Forms.TextBox txtYSightOffset;
+        public System.Windows.Forms.Label lblSightOffsetEnabled;
+        public System.Windows.Forms.CheckBox chkEnableSightOffset;
+        public System.Windows.Forms.TextBox txtRatioYTotal;
+        public System.Windows.Forms.TextBox txtOffsetYTotal;
+        public System.Windows.Forms.TextBox txtRatioXTotal;
+        public System.Windows.Forms.TextBox txtOffSetXTotal;
+        public System.Windows.Forms.Label label221;
+        public System.Windows.Forms.TextBox txtYRatioBorder;
+        public System.Windows.Forms.TextBox txtYOffsetBorder;
+        public System.Windows.Forms.TextBox txtXRatioBorder;
+        public System.Windows.Forms.TextBox txtXOffsetBorder;
+        public System.Windows.Forms.Label label220;
+        public System.Windows.Forms.Button btnConfigReset;
+        public System.Windows.Forms.Button btnConfigWii;
+        public System.Windows.Forms.Button btnDuckHuntConfig;
+        public System.Windows.Forms.Button btnConfigAspectRatio;
+        public System.Windows.Forms.Label label8;
+        public System.Windows.Forms.Label label9;
+        public System.Windows.Forms.Label label7;
+        public System.Windows.Forms.Label label6;
+        public System.Windows.Forms.TextBox txtYOffset;
+        public System.Windows.Forms.TextBox txtYRatio;
+        public System.Windows.Forms.TextBox txtXOffset;
+        public System.Windows.Forms.TextBox txtXRatio;
+        public System.Windows.Forms.Button btnCustomAlignment6;
+        public System.Windows.Forms.TextBox txtYRatio6;
+        public System.Windows.Forms.TextBox txtOffsetY6;
+        public System.Windows.Forms.TextBox txtXRatio6;
+        public System.Windows.Forms.TextBox txtOffsetX6;
+        public System.Windows.Forms.TextBox txtAlignmentDescription6;
+        public System.Windows.Forms.Button btnCustomAlignment5;
+        public System.Windows.Forms.TextBox txtYRatio5;
+        public System.Windows.Forms.TextBox txtOffsetY5;
+        public System.Windows.Forms.TextBox txtXRatio5;
+        public System.Windows.Forms.TextBox txtOffsetX5;
+        public System.Windows.Forms.TextBox txtAlignmentDescription5;
+        public System.Windows.Forms.Button btnCustomAlignment4;
+        public System.Windows.Forms.TextBox txtYRatio4;
+        public System.Windows.Forms.TextBox txtOffsetY4;
+        public System.Windows.Forms.TextBox txtXRatio4;
+        public System.Windows.Forms.TextBox txtOffsetX4;
+        public System.Windows.Forms.TextBox txtAlignmentDescription4;
+        public System.Windows.Forms.Button btnCustomAlignment3;
+        public System.Windows.Forms.TextBox txtYRatio3;
+        public System.Windows.Forms.TextBox txtOffsetY3;
+        public System.Windows.Forms.TextBox txtXRatio3;
+        public System.Windows.Forms.TextBox txtOffsetX3;
+        public System.Windows.Forms.TextBox txtAlignmentDescription3;
+        public System.Windows.Forms.Button btnCustomAlignment2;
+        public System.Windows.Forms.TextBox txtYRatio2;
+        public System.Windows.Forms.TextBox txtOffsetY2;
+        public System.Windows.Forms.TextBox txtXRatio2;
+        public System.Windows.Forms.TextBox txtOffsetX2;
+        public System.Windows.Forms.TextBox txtAlignmentDescription2;
+        public System.Windows.Forms.Button btnCustomAlignment1;
+        public System.Windows.Forms.TextBox txtYRatio1;
+        public System.Windows.Forms.TextBox txtOffsetY1;
+        public System.Windows.Forms.TextBox txtXRatio1;
+        public System.Windows.Forms.TextBox txtOffsetX1;
+        public System.Windows.Forms.TextBox txtAlignmentDescription1;
+        public System.Windows.Forms.Label label229;
+        public System.Windows.Forms.Label label228;
+        public System.Windows.Forms.Label label227;
+        public System.Windows.Forms.Label label226;
+        public System.Windows.Forms.Label label225;
+        public System.Windows.Forms.ComboBox cbCameraList;
+        public System.Windows.Forms.Button btnRefreshCamList;
+        public System.Windows.Forms.Button button11;
+        public System.Windows.Forms.Button btnUpdateCameraID;
+        public System.Windows.Forms.Button button10;
+        public System.Windows.Forms.RadioButton radShotgunP2;
+        public System.Windows.Forms.RadioButton radShotgunP1;
+        public System.Windows.Forms.Button button9;
+        public System.Windows.Forms.Button btnDisableJoystickDevice;
+        public System.Windows.Forms.Button btnEnableJoystickDevice;
+        public System.Windows.Forms.Label label160;
+        public System.Windows.Forms.RadioButton radDefault;
+        public System.Windows.Forms.RadioButton radPlayer2;
+        public System.Windows.Forms.RadioButton radRed;
+        public System.Windows.Forms.RadioButton radBlue;
+        public System.Windows.Forms.RadioButton radBlack;
+        public System.Windows.Forms.Button btnFlashArduino;
+        public System.Windows.Forms.Button btnRefreshArduino;
+        public System.Windows.Forms.Label label159;
+        public System.Windows.Forms.ListBox lstArduino;
+        public System.Windows.Forms.RadioButton radGuncon2;
+        public System.Windows.Forms.RadioButton radGuncon45NTSC;
+        public System.Windows.Forms.RadioButton radGuncon45PAL;
+        public System.Windows.Forms.Label label158;
+        public System.Windows.Forms.CheckBox chkOldFirmware;
+        public System.Windows.Forms.Label label154;
+        public System.Windows.Forms.Label label153;
+        public System.Windows.Forms.Label label152;
+        public System.Windows.Forms.Label label151;
+        public System.Windows.Forms.Button button1;
+        public System.Windows.Forms.Label label144;
+        public System.Windows.Forms.Label label143;
+        public System.Windows.Forms.TextBox txtSelectedLightgun;
+        public System.Windows.Forms.Label label142;
+        public System.Windows.Forms.Button btnSelectLightgun;
+        public System.Windows.Forms.Label label129;
+        public System.Windows.Forms.Label label119;
+        public System.Windows.Forms.Label label118;
+        public System.Windows.Forms.Label label104;
+        public System.Windows.Forms.Label label103;
+        public System.Windows.Forms.Label lblResult;
+        public System.Windows.Forms.ProgressBar pbUpdate;
+        public System.Windows.Forms.Button btnUpdate;
+        public System.Windows.Forms.Button btnSaveLightgun;
+        public System.Windows.Forms.Button btnGetLightgunInfo;
+        public System.Windows.Forms.TextBox txtLightgunInfo;
+        public System.Windows.Forms.Button btnRefreshLightgun;
+        public System.Windows.Forms.ListBox lstCom;
+        public System.Windows.Forms.Label label216;
+        public System.Windows.Forms.Label label215;
+        public System.Windows.Forms.Label label214;
+        public System.Windows.Forms.Label label213;
+        public System.Windows.Forms.Label label212;
+        public System.Windows.Forms.CheckBox chkEnablePedalB;
+        public System.Windows.Forms.Label label205;
+        public System.Windows.Forms.ComboBox cbPedalIDB;
+        public System.Windows.Forms.Label label201;
+        public System.Windows.Forms.Button btnSavePedal;
+        public System.Windows.Forms.Label label202;
+        public System.Windows.Forms.Label label203;
+        public System.Windows.Forms.Label label204;
+        public System.Windows.Forms.ComboBox cbPedalID;
+        public System.Windows.Forms.CheckBox chkEnablePedal;
+        public System.Windows.Forms.Label label195;
+        public System.Windows.Forms.Label label150;
+        public System.Windows.Forms.Label label164;
+        public System.Windows.Forms.Panel panel4;
+        public System.Windows.Forms.Label lblStatus;
+        public System.Windows.Forms.Button btnDisconnect;
+        public System.Windows.Forms.Button button4;
+        public System.Windows.Forms.Button btnRefreshPedalList;
+        public System.Windows.Forms.Label label188;
+        public System.Windows.Forms.Button btnConnect;
+        public System.Windows.Forms.Button button5;
+        public System.Windows.Forms.ListBox lstPedals;
+        public System.Windows.Forms.TextBox textBox1;
+        public System.Windows.Forms.Label label189;
+        public System.Windows.Forms.Label label190;
+        public System.Windows.Forms.ComboBox cbButton;
+        public System.Windows.Forms.Button btnUpdateUniqueID;
+        public System.Windows.Forms.Button btnUpdateKey;
+        public System.Windows.Forms.Label label191;
+        public System.Windows.Forms.ComboBox cbUniqueID;
+        public System.Windows.Forms.Label label210;
+        public System.Windows.Forms.Label label209;
+        public System.Windows.Forms.ComboBox cbProfileCopyTo;
+        public System.Windows.Forms.Label label208;
+        public System.Windows.Forms.Label lblProfile;
+        public System.Windows.Forms.Button btnSelectProfile;
+        public System.Windows.Forms.Button btnCopyProfile;
+        public System.Windows.Forms.Label label207;
+        public System.Windows.Forms.ComboBox cbProfile;
+        public System.Windows.Forms.Label label117;
+        public System.Windows.Forms.Button btnProfileDefault;
+        public System.Windows.Forms.Button btnProfileBlueBorder;
+        public System.Windows.Forms.Button btnProfileBigBorder;
+        public System.Windows.Forms.Button btnProfileBrightSunlight;
+        public System.Windows.Forms.Button btnProfileSuperThinNoOuter;
+        public System.Windows.Forms.Button button2;
+        public System.Windows.Forms.Button btnProfileSuperThinWithOuter;
+        public System.Windows.Forms.Button btnProfileDimTV;
+        public System.Windows.Forms.Button btnProfileDaytime;
+        public System.Windows.Forms.Button btnProfileEvening;
+        public System.Windows.Forms.CheckBox chkAutosaveCalibrationOnLightgun;
+        public System.Windows.Forms.CheckBox chkAutosaveCalibration;
+        public System.Windows.Forms.CheckBox chkHideBorder;
+        public System.Windows.Forms.CheckBox chkAutoStart;
+        public System.Windows.Forms.Button btnTestOnOff;
+        public System.Windows.Forms.Button btnTestManual;
+        public System.Windows.Forms.Button btnTestAuto;
+        public System.Windows.Forms.Label label161;
+        public System.Windows.Forms.Label label37;
+        public System.Windows.Forms.Button btnRefreshCameraList;
+        public System.Windows.Forms.CheckBox chkReadCalibration;
+        public System.Windows.Forms.Button btnBurnCamera;
+        public System.Windows.Forms.Button btnReadCal;
+        public System.Windows.Forms.Label label83;
+        public System.Windows.Forms.CheckBox chkAutoDetect;
+        public System.Windows.Forms.Button btnBurnCal;
+        public System.Windows.Forms.Label label21;
+        public System.Windows.Forms.Label label20;
+        public System.Windows.Forms.Label label19;
+        public System.Windows.Forms.TextBox txtAdjustY;
+        public System.Windows.Forms.TextBox txtAdjustX;
+        public System.Windows.Forms.ComboBox camera1Combo;
+        public System.Windows.Forms.Label label101;
+        public System.Windows.Forms.Button btnSetCameraZoom;
+        public System.Windows.Forms.Button btnGetCameraZoom;
+        public System.Windows.Forms.TextBox txtCameraZoom;
+        public System.Windows.Forms.Label label4;
+        public System.Windows.Forms.TextBox txtJitter;
+        public System.Windows.Forms.CheckBox chkAntiJitter;
+        public System.Windows.Forms.CheckBox chkCloseMode;
+        public System.Windows.Forms.ComboBox cbRes;
+        public AForge.Controls.VideoSourcePlayer videoSourcePlayer1;
+        public System.Windows.Forms.CheckBox chkEdgeClickReload;
+        public System.Windows.Forms.Label label112;
+        public System.Windows.Forms.Label label146;
+        public System.Windows.Forms.Label label145;
+        public System.Windows.Forms.Label label113;
+        public System.Windows.Forms.CheckBox chk3Dtracking;
+        public System.Windows.Forms.Label lblPercent;
+        public System.Windows.Forms.Label lblAngle;
+        public System.Windows.Forms.Label label52;
+        public System.Windows.Forms.Label label51;
+        public System.Windows.Forms.Label label15;
+        public System.Windows.Forms.Label label14;
+        public System.Windows.Forms.CheckBox chkFlipImage;
+        public System.Windows.Forms.Label lblSpeed2;
+        public System.Windows.Forms.Label lblCount;
+        public System.Windows.Forms.Label lblSpeed;
+        public System.Windows.Forms.Label lblCorner;
+        public System.Windows.Forms.TextBox txtRes;
+        public System.Windows.Forms.Label label100;
+        public System.Windows.Forms.CheckBox checkBox1;
+        public System.Windows.Forms.Label label76;
+        public System.Windows.Forms.TextBox txtSerialResponse;
+        public System.Windows.Forms.Label label75;
+        public System.Windows.Forms.Button btnSendSerial;
+        public System.Windows.Forms.Label label74;
+        public System.Windows.Forms.Label label73;
+        public System.Windows.Forms.TextBox txtCustomSerial4;
+        public System.Windows.Forms.TextBox txtCustomSerial5;
+        public System.Windows.Forms.TextBox txtCustomSerial2;
+        public System.Windows.Forms.TextBox txtCustomSerial3;
+        public System.Windows.Forms.TextBox txtCustomSerial1;
+        public System.Windows.Forms.Label label72;
+        public System.Windows.Forms.CheckBox chkEdgeReload;
+        public System.Windows.Forms.Label label32;
+        public System.Windows.Forms.TextBox txtBrightnessAdjust;
+        public System.Windows.Forms.PictureBox pbRaw;
+        public System.Windows.Forms.Button btnSaveLicenceKey;
+        public System.Windows.Forms.TextBox txtCombinedHash;
+        public System.Windows.Forms.TextBox txtLicenceKey;
+        public System.Windows.Forms.Button btnCheckSignature;
+        public System.Windows.Forms.Button btnGenerateSignature;
+        public System.Windows.Forms.Button btnGenerateKeys;
+        public System.Windows.Forms.TextBox txtValid;
+        public System.Windows.Forms.TextBox txtSignature;
+        public System.Windows.Forms.TextBox txtPrivateKey;
+        public System.Windows.Forms.TextBox txtPublicKey;
+        public System.Windows.Forms.Button btnSetCameraSharpness;
+        public System.Windows.Forms.Button btnGetCameraSharpness;
+        public System.Windows.Forms.TextBox txtCameraSharpness;
+        public System.Windows.Forms.Label label34;
+        public System.Windows.Forms.CheckBox chkOffscreenReload;
+        public System.Windows.Forms.CheckBox chkSerialOnlyMovOnFire;
+        public System.Windows.Forms.Label label36;
+        public System.Windows.Forms.CheckBox chkOutputSerial;
+        public System.Windows.Forms.TextBox txtFingerprint;
+        public System.Windows.Forms.Button btnGetFingerprint;
+        public System.Windows.Forms.CheckBox chkGreyScale;
+        public System.Windows.Forms.Label lblRatio;
+        public System.Windows.Forms.CheckBox chkDuckHunt;
+        public System.Windows.Forms.TextBox txtTick;
+        public System.Windows.Forms.Label label5;
+        public System.Windows.Forms.TextBox txtBlueTo;
+        public System.Windows.Forms.TextBox txtBlueFrom;
+        public System.Windows.Forms.TextBox txtGreenTo;
+        public System.Windows.Forms.TextBox txtGreenFrom;
+        public System.Windows.Forms.TextBox txtRedTo;
+        public System.Windows.Forms.TextBox txtRedFrom;
+        public System.Windows.Forms.Label label3;
+        public System.Windows.Forms.Label lblX;
+        public System.Windows.Forms.Button btnSnesFire;
+        public System.Windows.Forms.CheckBox chkSnesMoveOnFire;
+        public System.Windows.Forms.TextBox txtSnesCom;
+        public System.Windows.Forms.Button btnStartSnesMini;
+        public System.Windows.Forms.CheckBox chkSnesMini;
+        public System.Windows.Forms.Label label13;
+        public System.Windows.Forms.TextBox txtValuesToAverage;
+        public System.Windows.Forms.Label label12;
+        public System.Windows.Forms.TextBox txtStartScreenWidth;
+        public System.Windows.Forms.Label label11;
+        public System.Windows.Forms.TextBox txtTvPixelWidth;
+        public System.Windows.Forms.CheckBox chkShowRatio;
+        public System.Windows.Forms.Label lblMaxScreenWidth;
+        public System.Windows.Forms.Label lblScreenWidth;
+        public System.Windows.Forms.Label lblAngle2;
+        public System.Windows.Forms.Timer timer;
+        public System.Windows.Forms.Timer timer1;
+        public System.Windows.Forms.OpenFileDialog fdUpdate;
+        public System.Windows.Forms.Timer timerCheckForLightguns;
+        public System.Windows.Forms.Button btnStart2;
+        public System.Windows.Forms.Button btnStop2;
+        public System.Windows.Forms.Label lblSleeping1;
+        public System.Windows.Forms.NotifyIcon notifyIcon1;
+        public System.Windows.Forms.Timer timerFirmwareUpdate;
+        public System.Windows.Forms.Timer timerMame;
     }
 }

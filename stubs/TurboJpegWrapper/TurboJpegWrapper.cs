@@ -59,4 +59,4 @@ namespace TurboJpegWrapper
     }
 }
 
-namespace TurboJpeg { internal static class NamespaceMarker { } } // Form1.cs: `using TurboJpeg;` is the only reference
+namespace TurboJpeg { internal static class NamespaceMarker { } } // Form1.FilterImage3.cs: `using TurboJpeg;` is the only reference

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows host library user32.dll, which Lightgun calls through
- * [DllImport("user32.dll")] in Form1.0.cs. Under Mono a P/Invoke to "user32.dll" finds
+ * [DllImport("user32.dll")] in Form1.cs. Under Mono a P/Invoke to "user32.dll" finds
  * libuser32.dll.so beside the exe first; Lightgun.csproj builds this file into it.
  * There are no Win32 windows, taskbar or global hotkeys under X11, so the calls get the plain
  * answers Windows gives when they succeed: hotkeys register and unregister, no window is found
