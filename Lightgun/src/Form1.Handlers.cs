@@ -420,12 +420,12 @@ namespace Lightgun
                 ComPort.Open();
 
                 byte[] buf = new byte[7] { 170, 101, 0, 0, 0, 0, 187 };
-                ComPort.Write(buf, 0, buf.Length);
+                ComPort.Write(buf, 0, 7);
                 int major = ComPort.ReadByte();
                 int minor = ComPort.ReadByte();
 
                 buf[1] = 102;
-                ComPort.Write(buf, 0, buf.Length);
+                ComPort.Write(buf, 0, 7);
                 char[] cameraName = new char[15];
                 for (int i = 0; i < cameraName.Length; i++)
                 {
@@ -489,7 +489,7 @@ namespace Lightgun
                     port.DtrEnable = true;
                     port.Open();
                     byte[] buf = new byte[7] { 170, Convert.ToByte(txtCustomSerial1.Text), Convert.ToByte(txtCustomSerial2.Text), Convert.ToByte(txtCustomSerial3.Text), Convert.ToByte(txtCustomSerial4.Text), Convert.ToByte(txtCustomSerial5.Text), 187 };
-                    port.Write(buf, 0, buf.Length);
+                    port.Write(buf, 0, 7);
                     System.Threading.Thread.Sleep(100);
                     string response = "";
                     while (port.BytesToRead > 0)

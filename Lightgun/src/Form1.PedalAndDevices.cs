@@ -510,7 +510,7 @@ namespace Lightgun
             byte[] buffer = new byte[2];
             buffer[0] = 53;
             buffer[1] = (byte)pedalvalue;
-            PedalComPort.Write(buffer, 0, buffer.Length);
+            PedalComPort.Write(buffer, 0, 2);
             MessageBox.Show("Pedal action updated to '" + ((ButtonAssignment)cbButton.SelectedItem).ButtonName + "'");
         }
 
@@ -523,7 +523,7 @@ namespace Lightgun
             byte[] buffer = new byte[2];
             buffer[0] = 56;
             buffer[1] = (byte)uniqueid;
-            PedalComPort.Write(buffer, 0, buffer.Length);
+            PedalComPort.Write(buffer, 0, 2);
             MessageBox.Show("Pedal Unique ID updated to '" + uniqueid.ToString() + "'");
         }
 
@@ -752,7 +752,7 @@ namespace Lightgun
                     buffer[4] = 0;
                     buffer[5] = 0;
                     buffer[6] = 187;
-                    ComPort.Write(buffer, 0, buffer.Length);
+                    ComPort.Write(buffer, 0, 7);
 
                     // Gives the board 100 ms to take the frame before the port is closed.
                     Thread.Sleep(100);
@@ -811,7 +811,7 @@ namespace Lightgun
                     buffer[4] = 0;
                     buffer[5] = 0;
                     buffer[6] = 187;
-                    ComPort.Write(buffer, 0, buffer.Length);
+                    ComPort.Write(buffer, 0, 7);
 
                     Thread.Sleep(100);
 

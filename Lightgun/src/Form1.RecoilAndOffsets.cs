@@ -553,7 +553,7 @@ namespace Lightgun
                             data[3] = (byte)index;
                             data[5] = System.Convert.ToByte(nameChars[index]);
 
-                            this.ComPort.Write(data, 0, data.Length);// write data into port
+                            this.ComPort.Write(data, 0, 7);// write data into port
 
                             Thread.Sleep(50);
 

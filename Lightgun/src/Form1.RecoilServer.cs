@@ -292,7 +292,7 @@ namespace Lightgun
                                 // Convert.ToByte throws for a character above 255, which aborts
                                 // the write partway and leads to the catch below.
                                 buf[5] = Convert.ToByte(cameraIdChars[x]);//value to write
-                                ComPort.Write(buf, 0, buf.Length);
+                                ComPort.Write(buf, 0, 7);
                                 // There is a 50 ms pause after each character packet, so all 15
                                 // packets take about 0.75 seconds.
                                 Thread.Sleep(50);

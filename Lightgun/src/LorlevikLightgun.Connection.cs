@@ -45,7 +45,7 @@ namespace Lightgun
             {
                 try
                 {
-                    ComPort.Write(data, 0, data.Length);
+                    ComPort.Write(data, 0, 7);
                 }
                 catch (Exception e) when (e is TimeoutException || e is IOException || e is InvalidOperationException)
                 {
