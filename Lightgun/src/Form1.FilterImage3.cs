@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using TurboJpeg;
+using TurboJpegWrapper;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Lightgun

@@ -58,5 +58,3 @@ namespace TurboJpegWrapper
         }
     }
 }
-
-namespace TurboJpeg { internal static class NamespaceMarker { } } // Form1.FilterImage3.cs: `using TurboJpeg;` is the only reference
