@@ -373,14 +373,15 @@ namespace Lightgun
                 //Read the input state
                 if (ComPort.BytesToRead > 0)
                 {
-                    // Exactly one status byte is consumed per call. The payload bytes after 254
-                    // are read only if they have already arrived.
+                    // One status byte is read per call. The payload bytes after 254 are read only
+                    // if they have already arrived; after any code but 200, 201 or 254 the rest of
+                    // the input is dropped.
                     int input = ComPort.ReadByte();
 
                     //NEW FIRMWARE: Start Button Press
                     if (input == 200)
                     {
-                        // Bytes 2 and 4 are zero, and 1 and 6 frame a command-60 packet. Byte 3
+                        // Bytes 2 and 4 are zero, and 0 and 6 frame a command-60 packet. Byte 3
                         // selects the action (100 for press, 109 for release), and byte 5 carries
                         // the button value.
                         byte[] sendbyte = new byte[7];
@@ -679,10 +680,10 @@ namespace Lightgun
 
         private void GetCameraExposure()
         {
-            int minExposure;
+            int exposure;
             CameraControlFlags cameraControl;
-            videoSource1.GetCameraProperty(CameraControlProperty.Exposure, out minExposure, out cameraControl);
-            txtExposure.Text = minExposure.ToString();
+            videoSource1.GetCameraProperty(CameraControlProperty.Exposure, out exposure, out cameraControl);
+            txtExposure.Text = exposure.ToString();
         }
 
         private void btnSetExposure_Click(object sender, EventArgs e)
@@ -934,7 +935,7 @@ namespace Lightgun
         private void FillProcessComboBox()
         {
             //List ordered alphabetically
-            var allProcesses = Process.GetProcesses().ToList().OrderBy(p => p.ProcessName).ToList();
+            var allProcesses = Process.GetProcesses().OrderBy(p => p.ProcessName).ToList();
             cbProcess.Items.Clear();
             foreach (Process process in allProcesses)
             {

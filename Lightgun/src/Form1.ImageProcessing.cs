@@ -144,8 +144,8 @@ namespace Lightgun
             int scanLeft = 0;
             int scanTop = 0;
 
-            int CrosshairMatchWidth = CamWidth / 2;
-            int CrosshairMatchHeight = CamHeight / 2;
+            int grayWidth = CamWidth / 2;
+            int grayHeight = CamHeight / 2;
 
             // LastLeftSideFound, LastTopSideFound, LastWidthFound and LastHeightFound are in
             // half-resolution coordinates, so they are doubled here to lock the matching region of
@@ -157,8 +157,8 @@ namespace Lightgun
                 scanLeft = LastLeftSideFound * 2;
                 scanTop = LastTopSideFound * 2;
 
-                CrosshairMatchWidth = LastWidthFound;
-                CrosshairMatchHeight = LastHeightFound;
+                grayWidth = LastWidthFound;
+                grayHeight = LastHeightFound;
 
                 StartX = LastLeftSideFound;
                 StartY = LastTopSideFound;
@@ -213,7 +213,7 @@ namespace Lightgun
 
 
 
-            Bitmap grayImage = new Bitmap(CrosshairMatchWidth, CrosshairMatchHeight, PixelFormat.Format8bppIndexed);
+            Bitmap grayImage = new Bitmap(grayWidth, grayHeight, PixelFormat.Format8bppIndexed);
 
             BitmapData bmDataCroppedGrayImage = grayImage.LockBits(new System.Drawing.Rectangle(0, 0, grayImage.Width, grayImage.Height), ImageLockMode.ReadWrite, grayImage.PixelFormat);
 
@@ -235,8 +235,8 @@ namespace Lightgun
 
 
 
-            // The minimum blob size follows the width of the locked region. Wide frames need a
-            // 30-pixel border blob, and smaller ones only 15.
+            // The minimum blob size follows bmData's width (the whole frame for raw frames, the
+            // scan window for JPEG ones). Wide frames need a 30-pixel border blob, smaller ones 15.
             if (bmData.Width > 600)
             {
                 blobCounter.MinHeight = 30;
@@ -670,10 +670,10 @@ namespace Lightgun
                             }
                             // When the sight offset is off it is zero, and WorkOutCentreOfQuad
                             // then returns where the quad's own centre sits in the frame.
-                            double[] Calibrate = WorkOutCentreOfQuad(corners, 0, OffsetY, CamWidth, CamHeight);
+                            double[] quadCentre = WorkOutCentreOfQuad(corners, 0, OffsetY, CamWidth, CamHeight);
                             if (boolAnalyseCorners)
                             {
-                                Calibrate = WorkOutCentreOfQuad(corners, 0, OffsetY, CamWidth * 2, CamHeight * 2);
+                                quadCentre = WorkOutCentreOfQuad(corners, 0, OffsetY, CamWidth * 2, CamHeight * 2);
                             }
 
                             if (!boolAnalyseCorners)
@@ -681,13 +681,13 @@ namespace Lightgun
                                 // The calibration is the percentage offset of the quad centre from
                                 // the frame centre. For example, a half width of 320 with a centre
                                 // found at 176 gives (160 - 176) / 320 * -100 = 5.
-                                NewCalibrationX = ((CamWidth / 2 - Calibrate[0]) / CamWidth) * -100;
-                                NewCalibrationY = ((CamHeight / 2 - Calibrate[1]) / CamHeight) * -100;
+                                NewCalibrationX = ((CamWidth / 2 - quadCentre[0]) / CamWidth) * -100;
+                                NewCalibrationY = ((CamHeight / 2 - quadCentre[1]) / CamHeight) * -100;
                             }
                             else
                             {
-                                NewCalibrationX = ((CamWidth - Calibrate[0]) / (CamWidth * 2)) * -100;
-                                NewCalibrationY = ((CamHeight - Calibrate[1]) / (CamHeight * 2)) * -100;
+                                NewCalibrationX = ((CamWidth - quadCentre[0]) / (CamWidth * 2)) * -100;
+                                NewCalibrationY = ((CamHeight - quadCentre[1]) / (CamHeight * 2)) * -100;
                             }
 
                             BoolFoundOne = true;
@@ -930,7 +930,7 @@ namespace Lightgun
             var B1 = *(ptrPointerToNearestPixel + 0);
             var G1 = *(ptrPointerToNearestPixel + 1);
             var R1 = *(ptrPointerToNearestPixel + 2);
-            // Find the Red, Green, and Blue, difference in colours from the Rectangle pixel (0,0); pixel.
+            // Find the Red, Green, and Blue difference from the search colour.
             int RedDistance = ColourSearchRed - R1;
             int GreenDistance = ColourSearchGreen - G1;
             int BlueDistance = ColourSearchBlue - B1;
