@@ -360,12 +360,11 @@ namespace Lightgun
         {
             // Load *.rtf file and display
             rchLicense.Visible = true;
-            var assembly = this.GetType().Assembly;
-            Stream textStreamReader = assembly.GetManifestResourceStream("Lightgun.License.rtf");
-            if (textStreamReader != null)
+            Stream licenseStream = this.GetType().Assembly.GetManifestResourceStream("Lightgun.License.rtf");
+            if (licenseStream != null)
             {
-                StreamReader textReader = new StreamReader(textStreamReader);
-                rchLicense.LoadFile(textStreamReader, RichTextBoxStreamType.RichText);
+                StreamReader textReader = new StreamReader(licenseStream);
+                rchLicense.LoadFile(licenseStream, RichTextBoxStreamType.RichText);
                 textReader.Close();
             }
         }

@@ -116,9 +116,10 @@ namespace Lightgun
             txtSaturation.Text = ProfileConfig.AppSettings.Settings["txtSaturation"].Value;
             txtWhiteBal.Text = ProfileConfig.AppSettings.Settings["txtWhiteBal"].Value;
 
-            // This is the only block that tolerates missing or malformed data. Any failure here,
-            // such as fewer than four comma-separated fields, is swallowed. MP_USB and MP_Name may
-            // already hold new values while MP_Res keeps its old one.
+            // This block and the recoil strength slider are the only reads that tolerate missing
+            // or malformed data. Any failure here, such as fewer than four comma-separated fields,
+            // is swallowed. MP_USB and MP_Name may already hold new values while MP_Res keeps its
+            // old one.
             try
             {
                 string MP = "";

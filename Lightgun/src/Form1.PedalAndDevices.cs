@@ -100,8 +100,8 @@ namespace Lightgun
                     filename = "Guncon45PAL";
                 }
 
-                // The Micro upload profile is the default. It is replaced below for every firmware
-                // except Guncon2, so Guncon2 goes to a Micro and the other two go to an UnoR3.
+                // The Micro upload profile is the default. It is replaced below unless radGuncon2 is
+                // ticked, so only a ticked Guncon2 goes to a Micro and the rest go to an UnoR3.
                 var uploader = new ArduinoSketchUploader(
                 new ArduinoSketchUploaderOptions()
                 {

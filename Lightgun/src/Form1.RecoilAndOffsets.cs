@@ -510,7 +510,7 @@ namespace Lightgun
             // ComPort is used here.
             if (!this.btnStart.Enabled)
             {
-                // The dialog is skipped while another operation holds BlockComPort, so two writers
+                // Nothing is written while another operation holds BlockComPort, so two writers
                 // never interleave packets.
                 if (MessageBox.Show("This feature overrides the name of the camera that the lightgun will try to autodetect on the system, only required for rare circumstances when a camera module has been replaced.", "Continue?", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK && !this.BlockComPort)
                 {

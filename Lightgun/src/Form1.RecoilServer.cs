@@ -32,12 +32,11 @@ namespace Lightgun
             cbButtonRearLeft.SelectedIndex = 2;
             cbButtonFrontRight.SelectedIndex = 9;
             cbButtonRearRight.SelectedIndex = 7;
-            // Up, Down, Left and Right use four different indices (74 to 77), even though each one
-            // stands for "none".
-            cbButtonUp.SelectedIndex = 74; //none
-            cbButtonDown.SelectedIndex = 75; //none
-            cbButtonLeft.SelectedIndex = 76; //none
-            cbButtonRight.SelectedIndex = 77; //none
+            // Up, Down, Left and Right get the arrow keys (entries 74 to 77).
+            cbButtonUp.SelectedIndex = 74; //Up
+            cbButtonDown.SelectedIndex = 75; //Down
+            cbButtonLeft.SelectedIndex = 76; //Left
+            cbButtonRight.SelectedIndex = 77; //Right
 
             cbTriggerMod.SelectedIndex = 0;
             cbPumpActionMod.SelectedIndex = 0;
@@ -59,10 +58,10 @@ namespace Lightgun
             // The front-right offscreen default differs between player A (13) and player B (14).
             cbButtonFrontRightOffscreen.SelectedIndex = 13;
             cbButtonRearRightOffscreen.SelectedIndex = 7;
-            cbButtonUpOffscreen.SelectedIndex = 74; //none
-            cbButtonDownOffscreen.SelectedIndex = 75; //none
-            cbButtonLeftOffscreen.SelectedIndex = 76; //none
-            cbButtonRightOffscreen.SelectedIndex = 77; //none
+            cbButtonUpOffscreen.SelectedIndex = 74; //Up
+            cbButtonDownOffscreen.SelectedIndex = 75; //Down
+            cbButtonLeftOffscreen.SelectedIndex = 76; //Left
+            cbButtonRightOffscreen.SelectedIndex = 77; //Right
 
             cbTriggerOffscreenMod.SelectedIndex = 0;
             cbPumpActionOffscreenMod.SelectedIndex = 0;
@@ -142,10 +141,10 @@ namespace Lightgun
             // The front-right default for player B (10) differs from player A (9).
             cbButtonFrontRightB.SelectedIndex = 10;
             cbButtonRearRightB.SelectedIndex = 7;
-            cbButtonUpB.SelectedIndex = 74; //none
-            cbButtonDownB.SelectedIndex = 75; //none
-            cbButtonLeftB.SelectedIndex = 76; //none
-            cbButtonRightB.SelectedIndex = 77; //none
+            cbButtonUpB.SelectedIndex = 74; //Up
+            cbButtonDownB.SelectedIndex = 75; //Down
+            cbButtonLeftB.SelectedIndex = 76; //Left
+            cbButtonRightB.SelectedIndex = 77; //Right
 
             cbTriggerModB.SelectedIndex = 0;
             cbPumpActionModB.SelectedIndex = 0;
@@ -164,10 +163,10 @@ namespace Lightgun
             cbButtonRearLeftOffscreenB.SelectedIndex = 2;
             cbButtonFrontRightOffscreenB.SelectedIndex = 14;
             cbButtonRearRightOffscreenB.SelectedIndex = 7;
-            cbButtonUpOffscreenB.SelectedIndex = 74; //none
-            cbButtonDownOffscreenB.SelectedIndex = 75; //none
-            cbButtonLeftOffscreenB.SelectedIndex = 76; //none
-            cbButtonRightOffscreenB.SelectedIndex = 77; //none
+            cbButtonUpOffscreenB.SelectedIndex = 74; //Up
+            cbButtonDownOffscreenB.SelectedIndex = 75; //Down
+            cbButtonLeftOffscreenB.SelectedIndex = 76; //Left
+            cbButtonRightOffscreenB.SelectedIndex = 77; //Right
 
             cbTriggerOffscreenModB.SelectedIndex = 0;
             cbPumpActionOffscreenModB.SelectedIndex = 0;
