@@ -90,7 +90,7 @@ namespace LightgunMono
         public static void SetCameraControlContrast(int value, IntPtr camera) { SetControl(camera, "contrast", value); }
         public static void SetCameraControlSaturation(int value, IntPtr camera) { SetControl(camera, "saturation", value); }
         public static void SetCameraControlHue(int value, IntPtr camera) { SetControl(camera, "hue", value); }
-        public static void SetCameraControlWhiteBalanceAuto(int value, IntPtr camera) { SetControl(camera, "white_balance_auto", value); }
-        public static void SetCameraControlWhiteBalance(int value, IntPtr camera) { SetControl(camera, "white_balance", value); }
+        public static void SetCameraControlWhiteBalanceAuto(int value, IntPtr camera) { SetControl(camera, "white_balance_temperature_auto", value); }
+        public static void SetCameraControlWhiteBalance(int value, IntPtr camera) { SetControl(camera, "white_balance_temperature", value); }
     }
 }

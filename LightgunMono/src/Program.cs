@@ -127,7 +127,7 @@ namespace LightgunMono
         private static bool boolPreviousFrameWasGangsta = false;
         private static bool boolAutoGangstaRight = true;
         //IntPtr
-        private static IntPtr mb;
+        private static IntPtr camera;
         private static bool DecompressJpegInC = true;
 
         private static Bitmap bm;
@@ -593,9 +593,9 @@ namespace LightgunMono
             boolEnableAntiJitter = (ConfigurationManager.AppSettings["EnableAntiJitter"] == "1");
             dblAntiJitterPercentage = System.Convert.ToDouble(ConfigurationManager.AppSettings["AntiJitterPercentage"]);
             if (boolSmooth) boolEnableAntiJitter = true;
-            ColourSearchRed = System.Convert.ToInt16(intColourMatchRed);
-            ColourSearchGreen = System.Convert.ToInt16(intColourMatchGreen);
-            ColourSearchBlue = System.Convert.ToInt16(intColourMatchBlue);
+            ColourSearchRed = intColourMatchRed;
+            ColourSearchGreen = intColourMatchGreen;
+            ColourSearchBlue = intColourMatchBlue;
 
             // The squared radius lets the filters compare squared distances without taking a
             // square root.
@@ -787,7 +787,7 @@ namespace LightgunMono
             while (Serial_tty.BytesToRead > 0) Serial_tty.ReadByte();
 
             // The firmware reply is read without checking BytesToRead, so it blocks until the
-            // port's read timeout.
+            // bytes arrive: Serial_tty has no read timeout set.
             data[1] = 101;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(50);
@@ -999,7 +999,7 @@ namespace LightgunMono
                 //v4l2-ctl -d 1 --list-devices
                 
 
-                CameraInterface.StartCamera(ref mb, strVideoDevice, intCameraResX, intCameraResY, strCameraVideoEncodingMjpegOrYUYV);
+                CameraInterface.StartCamera(ref camera, strVideoDevice, intCameraResX, intCameraResY, strCameraVideoEncodingMjpegOrYUYV);
                 
             }
             else
@@ -1027,7 +1027,7 @@ namespace LightgunMono
                 strVideoDevice = "/dev/video" + deviceNumber;
                 CheckForLorlevikLightgun2();
                 CheckForLorlevikLightgun4();
-                CameraInterface.StartCamera(ref mb, strVideoDevice, intCameraResX, intCameraResY, strCameraVideoEncodingMjpegOrYUYV);
+                CameraInterface.StartCamera(ref camera, strVideoDevice, intCameraResX, intCameraResY, strCameraVideoEncodingMjpegOrYUYV);
             }
             CameraSettings();
             bm = new Bitmap(System.Convert.ToInt16(intCameraResX), System.Convert.ToInt16(intCameraResY), PixelFormat.Format24bppRgb);
@@ -1053,11 +1053,11 @@ namespace LightgunMono
                 // fetched with mode 0.
                 if (DecompressJpegInC && SkipNextFrame < 1)
                 {
-                    frame = CameraInterface.GetFrame(mb,1);
+                    frame = CameraInterface.GetFrame(camera,1);
                 }
                 else
                 {
-                    frame = CameraInterface.GetFrame(mb, 0);
+                    frame = CameraInterface.GetFrame(camera, 0);
                 }
                 
 
@@ -1074,11 +1074,11 @@ namespace LightgunMono
                 {
                     if (DecompressJpegInC && SkipNextFrame < 1)
                     {
-                        frame = CameraInterface.GetFrame(mb, 1);
+                        frame = CameraInterface.GetFrame(camera, 1);
                     }
                     else
                     {
-                        frame = CameraInterface.GetFrame(mb, 0);
+                        frame = CameraInterface.GetFrame(camera, 0);
                     }
                     if (frame.Size > 0)
                     {
@@ -1097,7 +1097,7 @@ namespace LightgunMono
                             }
                             try
                             {
-                                CameraInterface.StopCamera(mb);
+                                CameraInterface.StopCamera(camera);
                             }
                             catch { }
                             Console.WriteLine("Issue reading video frames, check USB connection, exiting");
@@ -1173,7 +1173,7 @@ namespace LightgunMono
                 Console.WriteLine("Calibration utility exited after 30 seconds as designed.");
             }
             if (ExitApp) Console.WriteLine("Calibration utility exited as designed after pointing in the bottom right of the screen.");
-            CameraInterface.StopCamera(mb);
+            CameraInterface.StopCamera(camera);
             if (boolEnableSDL)
             {
 
@@ -1192,14 +1192,13 @@ namespace LightgunMono
             if (intConsoleOutputVerbose0to2 > 1) Console.WriteLine(output);
             Prcs.WaitForExit();
             Prcs.Close();
-            String strInput = "video" + DeviceNumber;
-            if (output.Contains(strInput))
+            if (output.Contains("video" + DeviceNumber))
             {
                 Info = new ProcessStartInfo();
                 Info.FileName = "v4l2-ctl";
                 Info.UseShellExecute = false;
-                String devicenum = "/dev/video" + DeviceNumber;
-                Info.Arguments = "-d " + devicenum + " --info";
+                String devicePath = "/dev/video" + DeviceNumber;
+                Info.Arguments = "-d " + devicePath + " --info";
                 Info.RedirectStandardOutput = true;
                 Prcs = Process.Start(Info);
                 output = Prcs.StandardOutput.ReadToEnd();
@@ -1218,7 +1217,7 @@ namespace LightgunMono
             // Names longer than 11 characters get extra settle time, and a lower exposure default
             // if they end in one of the listed letters.
             if (LightgunCameraName.Length > 11) Thread.Sleep(500);
-            CameraInterface.SetCameraControlExposureAuto(3, mb);
+            CameraInterface.SetCameraControlExposureAuto(3, camera);
 
             String CameraExposureMode = ConfigurationManager.AppSettings["CameraExposureAuto"];
             if (LightgunCameraName.Length > 11) Thread.Sleep(1000);
@@ -1286,15 +1285,15 @@ namespace LightgunMono
             if (CameraExposure != "A")
             {
                 if (CameraExposureMode == "") CameraExposureMode = "1"; //Manual
-                CameraInterface.SetCameraControlExposureAuto(System.Convert.ToInt16(CameraExposureMode), mb);
-                CameraInterface.SetCameraControlExposure(System.Convert.ToInt16(CameraExposure), mb);
+                CameraInterface.SetCameraControlExposureAuto(System.Convert.ToInt16(CameraExposureMode), camera);
+                CameraInterface.SetCameraControlExposure(System.Convert.ToInt16(CameraExposure), camera);
             }
             else
             {
                 if (CameraExposureMode == "") CameraExposureMode = "3"; //Automatic
-                CameraInterface.SetCameraControlExposureAuto(System.Convert.ToInt16(CameraExposureMode), mb);
+                CameraInterface.SetCameraControlExposureAuto(System.Convert.ToInt16(CameraExposureMode), camera);
                 //Having issues in auto mode, do it this way
-                CameraInterface.SetCameraControlExposure(System.Convert.ToInt16("78"), mb);
+                CameraInterface.SetCameraControlExposure(78, camera);
             }
             if (LightgunCameraName.Length < 12) Console.WriteLine("Any jpeg errors can be ignored.");
             int intCameraBrightness = System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraBrightness"]);
@@ -1307,12 +1306,12 @@ namespace LightgunMono
                 }
             }
 
-            CameraInterface.SetCameraControlBrightness(intCameraBrightness, mb);
-            CameraInterface.SetCameraControlContrast(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraContrast"]), mb);
-            CameraInterface.SetCameraControlSaturation(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraSaturation"]), mb);
-            CameraInterface.SetCameraControlHue(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraHue"]), mb);
-            CameraInterface.SetCameraControlWhiteBalanceAuto(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraWhiteBalanceAuto"]), mb);
-            CameraInterface.SetCameraControlWhiteBalance(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraWhiteBalance"]), mb);
+            CameraInterface.SetCameraControlBrightness(intCameraBrightness, camera);
+            CameraInterface.SetCameraControlContrast(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraContrast"]), camera);
+            CameraInterface.SetCameraControlSaturation(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraSaturation"]), camera);
+            CameraInterface.SetCameraControlHue(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraHue"]), camera);
+            CameraInterface.SetCameraControlWhiteBalanceAuto(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraWhiteBalanceAuto"]), camera);
+            CameraInterface.SetCameraControlWhiteBalance(System.Convert.ToInt16(ConfigurationManager.AppSettings["CameraWhiteBalance"]), camera);
         }
         private static void ProcessImage()
         {
@@ -2057,10 +2056,10 @@ namespace LightgunMono
                 for (int col = 0; col < greyBMdata.Width; col++)
                 {
                     int index = col * 2 * PixelSize;
-                    int colS = index + 1;
-                    int colT = index + 2;
-                    byte Red = currentLinePointer[colT];
-                    byte Green = currentLinePointer[colS];
+                    int indexGreen = index + 1;
+                    int indexRed = index + 2;
+                    byte Red = currentLinePointer[indexRed];
+                    byte Green = currentLinePointer[indexGreen];
                     byte Blue = currentLinePointer[index];
                     int colorsRR = ColourSearchRed - Red;
                     int colorsGG = ColourSearchGreen - Green;
@@ -2073,10 +2072,10 @@ namespace LightgunMono
                         continue;
                     }
                     index = (col * 2 + 1) * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer[colT];
-                    Green = currentLinePointer[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer[indexRed];
+                    Green = currentLinePointer[indexGreen];
                     Blue = currentLinePointer[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2089,10 +2088,10 @@ namespace LightgunMono
                         continue;
                     }
                     index = col * 2 * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer2[colT];
-                    Green = currentLinePointer2[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer2[indexRed];
+                    Green = currentLinePointer2[indexGreen];
                     Blue = currentLinePointer2[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2105,10 +2104,10 @@ namespace LightgunMono
                         continue;
                     }
                     index = (col * 2 + 1) * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer2[colT];
-                    Green = currentLinePointer2[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer2[indexRed];
+                    Green = currentLinePointer2[indexGreen];
                     Blue = currentLinePointer2[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2142,8 +2141,8 @@ namespace LightgunMono
                 byte* currentLinePointer2 = ptr + ((line * 2 + 1) * stride + (bmArea.Left * PixelSize) + (bmArea.Top * stride));
                 byte* grayCurrentLinePointer = grayPtr + line * grayStride;
                 int index = 0;
-                int colS;
-                int colT;
+                int indexGreen;
+                int indexRed;
                 byte Red;
                 byte Green;
                 byte Blue;
@@ -2156,10 +2155,10 @@ namespace LightgunMono
                     // in B,G,R order. A pixel matches when one channel is above 64 and it lies
                     // within FilterRadius of the target colour.
                     index = col * 2 * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer[colT];
-                    Green = currentLinePointer[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer[indexRed];
+                    Green = currentLinePointer[indexGreen];
                     Blue = currentLinePointer[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2172,10 +2171,10 @@ namespace LightgunMono
                         continue;
                     }
                     index = (col * 2 + 1) * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer[colT];
-                    Green = currentLinePointer[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer[indexRed];
+                    Green = currentLinePointer[indexGreen];
                     Blue = currentLinePointer[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2188,10 +2187,10 @@ namespace LightgunMono
                         continue;
                     }
                     index = col * 2 * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer2[colT];
-                    Green = currentLinePointer2[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer2[indexRed];
+                    Green = currentLinePointer2[indexGreen];
                     Blue = currentLinePointer2[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2204,10 +2203,10 @@ namespace LightgunMono
                         continue;
                     }
                     index = (col * 2 + 1) * PixelSize;
-                    colS = index + 1;
-                    colT = index + 2;
-                    Red = currentLinePointer2[colT];
-                    Green = currentLinePointer2[colS];
+                    indexGreen = index + 1;
+                    indexRed = index + 2;
+                    Red = currentLinePointer2[indexRed];
+                    Green = currentLinePointer2[indexGreen];
                     Blue = currentLinePointer2[index];
                     colorsRR = ColourSearchRed - Red;
                     colorsGG = ColourSearchGreen - Green;
@@ -2291,12 +2290,9 @@ namespace LightgunMono
             }
 
 
-            double[] CentreXY;
             // Maps the offset point from the unit quad into camera pixels. The result is the point
             // on the image that corresponds to the screen centre plus the offset.
-            CentreXY = QuadrilateralTransformation.TransformSinglePoint(newlst, OffsetX, OffsetY, CamWidth / 2, CamHeight / 2, CamWidth, CamHeight);
-
-            return CentreXY;
+            return QuadrilateralTransformation.TransformSinglePoint(newlst, OffsetX, OffsetY, CamWidth / 2, CamHeight / 2, CamWidth, CamHeight);
         }
 
         public static double[] GetXYPercentagesMatrix(List<IntPoint> corners, double CentreX, double CentreY,
@@ -2541,7 +2537,7 @@ namespace LightgunMono
                     Console.WriteLine("Calibration Set");
                     boolPerformCalibration = true;
                 }
-                if (status == 201 || status == 202) //Saving a new calibration co-ordinates
+                if (status == 201 || status == 202) //Leaving calibration mode
                 {
                     Console.WriteLine("Exit Calibration");
                     boolInCalibrationMode = false;
@@ -2666,12 +2662,11 @@ namespace LightgunMono
             byte[] data = new byte[7];
             data[0] = 170;
             data[1] = 162;
-            // Convert.ToByte parses the decimal string. The clamp to 0-200 keeps this from
-            // overflowing.
-            data[2] = Convert.ToByte(AutoRecoilStrength.ToString());
-            data[3] = Convert.ToByte(AutoRecoilStartDelay.ToString());
-            data[4] = Convert.ToByte(AutoRecoilStrength.ToString());
-            data[5] = Convert.ToByte(AutoRecoilDelayBetweenPulses.ToString());
+            // The clamp to 0-200 keeps these from overflowing a byte.
+            data[2] = Convert.ToByte(AutoRecoilStrength);
+            data[3] = Convert.ToByte(AutoRecoilStartDelay);
+            data[4] = Convert.ToByte(AutoRecoilStrength);
+            data[5] = Convert.ToByte(AutoRecoilDelayBetweenPulses);
             data[6] = 187;
             Serial_tty.Write(data, 0, 7);
             Thread.Sleep(100);

@@ -76,7 +76,7 @@ namespace SerialDevice
         public string CameraName
         {
             get { lock (cameraName) return new string(cameraName).TrimEnd(); }
-            set { lock (cameraName) (value ?? "").PadRight(15).CopyTo(0, cameraName, 0, 15); }
+            set { lock (cameraName) (value ?? "").PadRight(cameraName.Length).CopyTo(0, cameraName, 0, cameraName.Length); }
         }
 
         public List<byte[]> Frames { get { lock (frames) return frames.Select(f => (byte[])f.Clone()).ToList(); } }
@@ -89,7 +89,7 @@ namespace SerialDevice
             Console.WriteLine("TX " + Show(bytes));
         }
 
-        // A trigger pull as MoveMouse reads it on firmware after 1.5: status byte 254 and three button bytes.
+        // A trigger pull as MoveMouse reads it on firmware after 1.5: status byte 254, two button bytes and a trailer byte.
         public void PullTrigger() { Send(254, 1, 0, 0); }
 
         // True once any frame received so far (earlier ones included) matches.
@@ -143,7 +143,7 @@ namespace SerialDevice
             {
                 case 101: Send((byte)VersionMain, (byte)VersionSub); break;
                 case 102: lock (cameraName) Send(Encoding.ASCII.GetBytes(cameraName)); break;
-                case 103: lock (cameraName) if (f[3] < 15) cameraName[f[3]] = (char)f[5]; break;
+                case 103: lock (cameraName) if (f[3] < cameraName.Length) cameraName[f[3]] = (char)f[5]; break;
                 case 104: Send(Encode(CalibrationX)); break;
                 case 105: Send(Encode(CalibrationY)); break;
                 case 106: CalibrationX = (f[2] * 256 + f[3] - 10000) / 100.0; break;

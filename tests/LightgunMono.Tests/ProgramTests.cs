@@ -80,7 +80,7 @@ public class ProgramTests : IDisposable
         if (mb != IntPtr.Zero) CameraInterface.StopCamera(mb);
         mb = IntPtr.Zero;
         CameraInterface.StartCamera(ref mb, png, 640, 480, "MJPEG");
-        Set("mb", mb);
+        Set("camera", mb);
         Set("LightgunCameraName", cameraName); Set("boolCameraIsUpsideDown", true); Set("intCameraIsUpsideDown", -1);
         Call("CameraSettings");
         var bm = new Bitmap(640, 480, PixelFormat.Format24bppRgb);
@@ -222,7 +222,7 @@ public class ProgramTests : IDisposable
         AppDomain.CurrentDomain.SetData("colour", Get("ColourSearchRed") + "," + Get("ColourSearchGreen") + "," + Get("ColourSearchBlue"));
         IntPtr camera = IntPtr.Zero;
         CameraInterface.StartCamera(ref camera, "none.png", 640, 480, "MJPEG");
-        Set("mb", camera); Set("LightgunCameraName", "LorlevikCam");
+        Set("camera", camera); Set("LightgunCameraName", "LorlevikCam");
         Call("CameraSettings");
         object target = GCHandle.FromIntPtr(camera).Target;
         var controls = (Dictionary<string, int>)target.GetType().GetField("Controls").GetValue(target);
