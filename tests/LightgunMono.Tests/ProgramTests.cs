@@ -29,7 +29,7 @@ public class ProgramTests : IDisposable
     readonly string dir = Path.Combine(Path.GetTempPath(), "monotests-" + Guid.NewGuid());
     readonly StandInDevice gun = new StandInDevice("Blue", 60);
     StandInDevice second;
-    IntPtr mb;
+    IntPtr camera;
 
     public ProgramTests()
     {
@@ -47,7 +47,7 @@ public class ProgramTests : IDisposable
         ((SerialPort)Get("Serial_tty")).Close();
         (Get("Serial_tty_secondary") as SerialPort)?.Close();
         Set("Serial_tty_secondary", null);
-        if (mb != IntPtr.Zero) CameraInterface.StopCamera(mb);
+        if (camera != IntPtr.Zero) CameraInterface.StopCamera(camera);
         gun.Dispose();
         second?.Dispose();
         Directory.Delete(dir, true);
@@ -77,15 +77,15 @@ public class ProgramTests : IDisposable
     // one frame read into bmData, ProcessImage. Returns the position the gun was sent last.
     int[] Aim(string cameraName, string png)
     {
-        if (mb != IntPtr.Zero) CameraInterface.StopCamera(mb);
-        mb = IntPtr.Zero;
-        CameraInterface.StartCamera(ref mb, png, 640, 480, "MJPEG");
-        Set("camera", mb);
+        if (camera != IntPtr.Zero) CameraInterface.StopCamera(camera);
+        camera = IntPtr.Zero;
+        CameraInterface.StartCamera(ref camera, png, 640, 480, "MJPEG");
+        Set("camera", camera);
         Set("LightgunCameraName", cameraName); Set("boolCameraIsUpsideDown", true); Set("intCameraIsUpsideDown", -1);
         Call("CameraSettings");
         var bm = new Bitmap(640, 480, PixelFormat.Format24bppRgb);
         var data = bm.LockBits(new Rectangle(0, 0, 640, 480), ImageLockMode.ReadWrite, bm.PixelFormat);
-        data.Scan0 = CameraInterface.GetFrame(mb, 1).Data;
+        data.Scan0 = CameraInterface.GetFrame(camera, 1).Data;
         Set("bm", bm); Set("bmData", data); Set("GotNewLastReadings", false);
         int before = gun.Frames.Count;
         Call("ProcessImage");
